@@ -1,0 +1,789 @@
+using System;
+using System.Data.Common;
+using System.IO;
+using System.Data;
+using System.Data.SQLite;
+
+namespace DalvoTia
+{
+    /// <summary>
+    /// Base for the database wrappers. Errors are never thrown to callers: they set fl_error, add
+    /// to s_error_message and go to the log, and callers check sql_error() afterwards.
+    /// </summary>
+    public class cls_DB
+    {
+        private DbConnection connector;
+        private DbTransaction tran;
+        private DbCommand command;
+        protected bool fl_error; // true = error has occured
+        public bool ErrLogEnable { get; set; } // error logging
+        protected string s_error_message = "";
+
+        protected string connection_string = "";
+
+        public cls_DB(string connection_str)
+        {
+            connection_string = connection_str;
+            ErrLogEnable = true;
+            s_error_message = "";
+        }
+
+        /// <summary>
+        /// Clears the error state first, so EndTransaction judges only the errors raised after this
+        /// call. The new command is bound to the transaction, so later calls that reuse it run
+        /// inside it.
+        /// </summary>
+        public virtual void BeginTransaction()
+            {
+                Clear_Error();
+                tran = connector.BeginTransaction();
+                command = connector.CreateCommand();
+                command.Transaction = tran;
+            }
+
+        /// <summary>
+        /// Any error logged since BeginTransaction turns the whole transaction into a rollback.
+        /// Returns true when it was rolled back and false when it was committed. Both the
+        /// transaction and the shared command are disposed here.
+        /// </summary>
+        public virtual bool EndTransaction()
+            {
+                if (fl_error == true)
+                    tran.Rollback();
+                else
+                    tran.Commit();
+                tran.Dispose();
+                command.Dispose();
+                return fl_error;
+            }
+
+        /// <summary>
+        /// Resets both the flag and the message. Without this, s_error_message keeps collecting
+        /// text from every earlier failure.
+        /// </summary>
+        public void Clear_Error()
+        {
+            fl_error = false;
+            s_error_message = "";
+        }
+
+        /// <summary>
+        /// The error is always recorded in memory, even when ErrLogEnable is false. Only the file
+        /// write depends on that switch.
+        /// </summary>
+        protected void do_error_log(Exception e, string query)
+        {
+            fl_error = true;
+            // The message is appended rather than replaced, so several failures before Clear_Error
+            // build up into one string.
+            s_error_message += e.Message;
+            if (ErrLogEnable)
+            {
+                // This is a relative path, so the log lands in the process's current working
+                // directory.
+                File.AppendAllText("sql_errors.log", "[" + DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "[SQL error] ", System.Text.Encoding.UTF8);
+                string s = e.ToString() + "\r\n   {QUERY}:\r\n    " + query + "\r\n";
+                string blk_s = "";
+                int pk = 0;
+                // The text is written in pieces of at most 500 characters. For example, a
+                // 1200-character entry is written as 500, 500 and 200. An empty string ends the
+                // loop.
+                while (s != string.Empty)
+                {
+                    pk = (s.Length > 500) ? 500 : s.Length;
+                    blk_s = s.Substring(0, pk);
+                    s = s.Substring(pk);
+                    File.AppendAllText("sql_errors.log", blk_s, System.Text.Encoding.UTF8);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Opens the connection and also hands it back to the caller.
+        /// </summary>
+        public virtual DbConnection connect(bool flag = false)
+        {
+            connect();
+            return connector;
+
+        }
+
+        /// <summary>
+        /// A failure to open is logged under the text "Connect" instead of a query. The caller
+        /// learns of it only through sql_error().
+        /// </summary>
+        public virtual void connect() 
+        {
+            try
+            {
+                connector.Open();
+            }
+            catch (DbException e)
+            {
+                do_error_log(e, "Connect");
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, "Connect");
+            }
+        }
+        
+        /// <summary>
+        /// Returns null when execution fails. Otherwise the caller owns the reader and must close
+        /// it before the shared command runs another statement.
+        /// </summary>
+        public virtual DbDataReader query_reader(string query)
+        {
+            DbDataReader resp = null;
+            try
+            {
+                // A command created here already holds the open transaction, if there is one, so
+                // the statement joins it.
+                if (command == null)
+                {
+                    command = connector.CreateCommand();
+                    if (tran !=null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                    command.CommandText = query;
+                }
+                resp = command.ExecuteReader();
+            }
+            catch (DbException e)
+            {
+                do_error_log(e, query);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, query);
+            }
+            return resp;
+        }
+
+        /// <summary>
+        /// Prepares the shared command without executing it, so the caller can add parameters and
+        /// run it.
+        /// </summary>
+        public virtual DbCommand query_cmd(string query)
+        {
+            try
+            {
+                if (command == null)
+                {
+                    command = connector.CreateCommand();
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                    command.CommandText = query;
+                }
+            }
+            catch (DbException e)
+            {
+                do_error_log(e, query);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, query);
+            }
+            return command;
+        }
+
+        /// <summary>
+        /// ExecuteScalar runs the statement and discards any result. Failures are only logged.
+        /// </summary>
+        public virtual void query_exec(string query)
+        {
+            try
+            {
+                if (command == null)
+                {
+                    command = connector.CreateCommand();
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                    command.CommandText = query;
+                }
+                command.ExecuteScalar();
+               
+            }
+            catch (DbException e)
+            {
+                do_error_log(e, query);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, query);
+            }
+        }
+        
+
+        /// <summary>
+        /// The base versions do nothing. Each provider subclass supplies the real statement
+        /// building.
+        /// </summary>
+        public virtual void Insert(string table_name, cls_SqlParametersCollection parameters)
+        {
+        }
+
+        public virtual void Update(string table_name, cls_SqlParametersCollection parameters, cls_SqlParametersCollection where_parameters = null, string where_string = "")
+        {
+        }
+
+        public virtual void Delete(string table_name, cls_SqlParametersCollection where_parameters = null, string where_string = "")
+        {
+        }
+
+        public virtual DbDataReader Select_datareader(string table_name, string fields, cls_SqlParametersCollection where_parameters = null, string where_string = "", string order_string="")
+        {
+            return null;
+        }
+
+        public virtual DataTable Select_datatable(string table_name, string fields, cls_SqlParametersCollection where_parameters = null, string where_string = "", string order_string = "")
+        {
+            return null;
+        }
+
+        public virtual bool Select_check(string table_name, string fields, cls_SqlParametersCollection where_parameters = null, string where_string = "", string order_string = "")
+        {
+            return false;
+        }
+
+        public bool sql_error()
+        {
+          return fl_error;
+        }
+
+        public string sql_error_message()
+        {
+            return s_error_message;
+        }
+        
+        public virtual void close()
+        {
+            // The transaction is disposed before the command, and both before the connection is
+            // closed.
+            if (tran != null) tran.Dispose();
+            if (command != null) command.Dispose();
+            connector.Close();
+            connector.Dispose();
+        }
+
+    }
+
+    /// <summary>
+    /// SQLite version of the wrapper. It declares its own connector, tran and command, which are
+    /// separate from the base class fields. For that reason every base member that touches them is
+    /// overridden here.
+    /// </summary>
+    public class cls_SQLite : cls_DB
+    {
+        private SQLiteConnection connector;
+        private SQLiteTransaction tran;
+        private SQLiteCommand command;
+        public cls_SQLite(string connection_str): base(connection_str)
+        {
+            // The connection is created but not opened. connect() must be called before any query.
+            connector = new SQLiteConnection(connection_str);
+            
+        }
+
+        public override void BeginTransaction()
+        {
+            Clear_Error();
+            tran = connector.BeginTransaction();
+            command = connector.CreateCommand();
+            command.Transaction = tran;
+        }
+        public override bool EndTransaction()
+        {
+            if (fl_error == true)
+                tran.Rollback();
+            else
+                tran.Commit();
+            tran.Dispose();
+            command.Dispose();
+            return fl_error;
+        }
+    
+        /// <summary>
+        /// Opens the SQLite connection and returns it as a DbConnection.
+        /// </summary>
+        public override DbConnection connect(bool flag = false)
+        {
+
+            connect();
+            return connector;
+        }
+
+        public override void connect()
+        {
+            try
+            {
+                connector.Open();
+            }
+            catch (SQLiteException e)
+            {
+                do_error_log(e, "Connect");
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, "Connect");
+            }
+
+        }
+
+        public override DbDataReader query_reader(string query)
+        {
+            SQLiteDataReader resp = null;
+            try
+            {
+                if (command == null)
+                {
+                    // For a new command the SQL text comes through the constructor. Only a reused
+                    // command has CommandText reassigned.
+                    command = new SQLiteCommand(query, connector);
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                    command.CommandText = query;
+                }
+                resp = command.ExecuteReader();
+            }
+            catch (SQLiteException e)
+            {
+                do_error_log(e, query);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, query);
+            }
+            return resp;
+        }
+
+        public override DbCommand query_cmd(string query)
+        {
+            try
+            {
+                if (command == null)
+                {
+                    command = new SQLiteCommand(query, connector);
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                    command.CommandText = query;
+                }
+            }
+            catch (SQLiteException e)
+            {
+                do_error_log(e, query);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, query);
+            }
+            return command;
+        }
+                                   
+        public override void query_exec(string query)
+        {
+            try
+            {
+                if (command == null)
+                {
+                    command = new SQLiteCommand(query, connector);
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                    command.CommandText = query;
+                }
+                command.ExecuteScalar();   
+            }
+            catch (SQLiteException e)
+            {
+                do_error_log(e, query);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, query);
+            }
+        }
+
+        public override  void Insert(string table_name, cls_SqlParametersCollection parameters)
+        {
+            try
+            {
+                if (command == null)
+                {
+                    command = new SQLiteCommand(connector);
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                }
+
+                //parameters
+                bool first = true;
+                string str_clmns = "(";
+                string str_vals = "(";
+                foreach (cls_SqlParameter param in parameters)
+                {
+                    // A DBNull value is passed on as DBNull.Value. Every other value is bound as
+                    // it is, with the DbType given by the caller.
+                    command.Parameters.Add("@" + param.ColumnName, param.DbType).Value =
+                        Convert.IsDBNull(param.Value) ? DBNull.Value : param.Value;
+
+                    // The first column is written without a leading comma, so the lists never
+                    // start with ",".
+                    if (first == true)
+                    {
+                        str_clmns = str_clmns + param.ColumnName;
+                        str_vals = str_vals + "@" + param.ColumnName;
+                        first = false;
+                    }
+                    else
+                    {
+                        str_clmns = str_clmns + "," + param.ColumnName;
+                        str_vals = str_vals + ",@" + param.ColumnName;
+                    }
+                }
+                str_clmns = str_clmns + ")";
+                str_vals = str_vals + ")";
+
+                // query
+                string query = string.Format("INSERT INTO {0} {1} VALUES {2}", table_name, str_clmns, str_vals);
+                command.CommandText = query;
+                command.ExecuteNonQuery();
+            }
+            catch (SQLiteException e)
+            {
+                // Failures are logged with the table name in place of the SQL text.
+                do_error_log(e, table_name);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, table_name);
+            }
+        }
+        
+        public override void Update(string table_name, cls_SqlParametersCollection parameters, cls_SqlParametersCollection where_parameters = null, string where_string = "")
+        {
+            try
+            {
+                // create command
+                if (command == null)
+                {
+                    command = new SQLiteCommand(connector);
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                }
+
+                // where_parameters
+                bool first = true;
+                // When where_string is given, it is used word for word and must carry its own
+                // "WHERE". The where_parameters are still bound, so that string can refer to them
+                // as @column.
+                string str_where = where_string;
+                if(where_parameters != null)
+                foreach (cls_SqlParameter param in where_parameters)
+                {
+                    command.Parameters.Add("@" + param.ColumnName, param.DbType).Value =
+                        Convert.IsDBNull(param.Value) ? DBNull.Value : param.Value;
+
+                    // The clause is built from the parameters only when no where_string was
+                    // passed. Each one is an equality test, joined to the others with AND.
+                    if (where_string == string.Empty)
+                    {
+                    if (first == true)
+                    {
+                        str_where = str_where + " WHERE " + param.ColumnName + " = @" + param.ColumnName;
+                        first = false;
+                    }
+                    else
+                    {
+                        str_where = str_where + " AND " + param.ColumnName + " = @" + param.ColumnName;
+                    }
+                    }
+                }
+                
+                // parameters
+                first = true;
+                // An empty or null parameters collection leaves SET empty, and SQLite rejects the
+                // statement. That error is logged like any other.
+                string str_clmns = "";
+                if(parameters != null)
+                foreach (cls_SqlParameter param in parameters)
+                {
+                    command.Parameters.Add("@" + param.ColumnName, param.DbType).Value =
+                        Convert.IsDBNull(param.Value) ? DBNull.Value : param.Value;
+                    
+                    if (first == true)
+                    {
+                        str_clmns = str_clmns + param.ColumnName + " = @" + param.ColumnName;
+                        first = false;
+                    }
+                    else
+                    {
+                        str_clmns = str_clmns + ", " + param.ColumnName + " = @" + param.ColumnName;
+                    }
+                }
+                
+                // query
+                string query = string.Format("UPDATE {0} SET {1} {2}", table_name, str_clmns, str_where);
+                command.CommandText = query;
+                command.ExecuteNonQuery();
+            }
+            catch (SQLiteException e)
+            {
+                do_error_log(e, table_name);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, table_name);
+            }
+        }
+
+        /// <summary>
+        /// With no where_parameters and no where_string, the statement is "DELETE FROM t", which
+        /// removes every row of the table.
+        /// </summary>
+        public override void Delete(string table_name, cls_SqlParametersCollection where_parameters = null, string where_string = "")
+        {
+            try
+            {
+                // create command
+                if (command == null)
+                {
+                    command = new SQLiteCommand(connector);
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                }
+
+                // where_parameters
+                bool first = true;
+                string str_where = where_string;
+                if (where_parameters != null)
+                    foreach (cls_SqlParameter param in where_parameters)
+                    {
+                        command.Parameters.Add("@" + param.ColumnName, param.DbType).Value =
+                            Convert.IsDBNull(param.Value) ? DBNull.Value : param.Value;
+                        // As in Update, a caller-supplied where_string takes the place of the
+                        // generated equality clause, while the parameters are still bound.
+                        if (where_string == string.Empty)
+                        {
+                            if (first == true)
+                            {
+                                str_where = str_where + " WHERE " + param.ColumnName + " = @" + param.ColumnName;
+                                first = false;
+                            }
+                            else
+                            {
+                                str_where = str_where + " AND " + param.ColumnName + " = @" + param.ColumnName;
+                            }
+                        }
+                    }
+
+                // query
+                string query = string.Format("DELETE FROM {0} {1}", table_name, str_where);
+                command.CommandText = query;
+                command.ExecuteNonQuery();
+            }
+            catch (SQLiteException e)
+            {
+                do_error_log(e, table_name);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, table_name);
+            }
+
+        }
+
+        /// <summary>
+        /// Produces "SELECT fields FROM t WHERE ... order". The fields and order_string are
+        /// inserted as raw SQL, so order_string must include its own "ORDER BY". Returns null on
+        /// failure. Otherwise the caller must close the reader.
+        /// </summary>
+        public override DbDataReader Select_datareader(string table_name, string fields, cls_SqlParametersCollection where_parameters = null, string where_string = "", string order_string = "")
+        {
+            DbDataReader resp = null;
+            try
+            {
+                // create command
+                if (command == null)
+                {
+                    command = new SQLiteCommand(connector);
+                    if (tran != null) command.Transaction = tran;
+                }
+                else
+                {
+                    if (command.Connection == null) command.Connection = connector;
+                }
+
+                // where_parameters
+                bool first = true;
+                string str_where = where_string;
+                if (where_parameters != null)
+                    foreach (cls_SqlParameter param in where_parameters)
+                    {
+                        command.Parameters.Add("@" + param.ColumnName, param.DbType).Value = Convert.IsDBNull(param.Value) ? DBNull.Value : param.Value;
+                        
+                        if (where_string == string.Empty)
+                        {
+                        if (first == true)
+                        {
+                            str_where = str_where + " WHERE " + param.ColumnName + " = @" + param.ColumnName;
+                            first = false;
+                        }
+                        else
+                        {
+                            str_where = str_where + " AND " + param.ColumnName + " = @" + param.ColumnName;
+                                
+                        }
+                        }
+                    }
+
+                // query
+                string query = string.Format("SELECT {0} FROM {1} {2} {3}", fields, table_name, str_where, order_string);
+                command.CommandText = query;
+                resp = command.ExecuteReader();
+            }
+            catch (SQLiteException e)
+            {
+                do_error_log(e, table_name);
+            }
+            catch (Exception e)
+            {
+                do_error_log(e, table_name);
+            }
+            return resp;
+        }
+
+        /// <summary>
+        /// Returns null when the select failed, and a table that may have no rows when it
+        /// succeeded. DataTable.Load reads the reader through to its end.
+        /// </summary>
+        public override DataTable Select_datatable(string table_name, string fields, cls_SqlParametersCollection where_parameters = null, string where_string = "", string order_string = "")
+        {
+            DataTable resp = null;
+            DbDataReader dr = Select_datareader(table_name, fields, where_parameters, where_string, order_string);
+            if (dr != null)
+            {
+                resp = new DataTable();
+                resp.Load(dr);
+            }
+            return resp;
+        }
+
+        /// <summary>
+        /// True only when the select succeeded and returned at least one row. A failed query also
+        /// gives false, so check sql_error() to tell the two apart.
+        /// </summary>
+        public override bool Select_check(string table_name, string fields, cls_SqlParametersCollection where_parameters = null, string where_string = "", string order_string = "")
+        {
+            bool resp = false;
+            DbDataReader dr = Select_datareader(table_name, fields, where_parameters, where_string, order_string);
+            // HasRows answers without reading any rows, and the reader is left open.
+            if (dr != null) resp = dr.HasRows;
+            return resp;
+        }
+
+       
+        /// <summary>
+        /// Releases the SQLite transaction, command and connection held by this subclass.
+        /// </summary>
+        public override void close()
+        {
+            if (tran != null) tran.Dispose();
+            if (command != null) command.Dispose();
+            connector.Close();
+            connector.Dispose();
+        }
+
+    }
+
+    /// <summary>
+    /// One column/value pair. ColumnName is used both as the SQL column and as the parameter name.
+    /// </summary>
+    public class cls_SqlParameter
+    {
+        private string _columnName;
+        private object _value;
+        private DbType _dbType;
+
+        public cls_SqlParameter()
+        {
+        }
+
+        public object Value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+
+        public string ColumnName
+        {
+            get { return _columnName; }
+            set { _columnName = value; }
+        }
+
+        public DbType DbType
+        {
+            get { return _dbType; }
+            set { _dbType = value; }
+        }
+    }
+
+    /// <summary>
+    /// Typed list of cls_SqlParameter. Statements use the columns in the order they were added.
+    /// Adding the same column twice produces a duplicate parameter name.
+    /// </summary>
+    public class cls_SqlParametersCollection : System.Collections.CollectionBase
+    {
+        public virtual void Add(cls_SqlParameter iparam)
+        {
+            List.Add(iparam);
+        }
+
+        /// <summary>
+        /// Convenience overload that builds the parameter in one call.
+        /// </summary>
+        public virtual void Add(string columnName, object value, DbType dbType)
+        {
+            cls_SqlParameter iparam = new cls_SqlParameter();
+            iparam.ColumnName = columnName;
+            iparam.Value = value;
+            iparam.DbType = dbType;
+
+            List.Add(iparam);
+        }
+
+        public virtual cls_SqlParameter this[int Index]
+        {
+            get
+            {
+                return (cls_SqlParameter)List[Index];
+            }
+        }
+
+
+    }
+}

@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+using log4net;
+using System.Reflection;
+
+
+namespace DalvoTia
+{
+    /// <summary>
+    /// Holds shared settings, data, helper and logging services as static fields, created on first
+    /// use of the class.
+    /// </summary>
+    class SOLRILIAGlobal
+    {
+        public SOLRILIAGlobal(){}
+
+        public static cls_App oApp = new cls_App();
+        public static cls_Xpo oXpo = new cls_Xpo();
+        public static cls_GlobalFunctions oFunc = new cls_GlobalFunctions();
+
+        public static readonly ILog _logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+    }
+}

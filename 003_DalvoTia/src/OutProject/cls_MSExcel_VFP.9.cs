@@ -1,0 +1,6 @@
+namespace DalvoTia.OutProject
+{
+    partial class cls_MSExcel_VFP
+    {
+    }
+}
