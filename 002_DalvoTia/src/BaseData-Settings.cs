@@ -175,49 +175,4 @@ namespace DalvoTia
         #endregion
     }
 
-    /// <summary>
-    /// Access-right flags for one rule, shown by FullName in lists and lookups.
-    /// </summary>
-    public class set_Rule : XPObject
-    {
-        #region Методы ==============================================================================
-        public set_Rule() { }
-        public set_Rule(DevExpress.Xpo.Session session) : base(session) { }
-        public override string ToString()
-        {
-            return FullName;
-        }
-        #endregion
-
-        #region Свойства -------------------------------------------------------------------------
-        public string g_id;                                       //id
-        public int Index;
-        public int ImageIndex;
-        public string Name;                                       //код
-        [Size(254)]
-        public string FullName;
-        public bool FlRuleGroupUsersView;
-        public bool FlRuleGroupUsersAdd;
-        public bool FlRuleGroupUsersEdit;
-        public bool FlRuleGroupUsersDelete;
-        public bool FlRuleAllUsersView;
-        public bool FlRuleAllUsersAdd;
-        public bool FlRuleAllUsersEdit;
-        public bool FlRuleAllUsersDelete;
-        public bool FlRuleOrgAdd;
-        public bool FlRuleOrgEdit;
-        public bool FlRuleOrgDelete;
-        public bool FlRuleNewsAdd;
-        public bool FlRuleNewsEdit;
-        public bool FlRuleNewsDelete;
-        public bool FlRuleMessageAdd;
-        public bool FlRuleMessageEdit;
-        public bool FlRuleMessageDelete;
-        public bool FlRuleAnalizSimple;                           //Прав упрощённого анализа деятельности
-        public bool FlRuleAnalizFull;                           //Прав расширенного анализа деятельности
-        public bool FlRuleECP;                           
-        public bool FlRuleZP;                           
-        public bool FlRule1C;                           
-        #endregion
-    }
 }

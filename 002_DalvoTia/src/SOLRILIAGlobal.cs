@@ -15,7 +15,8 @@ namespace DalvoTia
 
         public static cls_App oApp = new cls_App();
         public static cls_Xpo oXpo = new cls_Xpo();
-        public static cls_GlobalFunctions oFunc = new cls_GlobalFunctions();
+        public static OutProject.cls_GlobalFunctions oFunc = new OutProject.cls_GlobalFunctions();
+        public static cls_GlobalFunctions oFuncXpo = new cls_GlobalFunctions();
 
         public static readonly ILog _logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
     }

@@ -11,7 +11,7 @@ namespace DalvoTia
 	/// <summary>
     /// Хранит установки уровня приложения
 	/// </summary>
-	internal class cls_App
+	internal partial class cls_App
 	{
 		#region ---------------		
 		#region Properties
@@ -431,23 +431,48 @@ namespace DalvoTia
           SprEnumTypeITS = 0,
           SprEnumPlatform1C = 1,
           SprEnumConfig1C = 2,
-          Spr_Org = 3,
+          Spr_Org = 0,
           Spr_OrgType = 4, 
           Spr_WhatToDo = 5,
-          Spr_User = 6, 
-          Spr_UserGroup = 7, 
-          Spr_Rule = 8,
+          Spr_User = 1, 
+          Spr_UserGroup = 2, 
+          Spr_Rule = 3,
           Spr_Raion = 9, 
           Spr_Oblast = 10, 
           Spr_Task = 11, 
           Spr_IFNS = 12,
-          Spr_Bank = 13, 
+          Spr_Bank = 8, 
           Spr_CategoryOrgEvent = 14, 
           Spr_CategoryUserEvent = 15, 
           Spr_PrintDocumentType = 16, 
           Spr_PrintDocumentStatus = 17,
           Spr_OrgVariant = 18,
-          Spr_ContactGroup = 19
+          Spr_ContactGroup = 19,
+          // the variants of the one version: the numbers its screens pass (0 Org ... 3 Rule and
+          // 8 Bank above); 12-16, 20, 23, 25, 26 are groups of set_SprEnumeration
+          Spr_Kontragent = 4,
+          Spr_CategoryKontragent = 5,
+          Spr_Dogovor = 6,
+          Spr_ContractCategory = 7,
+          Spr_TypeReestr = 9,
+          Spr_RazdelImu = 10,
+          Spr_PodRazdelImu = 11,
+          Spr_EnumTypeKontragent = 13,
+          Spr_MOL = 17,
+          Spr_Podrazdelenie = 18,
+          Spr_FileType = 19,
+          Spr_FrequencyOfCharges = 21,
+          Spr_NeDvijImu = 24,
+          Spr_OKOPF = 27,
+          Spr_TagList = 28,
+          Spr_InterestRate = 31,
+          Spr_TypesOfPayment = 32,
+          Spr_BalanceHolder = 34,
+          Spr_InterestRateRatio = 35,
+          Spr_EstimatedArea = 36,
+          Spr_TypeOfUse = 37,
+          Spr_BudgetClassificationCode = 38,
+          Spr_Renter = 39
         }//public enum SprVariants
 
         /// <summary>

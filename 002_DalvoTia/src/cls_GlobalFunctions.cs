@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DalvoTia
 {
-    class cls_GlobalFunctions
+    partial class cls_GlobalFunctions
     {
         public cls_GlobalFunctions()
         {
@@ -32,19 +32,19 @@ namespace DalvoTia
                 // only read and keeps its value.
                 using (Session sess_tmp = SOLRILIAGlobal.oXpo.Get_SessionLocal(""))
                 {
-                    SOLRILIAGlobal.oApp.User = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(sess_tmp, "User", "Пользователь", false, false);
-                    SOLRILIAGlobal.oApp.Password = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(sess_tmp, "Password", cls_App.GetHashString("1"), false, false);
+                    SOLRILIAGlobal.oApp.User = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(sess_tmp, "User", "Пользователь", false, false);
+                    SOLRILIAGlobal.oApp.Password = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(sess_tmp, "Password", cls_App.GetHashString("1"), false, false);
 
-                    SOLRILIAGlobal.oXpo.Service_URL_Xpo = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(sess_tmp, "Service_URL_Xpo", "http://localhost:49597/XpoServicePulsBase.asmx", false, false);
+                    SOLRILIAGlobal.oXpo.Service_URL_Xpo = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(sess_tmp, "Service_URL_Xpo", "http://localhost:49597/XpoServicePulsBase.asmx", false, false);
 
                     // A missing WorkVariant row is created with "0", and that value is then cast
                     // to the enum. A stored value that is not a number makes Convert.ToInt32
                     // throw, and the whole method returns false.
-                    SOLRILIAGlobal.oApp.WorkVar = (cls_App.WorkVariant)Convert.ToInt32(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(sess_tmp, "WorkVariant", ((int)0).ToString(), false, false));
+                    SOLRILIAGlobal.oApp.WorkVar = (cls_App.WorkVariant)Convert.ToInt32(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(sess_tmp, "WorkVariant", ((int)0).ToString(), false, false));
                     SOLRILIAGlobal.oXpo.WebSessionFlag = SOLRILIAGlobal.oApp.WorkVar == cls_App.WorkVariant.RemoteStation;
-                    SOLRILIAGlobal.oApp.Open_formOrg_inDialog = Convert.ToBoolean(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(sess_tmp, "Open_formOrg_inDialog", "false", false, false));
+                    SOLRILIAGlobal.oApp.Open_formOrg_inDialog = Convert.ToBoolean(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(sess_tmp, "Open_formOrg_inDialog", "false", false, false));
                     
-                    SOLRILIAGlobal.oApp.TempDirectory = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(sess_tmp, "form_ProgramSettings_btnEditPathToTmpDir", Application.StartupPath + @"\tmp", false, false);
+                    SOLRILIAGlobal.oApp.TempDirectory = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(sess_tmp, "form_ProgramSettings_btnEditPathToTmpDir", Application.StartupPath + @"\tmp", false, false);
 
                     // The user is looked up through the main XPO session, which depends on
                     // Service_URL_Xpo and WebSessionFlag. Both are set just above, so this lookup
@@ -76,7 +76,7 @@ namespace DalvoTia
                     sess_tmp.Disconnect();
                 }
 
-                SOLRILIAGlobal.oApp.FlLoging = Convert.ToBoolean(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(SOLRILIAGlobal.oXpo.Get_Session("", false), "form_ProgramSettings_chkLoging", "false", false, false));
+                SOLRILIAGlobal.oApp.FlLoging = Convert.ToBoolean(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(SOLRILIAGlobal.oXpo.Get_Session("", false), "form_ProgramSettings_chkLoging", "false", false, false));
             }
             catch (Exception exc)
             {
@@ -274,7 +274,7 @@ namespace DalvoTia
 
         public string Get_temp_FileName(string extension = "")
         {
-            string sPath = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTmpDir", Application.StartupPath + @"\tmp", false, false);
+            string sPath = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTmpDir", Application.StartupPath + @"\tmp", false, false);
             // An empty string is returned after a message box is shown. Callers must check for ""
             // before using the path.
             if (sPath == string.Empty || !Directory.Exists(sPath))

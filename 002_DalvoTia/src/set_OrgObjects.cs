@@ -595,28 +595,6 @@ namespace DalvoTia
         }
     }
 
-    public class set_UserGroup : XPObject         // Основная раб. таблица (выбирается в справочнике Организации -- поле OKATO)
-    {
-        public string g_id;             // key 
-        public int Index;               // Порядок сортировки
-        public int ImageIndex;          // Индекс пикт.
-
-        public string Name;             // Наименование
-        [Size(254)]
-        public string FullName;         // Полное наименование
-
-        [Association("User-Group", typeof(set_User))]
-        public XPCollection<set_User> Users { get { return GetCollection<set_User>("Users"); } }
-
-        public set_UserGroup() { }
-        public set_UserGroup(Session session) : base(session) { }
-
-        public override string ToString()
-        {
-            return Name;
-        }
-    }
-
     public class set_PrintDocument : XPObject     // Основная раб. таблица (выбирается в справочнике пользователей и организаций)
     {
         public string g_id;             // key 
@@ -753,25 +731,6 @@ namespace DalvoTia
         {
             return Caption;
         }
-    }
-
-    /// <summary>
-    /// Records one user action. TableName and TableId together identify the affected record.
-    /// </summary>
-    public class set_UsersJournal : XPObject      // Основная раб. таблица 
-    {
-        public set_User User;       // Пользователь
-        public DateTime Date;       // Дата  
-        public string FormName;     // Имя формы
-        public string TableName;    // Имя таблицы
-        public int TableId;         // Id таблицы
-         
-        public string Action;       // Действие
-        [Size(500)]
-        public string Comment;      // Примечание
-
-        public set_UsersJournal() { }
-        public set_UsersJournal(Session session) : base(session) { }
     }
 
     /// <summary>
@@ -1162,6 +1121,12 @@ namespace DalvoTia
         private System.ComponentModel.IContainer components;
 
         public DevExpress.Utils.ImageCollection imageCollectionContactGroup;
+        // image lists of the one version (blank until images are added)
+        public DevExpress.Utils.ImageCollection imageCollectionCategoryDogovor = new DevExpress.Utils.ImageCollection();
+        public DevExpress.Utils.ImageCollection imageCollectionCategoryKontragent = new DevExpress.Utils.ImageCollection();
+        public DevExpress.Utils.ImageCollection imageCollectionFileType = new DevExpress.Utils.ImageCollection();
+        public DevExpress.Utils.ImageCollection imageCollectionPrintMenu = new DevExpress.Utils.ImageCollection();
+        public DevExpress.Utils.ImageCollection imageCollectionSprEnumeration = new DevExpress.Utils.ImageCollection();
 
         public imgCollections()
         {

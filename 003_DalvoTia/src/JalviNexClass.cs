@@ -219,7 +219,7 @@ namespace DalvoTia
 
 
 
-    public class cls_Xpo
+    public partial class cls_Xpo
     {
         private Session _SessionStoreLocal;
         private Session _SessionStoreSQL;

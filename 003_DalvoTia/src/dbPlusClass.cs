@@ -80,7 +80,7 @@ namespace DalvoTia
     ////////////////////////////////////////////////////////////
     //  Пользователи
     // ///////////////////////////////////////////////////////////
-    public class set_User : XPObject
+    public partial class set_User : XPObject
     {
         public set_User() : base() { }
         public set_User(Session session) : base(session) { }
@@ -152,7 +152,7 @@ namespace DalvoTia
     ////////////////////////////////////////////////////////////
     //  Права доступа
     // ///////////////////////////////////////////////////////////
-    public class set_Rule : XPObject
+    public partial class set_Rule : XPObject
     {
         public set_Rule() : base() { }
         public set_Rule(Session session) : base(session) { }
@@ -176,7 +176,7 @@ namespace DalvoTia
     ////////////////////////////////////////////////////////////
     //  Организации
     // ///////////////////////////////////////////////////////////
-    public class set_Org : XPObject
+    public partial class set_Org : XPObject
     {
         public set_Org() : base() { }
         public set_Org(Session session) : base(session) { }

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Text;
 using System.Security.Cryptography;
 using Ionic.Zip;
-using DalvoTia.DataModels;
-using MetaData.DataBase;
 
 namespace DalvoTia.OutProject
 {

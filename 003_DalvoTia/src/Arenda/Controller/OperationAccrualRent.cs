@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DalvoTia.Arenda.Model;
 using DalvoTia.Arenda.Model.Enumeration;
 using DalvoTia.Arenda.Model.Extension;
-using DalvoTia.Auxiliary;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -193,7 +192,7 @@ namespace DalvoTia.Arenda.Controller {
 
                     GroupOperator mainCriteria = new GroupOperator(GroupOperatorType.And);
 
-                    Org org = SOLRILIAGlobal.oXpo?.GetOrgBySession(Session);
+                    set_Org org = SOLRILIAGlobal.oXpo?.GetOrgBySession(Session);
                     if (org != null) {
                         BinaryOperator orgCriteria = new BinaryOperator("Contract.Organization", org);
                         mainCriteria.Operands.Add(orgCriteria);

@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.Xpo;
 using DalvoTia.Arenda.Model;
-using DalvoTia.Auxiliary;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DalvoTia.Arenda.Model;
 using static DevExpress.Data.Filtering.CriteriaOperator;
 using DevExpress.Xpo;
-using DalvoTia.Arenda.View;
 using DevExpress.Data.Filtering;
 
 

@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using JalviNex;
 using DalvoTia.Arenda.Model.Chronicle;
 using DalvoTia.Arenda.Model.Enumeration;
 using DalvoTia.Arenda.Model.Extension;

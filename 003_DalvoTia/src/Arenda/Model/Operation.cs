@@ -1,4 +1,3 @@
-using SOLRILIAGlobalSpace;
 using DevExpress.Xpo;
 using DalvoTia.Arenda.Model.Chronicle;
 using System;

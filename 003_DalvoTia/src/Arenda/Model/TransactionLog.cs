@@ -14,12 +14,12 @@ namespace DalvoTia.Arenda.Model
         private int fOid;
         private DateTime fDate;
         private string fComment;
-        private User fUserCreate;
+        private set_User fUserCreate;
         private DateTime fDateCreate;
-        private User fUserUpdate;
+        private set_User fUserUpdate;
         private DateTime? fDateUpdate;
         private OperationsReference fOperationsReference;
-        private Org fOrganization;
+        private set_Org fOrganization;
 
         #endregion fields
 
@@ -53,7 +53,7 @@ namespace DalvoTia.Arenda.Model
 
         [DisplayName("Создатель")]
         [MemberDesignTimeVisibility(false)]
-        public User UserCreate
+        public set_User UserCreate
         {
             get { return fUserCreate; }
             set { SetPropertyValue(nameof(UserCreate), ref fUserCreate, value); }
@@ -69,7 +69,7 @@ namespace DalvoTia.Arenda.Model
 
         [DisplayName("Обновил")]
         [MemberDesignTimeVisibility(false)]
-        public User UserUpdate
+        public set_User UserUpdate
         {
             get { return fUserUpdate; }
             set { SetPropertyValue(nameof(UserUpdate), ref fUserUpdate, value); }
@@ -97,7 +97,7 @@ namespace DalvoTia.Arenda.Model
 
         [DisplayName("Организация")]
         [MemberDesignTimeVisibility(false)]
-        public Org Organization
+        public set_Org Organization
         {
             get { return fOrganization; }
             set { SetPropertyValue(nameof(Organization), ref fOrganization, value); }

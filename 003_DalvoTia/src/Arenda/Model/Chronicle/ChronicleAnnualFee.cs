@@ -7,7 +7,7 @@ namespace DalvoTia.Arenda.Model.Chronicle
     {
         #region fields
 
-        private User fUserUpdate;
+        private set_User fUserUpdate;
         private DateTime? fDateUpdate;
         private DateTime? fDateSince;
         private DateTime? fDateTo;
@@ -33,7 +33,7 @@ namespace DalvoTia.Arenda.Model.Chronicle
 
         [MemberDesignTimeVisibility(false)]
         [DisplayName("Обновил")]
-        public User UserUpdate
+        public set_User UserUpdate
         {
             get => fUserUpdate;
             set => SetPropertyValue(nameof(UserUpdate), ref fUserUpdate, value);

@@ -34,6 +34,18 @@ namespace DalvoTia.Arenda.Model.Enumeration
         /// Фактическое использование земли
         /// </summary>
         [Description("Фактическое использование земли")]
-        ActualLandUse = 4
+        ActualLandUse = 4,
+
+        /// <summary>
+        /// От имущества: by the estimated area and the type of use
+        /// </summary>
+        [Description("От имущества")]
+        InImp = 5,
+
+        /// <summary>
+        /// От площади: by the type of use
+        /// </summary>
+        [Description("От площади")]
+        OfArea = 6
     }
 }

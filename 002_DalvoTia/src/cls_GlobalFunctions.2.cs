@@ -1,0 +1,182 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+
+namespace DalvoTia
+{
+    /// <summary>
+    /// The members of oFuncXpo that the one version (003) calls: the licence check, the program
+    /// settings, names of register sections, and filling and choosing in directory editors.
+    /// </summary>
+    partial class cls_GlobalFunctions
+    {
+        /// <summary>
+        /// A licence (Base_Settings row "License RMI", "License Arenda", "License ZUMO") holds
+        /// until the end of its Date. A missing row or a past date refuses, telling the user so
+        /// when flMessage is set.
+        /// </summary>
+        public bool CheckLicense(Session sess, string sLicense, bool flMessage = true)
+        {
+            if (sess == null)
+                sess = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer();
+
+            Base_Settings o_lic = sess.FindObject<Base_Settings>(new BinaryOperator("Name", sLicense));
+            string sMessage = string.Empty;
+            if (o_lic == null)
+                sMessage = "Лицензия [" + sLicense + "] не найдена.";
+            else if (o_lic.Date.Date < DateTime.Today)
+                sMessage = "Срок действия лицензии [" + sLicense + "] истек " + o_lic.Date.ToShortDateString() + ".";
+
+            if (sMessage == string.Empty)
+                return true;
+
+            if (flMessage)
+                XtraMessageBox.Show(sMessage + Environment.NewLine + "Продлите лицензию (Сервис > Продление лицензии).", " Лицензия", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>
+        /// Reads the program settings from the local settings; a setting not stored yet is stored
+        /// with its default (folders under the program folder, no service addresses).
+        /// </summary>
+        public cls_AppParam FillAppParam()
+        {
+            string sDir = Application.StartupPath + @"\";
+            return new cls_AppParam
+            {
+                TemplatesDir = Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTemplates", sDir + "templates"),
+                OutDir = Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", sDir + "out"),
+                TmpDir = Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTmpDir", sDir + "tmp"),
+                FlLoging = Convert.ToBoolean(Get_LocalSettings_Param(null, "form_ProgramSettings_chkLoging", "false")),
+                Service_to_Updates = Get_LocalSettings_Param(null, "Service_to_Updates"),
+                Service_URL_Mess = Get_LocalSettings_Param(null, "Service_URL_Mess"),
+                Service_Xpo_Sync = Get_LocalSettings_Param(null, "Service_Xpo_Sync"),
+                Service_GetLicense = Get_LocalSettings_Param(null, "Service_GetLicense"),
+                BudgetClassificationCodeAccrual = Get_LocalSettings_Param(null, "BudgetClassificationCodeAccrual"),
+                BudgetClassificationCodePayment = Get_LocalSettings_Param(null, "BudgetClassificationCodePayment"),
+                RoundingPenalties = Convert.ToBoolean(Get_LocalSettings_Param(null, "RoundingPenalties", "false"))
+            };
+        }
+
+        /// <summary>
+        /// Name of the register section with the given code, or "" when there is none.
+        /// </summary>
+        public string GetRazdelName(Session sess, string sKodRazdel)
+        {
+            set_RazdelImu o_r = sess.FindObject<set_RazdelImu>(new BinaryOperator("Kod", sKodRazdel));
+            return o_r == null ? string.Empty : o_r.Name;
+        }
+
+        /// <summary>
+        /// Name of the subsection with the given code in the given section, or "".
+        /// </summary>
+        public string GetPodRazdelName(Session sess, string sKodRazdel, string sKodPodRazdel)
+        {
+            set_PodRazdelImu o_p = sess.FindObject<set_PodRazdelImu>(CriteriaOperator.Parse("RazdelImu.Kod = ? and Kod = ?", sKodRazdel, sKodPodRazdel));
+            return o_p == null ? string.Empty : o_p.Name;
+        }
+
+        /// <summary>
+        /// Fills the combo with the rows of T (of Group iSprCode for set_SprEnumeration when no
+        /// criteria is given) and returns the index to select: the row with Oid find_oid, or with
+        /// find_oid -1 the default row (fl_def); 0 when there is none.
+        /// </summary>
+        public int FillComboBox<T>(Session sess, ComboBoxEdit combo, int find_oid = -1, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
+        {
+            combo.Properties.Items.Clear();
+            return FillItems(sess, typeof(T), find_oid, iSprCode, criteria, o => combo.Properties.Items.Add(new ComboBoxItem(o)));
+        }
+
+        /// <summary>
+        /// As FillComboBox, with each row's ImageIndex as its image.
+        /// </summary>
+        public int FillImageComboBox<T>(Session sess, ImageComboBoxEdit img_combo, int find_oid = -1, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
+        {
+            img_combo.Properties.Items.Clear();
+            return FillItems(sess, typeof(T), find_oid, iSprCode, criteria, o => img_combo.Properties.Items.Add(new ImageComboBoxItem(o, Convert.ToInt32(o.GetMemberValue("ImageIndex")))));
+        }
+
+        private int FillItems(Session sess, Type type, int find_oid, int iSprCode, CriteriaOperator criteria, Action<XPBaseObject> add)
+        {
+            if (ReferenceEquals(criteria, null) && type == typeof(set_SprEnumeration))
+                criteria = new BinaryOperator("Group", iSprCode);
+            int i_item = 0, i_found = 0;
+            foreach (XPBaseObject o in new XPCollection(sess ?? SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer(), type, criteria))
+            {
+                add(o);
+                if (find_oid == -1 ? o.ClassInfo.FindMember("fl_def") != null && Equals(o.GetMemberValue("fl_def"), true) : Equals(o.GetMemberValue("Oid"), find_oid))
+                    i_found = i_item;
+                i_item++;
+            }
+            return i_found;
+        }
+
+        /// <summary>
+        /// The directory button of a combo: opens the directory iSprCode at the current row; the
+        /// row chosen is loaded and selected.
+        /// </summary>
+        public void ComboBoxButtonClick<T>(Session sess, ComboBoxEdit combo, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
+        {
+            int oid = RunSpr<T>(iSprCode, combo.EditValue, criteria);
+            if (oid != -1)
+                combo.SelectedIndex = FillComboBox<T>(sess, combo, oid, iSprCode, criteria);
+        }
+
+        public void ImageComboBoxButtonClick<T>(Session sess, ImageComboBoxEdit img_combo, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
+        {
+            int oid = RunSpr<T>(iSprCode, img_combo.EditValue, criteria);
+            if (oid != -1)
+                img_combo.SelectedIndex = FillImageComboBox<T>(sess, img_combo, oid, iSprCode, criteria);
+        }
+
+        /// <summary>
+        /// The directory button of a button editor: the row chosen becomes its EditValue (unless
+        /// flNoFillSet). oPar1 is handed to the directory's edit form by the newer directories;
+        /// this one does not take it.
+        /// </summary>
+        public void ButtonEditButtonClick<T>(Session sess, ButtonEdit btnedit, int iSprCode, CriteriaOperator criteria = null, SortingCollection sort = null,
+            bool flNoFillSet = false, DevExpress.Utils.ImageCollection image_collection = null, string image_field = "", object oPar1 = null) where T : XPBaseObject
+        {
+            int oid = RunSpr<T>(iSprCode, btnedit.EditValue, criteria, image_collection, image_field);
+            if (oid != -1 && !flNoFillSet)
+                btnedit.EditValue = (sess ?? SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer()).GetObjectByKey<T>(oid, true);
+        }
+
+        private int RunSpr<T>(int iSprCode, object current, CriteriaOperator criteria, DevExpress.Utils.ImageCollection image_collection = null, string image_field = "")
+        {
+            int id = current is XPBaseObject ? Convert.ToInt32(((XPBaseObject)current).GetMemberValue("Oid")) : -1;
+            using (form_AnySpr o_form = new form_AnySpr(id))
+            {
+                o_form.Set_SprVariant(iSprCode, typeof(T));
+                o_form.Set_Criteria(criteria);
+                o_form.Set_ImageIndexCollection(image_collection, image_field);
+                o_form.ShowDialog();
+                return o_form.FlagOK ? o_form.Id : -1;
+            }
+        }
+
+        /// <summary>
+        /// A popup menu of the bar manager's items of one category (as the designer files them),
+        /// each link starting a group when flBeginGroup is set.
+        /// </summary>
+        public PopupMenu Fill_popupMenuOnGroup(BarManager bar_mgr, string sCategory, bool flBeginGroup)
+        {
+            PopupMenu popup = new PopupMenu(bar_mgr);
+            foreach (BarManagerCategory category in bar_mgr.Categories)
+            {
+                if (category.Name != sCategory)
+                    continue;
+                foreach (BarItem item in bar_mgr.Items)
+                {
+                    if (item.CategoryGuid == category.Guid)
+                        popup.ItemLinks.Add(item, flBeginGroup);
+                }
+            }
+            return popup;
+        }
+    }
+}
