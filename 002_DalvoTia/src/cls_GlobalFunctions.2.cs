@@ -97,7 +97,7 @@ namespace DalvoTia
         public int FillImageComboBox<T>(Session sess, ImageComboBoxEdit img_combo, int find_oid = -1, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
         {
             img_combo.Properties.Items.Clear();
-            return FillItems(sess, typeof(T), find_oid, iSprCode, criteria, o => img_combo.Properties.Items.Add(new ImageComboBoxItem(o, Convert.ToInt32(o.GetMemberValue("ImageIndex")))));
+            return FillItems(sess, typeof(T), find_oid, iSprCode, criteria, o => img_combo.Properties.Items.Add(new ImageComboBoxItem(o.ToString(), o, Convert.ToInt32(o.GetMemberValue("ImageIndex")))));
         }
 
         private int FillItems(Session sess, Type type, int find_oid, int iSprCode, CriteriaOperator criteria, Action<XPBaseObject> add)

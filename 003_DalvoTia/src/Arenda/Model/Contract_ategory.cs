@@ -1,6 +1,5 @@
 using System;
 using DevExpress.Xpo;
-using System.ComponentModel;
 
 namespace DalvoTia.Arenda.Model
 {

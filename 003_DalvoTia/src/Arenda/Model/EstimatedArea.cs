@@ -1,6 +1,5 @@
 using System.Linq;
 using DevExpress.Xpo;
-using System.ComponentModel;
 
 namespace DalvoTia.Arenda.Model
 {

@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using DalvoTia.Arenda.Model.Enumeration;
-using System.ComponentModel;
 
 namespace DalvoTia.Arenda.Model
 {

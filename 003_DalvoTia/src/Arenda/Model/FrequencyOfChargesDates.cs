@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using System.ComponentModel;
 
 namespace DalvoTia.Arenda.Model
 {

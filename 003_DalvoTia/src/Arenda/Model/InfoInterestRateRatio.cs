@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using System;
-using System.ComponentModel;
 
 namespace DalvoTia.Arenda.Model
 {
