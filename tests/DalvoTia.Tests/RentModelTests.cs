@@ -70,13 +70,15 @@ namespace DalvoTia.Tests
 
                 using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer("", true))
                 {
-                    Contract back = s.FindObject<Contract>(CriteriaOperator.Parse("Number = ? and Renters[CounterParty.Name = ?]", "12/1", "ООО Ромашка"));
-                    Assert.NotNull(back);
+                    Contract back = s.FindObject<Contract>(new BinaryOperator("Number", "12/1"));
                     Assert.Equal("Обратить внимание", back.ContractСategory.Name);
                     Renter rb = back.Renters.Single();
                     Assert.Equal(1000m, rb.RenterOperations.Single().Value);
                     Assert.Equal("Начисление арендной платы", rb.RenterOperations.Single().OperationsReference.Name);
-                    Assert.Same(rb, s.FindObject<Renter>(new BinaryOperator("CounterParty.Name", "ООО Ромашка")));
+                    // the look-up of AccountStatement: a renter by counterparty and contract
+                    var crit = new GroupOperator(GroupOperatorType.And, new BinaryOperator("CounterParty.Oid", rb.CounterParty.Oid), new BinaryOperator("Contract.Oid", back.Oid));
+                    Assert.Same(rb, s.FindObject<Renter>(crit));
+                    Assert.Null(s.FindObject<Renter>(new BinaryOperator("CounterParty.Name", "ООО Лютик")));
                 }
             }
         }
@@ -166,10 +168,14 @@ namespace DalvoTia.Tests
                 Renter r = AddRenter(c, "Арендатор");
                 c.Save();
 
+                var user = new set_User(db.Session) { Name = "Оператор", FullName = "Оператор" };
+                user.Save();
+                SOLRILIAGlobal.oXpo.User = user;
                 Contract changed = NewContract(db.Session, "1-изм");
                 c.ContractEdit(changed);
                 c.Save();
                 Assert.Equal("1", c.ChronicleContracts.Single().Number);
+                Assert.Equal("Оператор", c.ChronicleContracts.Single().UserUpdate);
                 Assert.Equal("1-изм", c.Number);
 
                 int renterOid = r.Oid;

@@ -38,6 +38,7 @@ namespace DalvoTia.Tests
             SOLRILIAGlobal.oXpo.Connection_stringSQL = null;
             SOLRILIAGlobal.oXpo.Connection_stringLocal = null;
             SOLRILIAGlobal.oXpo.Org = null;
+            SOLRILIAGlobal.oXpo.User = null;
             Environment.CurrentDirectory = oldDir;
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
