@@ -1,16 +1,11 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Web;
-using DevExpress.XtraCharts;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Forms;
 
 namespace DalvoTia
 {

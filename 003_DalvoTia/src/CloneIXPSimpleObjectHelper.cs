@@ -5,7 +5,6 @@ using DevExpress.XtraGrid;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraPrinting;
 using System.Data;
 using DevExpress.Xpo;
 using System.Data.OleDb;

@@ -12,7 +12,6 @@ using DalvoTia.Arenda.Form;
 using DevExpress.Xpo.DB;
 using System.IO;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Gallery;
 using System.Diagnostics;
 using DevExpress.LookAndFeel;
 using System.Threading;

@@ -14,7 +14,6 @@ using Dadata;
 using Dadata.Model;
 using DevExpress.XtraBars;
 using AutoUpdaterDotNET;
-using DevExpress.Data.Linq.Helpers;
 
 namespace DalvoTia {
     public delegate void RefreshChildForm();

@@ -13,8 +13,6 @@ using PulsUsersLib;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Xpo.DB.Exceptions;
 using PulsCommonClassLib;
-using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraVerticalGrid.Events;
 
 namespace DalvoTia
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using Microsoft.Office.Interop.Excel;
 using DevExpress.Data;
 using System.Diagnostics;
-using DevExpress.XtraPrinting;
 using DevExpress.Xpo;
 
 namespace DalvoTia {

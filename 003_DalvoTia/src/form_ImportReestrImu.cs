@@ -11,7 +11,6 @@ using System.Threading;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout.Helpers;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraBars;
 using System.Drawing;

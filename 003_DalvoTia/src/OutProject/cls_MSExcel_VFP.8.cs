@@ -1,4 +1,3 @@
-using DevExpress.XtraTreeList.Helpers;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.Data;

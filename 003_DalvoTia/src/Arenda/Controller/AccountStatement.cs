@@ -1,6 +1,5 @@
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
-using DevExpress.Utils.Drawing.Helpers;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using DevExpress.XtraVerticalGrid.Nodes;
 using DevExpress.Data;
 
 

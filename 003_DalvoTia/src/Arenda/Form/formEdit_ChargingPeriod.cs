@@ -4,13 +4,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout.Utils;
 using System.Collections.Generic;
 using System.Resources;
 using DevExpress.Xpo;
 using DevExpress.LookAndFeel;
 using AEManager.Class;
-using DevExpress.XtraScheduler.Internal;
 using DalvoTia.Arenda.Model;
 using DalvoTia.Arenda.Model.Extension;
 

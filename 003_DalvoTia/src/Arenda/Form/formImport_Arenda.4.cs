@@ -2,7 +2,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraVerticalGrid.Events;
 using DalvoTia.Arenda.Classes;
 using DalvoTia.Arenda.Model;
 using DalvoTia.Arenda.Model.Enumeration;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -15,7 +15,6 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Linq;
-using DevExpress.XtraLayout.Utils;
 using AngleSharp.Html.Parser;
 
 namespace DalvoTia.Arenda.Form

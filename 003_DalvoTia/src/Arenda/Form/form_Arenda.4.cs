@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using DevExpress.BonusSkins;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -6,7 +6,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DalvoTia.Arenda;
