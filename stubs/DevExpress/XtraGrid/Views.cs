@@ -123,7 +123,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!Valid(rowHandle) || !DataHelper.SetValue(rows[rowHandle], fieldName, value, props)) return;
             editedRow = rowHandle;
-            Grid?.InvalidateRow(rowHandle);
+            Grid?.Invalidate();
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value));
         }
 
@@ -225,7 +225,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        /// <summary>Reads the rows again (filtered by the find text, sorted), keeping the focused row.</summary>
+        /// <summary>Reads the rows again (filtered by the find text, sorted), keeping the focused row; the
+        /// DataGridView shows them after the current work (many list changes make one rebuild).</summary>
         internal void Reload()
         {
             var keep = GetRow(focused);
@@ -249,7 +250,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int old = focused;
             int i = keep == null ? -1 : rows.IndexOf(keep);
             focused = i >= 0 ? i : rows.Count == 0 ? (focused < 0 ? focused : InvalidRowHandle) : Math.Max(0, Math.Min(focused, rows.Count - 1));
-            ShowRows();
+            LayoutChanged();
             if (old != focused) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(old, focused));
         }
 
@@ -257,7 +258,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             sorting.Remove(column);
             if (column.SortOrder != ColumnSortOrder.None) sorting.Add(column);
-            LayoutChanged();
             Reload();
         }
 
