@@ -17,6 +17,8 @@ namespace DalvoTia
         public static cls_Xpo oXpo = new cls_Xpo();
         public static OutProject.cls_GlobalFunctions oFunc = new OutProject.cls_GlobalFunctions();
         public static cls_GlobalFunctions oFuncXpo = new cls_GlobalFunctions();
+        // Register print-out mode (Globals.enumRezhPrintFReestrIMU): one report at a time unless set.
+        public static int _RezhPrintFReestrIMU;
 
         public static readonly ILog _logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
     }

@@ -5,12 +5,10 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using VFP = VisualFoxPro;
 using Bars = DevExpress.XtraBars;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Data.SqlClient;
-using SolriliaGlobal;
 
 namespace DalvoTia.OutProject
 {
@@ -258,7 +256,7 @@ namespace DalvoTia.OutProject
                         // set in cRangeRow.
                         oSheet.Rows[cRangeRow, Type.Missing].EntireRow.AutoFit();
                     }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(Osheet);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(Osheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(Osheet);
 
                     // The temporary workbook is saved and closed before Quit so that Excel
                     // releases the file. Otherwise File.Delete below would fail.

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SOLRILIA;
-using DevExpress.Xpo.DB.Helpers;
 using Microsoft.Office.Interop.Excel;
-using DalvoTia.MainProject;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using DataTable = System.Data.DataTable;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel;
-using VFPReports;
 
 namespace DalvoTia.OutProject
 {

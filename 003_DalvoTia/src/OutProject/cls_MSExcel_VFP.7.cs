@@ -284,8 +284,8 @@ namespace DalvoTia.OutProject
                 _oExcel.UserControl = true;
                 // Workbook COM references are released and the local reference cleared so the
                 // visible Excel is left for the user; m_oExcel is still returned.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_oExcel.ActiveWorkbook);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_oExcel.Workbooks);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(_oExcel.ActiveWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_oExcel.ActiveWorkbook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(_oExcel.Workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_oExcel.Workbooks);
                 _oExcel = null;
                 _osheet = null;
             }
