@@ -261,14 +261,20 @@ namespace DevExpress.XtraEditors
 
         public object SelectedItem
         {
-            get { int i = SelectedIndex; return i >= 0 ? Properties.Items[i] : null; }
+            get { int i = SelectedIndex; return i >= 0 ? ItemValue(Properties.Items[i]) : null; }
             set => EditValue = ItemValue(value);
         }
 
         public string SelectedText { get => Box.SelectedText; set => Box.SelectedText = value; }
 
-        protected virtual object ItemValue(object item) => item;
-        protected virtual int IndexOf(object value) => value == null ? -1 : Properties.Items.IndexOf(value);
+        /// <summary>A ComboBoxItem stands for its Value: that is the editor's value when it is chosen.</summary>
+        protected virtual object ItemValue(object item) => item is ComboBoxItem c ? c.Value : item;
+        protected virtual int IndexOf(object value)
+        {
+            for (int k = 0; value != null && k < Properties.Items.Count; k++)
+                if (Equals(Properties.Items[k], value) || Equals(ItemValue(Properties.Items[k]), value)) return k;
+            return -1;
+        }
         protected override bool OwnsButton(EditorButton button) => button.Kind == ButtonPredefines.Combo;
 
         protected override void OnEditValueChanged()
@@ -310,7 +316,7 @@ namespace DevExpress.XtraEditors
         internal ImageComboBoxEdit(RepositoryItemImageComboBox properties) : base(properties) { }
 
         public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
-        public new ImageComboBoxItem SelectedItem { get => (ImageComboBoxItem)base.SelectedItem; set => base.SelectedItem = value; }
+        public new ImageComboBoxItem SelectedItem { get { int i = SelectedIndex; return i >= 0 ? Properties.Items[i] : null; } set => base.SelectedItem = value; }
 
         protected override object ItemValue(object item) => item is ImageComboBoxItem i ? i.Value : item;
         protected override int IndexOf(object value)
