@@ -78,7 +78,7 @@ namespace DevExpress.XtraEditors
             set => SetValue(value, true);
         }
 
-        public override string Text { get => DisplayText; set => EditValue = value; }
+        public override string Text { get => DisplayText ?? ""; set => EditValue = value; }
         internal virtual string DisplayText => Properties.GetDisplayText(editValue);
         protected bool Showing => showing;
 
@@ -259,9 +259,10 @@ namespace DevExpress.XtraEditors
             set => EditValue = value >= 0 && value < Properties.Items.Count ? ItemValue(Properties.Items[value]) : null;
         }
 
+        /// <summary>The editor's value, as EditValue, whether or not it is one of the items.</summary>
         public object SelectedItem
         {
-            get { int i = SelectedIndex; return i >= 0 ? ItemValue(Properties.Items[i]) : null; }
+            get => EditValue;
             set => EditValue = ItemValue(value);
         }
 
