@@ -48,13 +48,13 @@ namespace DalvoTia
         }
 
         /// <summary>
-        /// Раздел реестра имущества (the Kod of set_RazdelImu)
+        /// Раздел реестра имущества (the EnumRazdelImu of set_RazdelImu, as cls_Imu.enRazdelImu)
         /// </summary>
         public enum EnumRazdelImu
         {
-            NedvijImu = 1,
-            DvijImu = 2,
-            BalansOdelj = 3
+            NedvijImu = 0,
+            DvijImu = 1,
+            BalansOdelj = 2
         }
 
         /// <summary>

@@ -813,6 +813,20 @@ namespace DalvoTia
                     }
                     break;
 
+                default:
+                    // The tables of the one version (enTableName): the items are their objects,
+                    // or ComboBoxItems holding them, found by their key (Oid).
+                    foreach (object item in o_coll)
+                    {
+                        object o = item is DevExpress.XtraEditors.Controls.ComboBoxItem c ? c.Value : item;
+                        if (o is XPBaseObject x && Equals(x.ClassInfo.KeyProperty.GetValue(x), ((XPBaseObject)o_o).ClassInfo.KeyProperty.GetValue(o_o)))
+                        {
+                            iRet = i;
+                            break;
+                        }
+                        i++;
+                    }
+                    break;
             }
 
             return iRet;

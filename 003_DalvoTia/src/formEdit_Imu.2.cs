@@ -521,10 +521,9 @@ namespace DalvoTia
             if (e.Button.Index == 1)
             {
                 // The balance holder list is limited to counterparties with FlBalans set that
-                // belong to the current organisation, and the session gets refilled.
+                // belong to the current organisation.
                 cls_BaseSpr.ComboBoxButtonClickBase<set_Kontragent>(null, cmbBalansoderjatel, 4, 1,
-                    CriteriaOperator.Parse("FlBalans = ? and Org.Oid = ?", true, SOLRILIAGlobal.oXpo.Org.Oid), null,
-                    oSessFill: true);
+                    CriteriaOperator.Parse("FlBalans = ? and Org.Oid = ?", true, SOLRILIAGlobal.oXpo.Org.Oid), null);
             }
         }
 
@@ -532,7 +531,7 @@ namespace DalvoTia
         {
             if (e.Button.Index == 1)
             {
-                cls_BaseSpr.ComboBoxButtonClickBase<set_Podrazdelenie>(null, cmbND_Podrazdelenie, 18, 1, null, null, oSessFill: false);
+                cls_BaseSpr.ComboBoxButtonClickBase<set_Podrazdelenie>(null, cmbND_Podrazdelenie, 18, 1, null, null);
             }
         }
 
@@ -540,7 +539,7 @@ namespace DalvoTia
         {
             if (e.Button.Index == 1)
             {
-                cls_BaseSpr.ComboBoxButtonClickBase<set_MOL>(null, cmbND_MOL, 17, 1, null, null, oSessFill: false);
+                cls_BaseSpr.ComboBoxButtonClickBase<set_MOL>(null, cmbND_MOL, 17, 1, null, null);
             }
         }
 
@@ -548,7 +547,7 @@ namespace DalvoTia
         {
             if (e.Button.Index == 1)
             {
-                cls_BaseSpr.ComboBoxButtonClickBase<set_SprEnumeration>(null, cmbND_PravoIspolz, 20, 1, null, null, oSessFill: false);
+                cls_BaseSpr.ComboBoxButtonClickBase<set_SprEnumeration>(null, cmbND_PravoIspolz, 20, 1, null, null);
             }
         }
 
@@ -556,7 +555,7 @@ namespace DalvoTia
         {
             if (e.Button.Index == 1)
             {
-                cls_BaseSpr.ComboBoxButtonClickBase<set_Podrazdelenie>(null, cmbD_Podrazdelenie, 18, 1, null, null, oSessFill: false);
+                cls_BaseSpr.ComboBoxButtonClickBase<set_Podrazdelenie>(null, cmbD_Podrazdelenie, 18, 1, null, null);
             }
         }
 
@@ -564,7 +563,7 @@ namespace DalvoTia
         {
             if (e.Button.Index == 1)
             {
-                cls_BaseSpr.ComboBoxButtonClickBase<set_MOL>(null, cmbD_MOL, 17, 1, null, null, oSessFill: false);
+                cls_BaseSpr.ComboBoxButtonClickBase<set_MOL>(null, cmbD_MOL, 17, 1, null, null);
             }
         }
 
@@ -575,7 +574,7 @@ namespace DalvoTia
                 // The organisation counterparty list is the opposite set: counterparties with
                 // FlBalans false.
                 cls_BaseSpr.ComboBoxButtonClickBase<set_Kontragent>(null, cmbO_Kontragent, 4, 1,
-                    CriteriaOperator.Parse("FlBalans = ?", false), null, oSessFill: false);
+                    CriteriaOperator.Parse("FlBalans = ?", false), null);
             }
         }
         #endregion Обработка кнопок ButtonClick

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
+using static DalvoTia.cls_Imu;
 
 namespace DalvoTia
 {
@@ -323,8 +324,8 @@ namespace DalvoTia
                                 calcCenaBalans.Value = oO.CenaBalans;
                                 calcCenaOstat.Value = oO.CenaOstat;
                                 calcO_Chislennost.Value = oO.Chislennost;
-                                calcO_DolyaMO.Value = oO.DolyaMO;
-                                calcO_UstFond.Value = oO.UstFond;
+                                calcO_DolyaMO.Value = (decimal)oO.DolyaMO;
+                                calcO_UstFond.Value = (decimal)oO.UstFond;
 
                                 txtSvedeniya.Text = oO.Svedeniya;
                                 txtObremenenie.Text = oO.Obremenenie;

@@ -61,7 +61,7 @@ namespace DalvoTia
                 treeListTypeReports.Columns[0].VisibleIndex = 0;
 
                 // грузим года
-                for (int i = 2012; i < 2025; i++)
+                for (int i = 2012; i <= SOLRILIAGlobal.oApp.WorkDate.Year; i++)
                 {
                     cmbYear.Properties.Items.Add(i.ToString());
                 }

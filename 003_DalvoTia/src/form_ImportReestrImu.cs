@@ -514,7 +514,7 @@ namespace DalvoTia
                         }
 
                         //Определение неизвестных подразделов
-                        set_PodRazdelImu PodRazdelImu_def = session.FindObject<set_PodRazdelImu>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("EnumPodRazdelImu", (int)EnumPodRazdelImu.NoPodRazdelImu)
+                        set_PodRazdelImu PodRazdelImu_def = session.FindObject<set_PodRazdelImu>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("EnumPodRazdelImu", (int)EnumPodRazdelImus.NoPodRazdelImu)
                                                                                                                                             , new BinaryOperator("Kod", "7")));
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
