@@ -151,6 +151,9 @@ namespace DevExpress.XtraEditors.Controls
     public class CheckedListBoxItemCollection : NotifyList<CheckedListBoxItem>
     {
         public void Add(object value, CheckState checkState, bool enabled) => Add(new CheckedListBoxItem(value, checkState, enabled));
+        public new CheckedListBoxItem this[int index] { get => base[index]; set => base[index] = value; }
+        // The item holding this value, or null.
+        public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
         public List<object> GetCheckedValues()
         {
             var r = new List<object>();
