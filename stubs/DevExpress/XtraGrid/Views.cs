@@ -618,7 +618,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MultiSelect = false;
             g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             g.ColumnHeadersHeightSizeMode = columnPanelRowHeight > 0 ? DataGridViewColumnHeadersHeightSizeMode.DisableResizing : DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            if (columnPanelRowHeight > 0) g.ColumnHeadersHeight = columnPanelRowHeight;
+            if (columnPanelRowHeight > 0) g.ColumnHeadersHeight = Math.Max(4, columnPanelRowHeight); // the least a DataGridView takes
         }
 
         internal override void CellFormatting(DataGridViewCellFormattingEventArgs e)
