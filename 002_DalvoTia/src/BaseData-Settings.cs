@@ -144,6 +144,24 @@ namespace DalvoTia
         public string FullName;
         public int CategoryUserEventVariant;
         #endregion
+
+        // The values of CategoryUserEventVariant that the staff event editor tells apart.
+        public enum Enum_CategoryUserEventVariant
+        {
+            ВТечениеДня = 0,
+            Опоздание = 1,
+            Отгул = 2,
+            КомандировкаДни = 3,
+            ОтпускДни = 4,
+            КомандировкаВремя = 5,
+            Оплата = 6,
+            БольничныйЛистДни = 7,
+            РанийУход = 8,
+            ОтпускПоСвоемуСемейномуОбстоятельству = 9,
+            Смена = 10,
+            БольничныйЛист = 11,
+            БольничныйУходЗаРебенком = 12
+        }
     }
 
     /// <summary>

@@ -50,16 +50,16 @@ namespace DalvoTia
                 case 7: // больничный
                     // Sick leave, time off and training get a code only on working days and stay
                     // empty otherwise.
-                    abbr = SOLRILIAGlobal.oFunc.IsWorkingDate(Day, null) ? "Б" : "";
+                    abbr = SOLRILIAGlobal.oFuncXpo.IsWorkingDate(Day, null) ? "Б" : "";
                     break;
                 case 3: // отпуск
                     abbr = "К";
                     break;
                 case 4: // отгул
-                    abbr = SOLRILIAGlobal.oFunc.IsWorkingDate(Day, null) ? "О" : "";
+                    abbr = SOLRILIAGlobal.oFuncXpo.IsWorkingDate(Day, null) ? "О" : "";
                     break;
                 case 12: // учеба
-                    abbr = SOLRILIAGlobal.oFunc.IsWorkingDate(Day, null) ? "У" : "";
+                    abbr = SOLRILIAGlobal.oFuncXpo.IsWorkingDate(Day, null) ? "У" : "";
                     break;
             }
             return abbr;

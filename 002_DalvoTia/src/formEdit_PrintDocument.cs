@@ -9,6 +9,7 @@ using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using System.Linq;
 using System.Collections.Generic;
+using DalvoTia.OutProject;
 
 namespace DalvoTia
 {
@@ -100,7 +101,7 @@ namespace DalvoTia
                      {
                         // Finds the position of the record's status in the loaded status list so
                         // the combo can select it.
-                        imgPrintDocumentStatus.SelectedIndex = SOLRILIAGlobal.oFunc.Get_Index_of_Oid_or_g_id(rPrintDocumentStatuss, _PrintDocument.PrintDocumentStatus, 17, false);
+                        imgPrintDocumentStatus.SelectedIndex = SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(rPrintDocumentStatuss, _PrintDocument.PrintDocumentStatus, 17, false);
                      }
                      else
                      {
@@ -239,7 +240,7 @@ namespace DalvoTia
       }
       private void btnFindAndLoadDocument_Click(object sender, EventArgs e)
       {
-         string sInitialDirectory = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", "", false, false, 1, "", "", "", "");
+         string sInitialDirectory = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", "", false, false, 1, "", "", "", "");
          string sPath = (((sInitialDirectory != string.Empty) && (Directory.Exists(sInitialDirectory)))) ? sInitialDirectory : SOLRILIAGlobal.oApp.BaseDirectory;
          string sFileName = "";
 
@@ -353,7 +354,7 @@ namespace DalvoTia
 
                // The template is filled and written to the temporary path, which later becomes the
                // stored file.
-               _MSWord.ExportToWord(sPathToTemplateFile, _PathToPrintDocument, true, false);
+               _MSWord.ExportToWord(null, sPathToTemplateFile, _PathToPrintDocument, true, false);
             }
 
             this.InitPrintDocumentFile();

@@ -845,8 +845,8 @@ namespace DalvoTia {
                             foreach (set_Task task in user.Tasks) {
                                 listBoxTasks.Items.Add(task);
                             }
-                            ruleIndex = SOLRILIAGlobal.oFunc.Get_Index_of_Oid_or_g_id(cmbRule.Properties.Items, user.Rule, 8, false);
-                            groupIndex = SOLRILIAGlobal.oFunc.Get_Index_of_Oid_or_g_id(cmbUserGroup.Properties.Items, user.UserGroup, 7, false);
+                            ruleIndex = SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(cmbRule.Properties.Items, user.Rule, 8, false);
+                            groupIndex = SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(cmbUserGroup.Properties.Items, user.UserGroup, 7, false);
                         }
                     }
                     // -1 means a new account or a rule that is not in the list. Either way the
@@ -896,7 +896,7 @@ namespace DalvoTia {
         }
 
         private void btnRaionAdd_Click(object sender, EventArgs e) {
-            form_AnySpr form = new form_AnySpr(-1, null, null, "");
+            form_AnySpr form = new form_AnySpr(-1);
             form.Set_SprVariant(9);
             form.ShowDialog();
             try {
@@ -907,7 +907,7 @@ namespace DalvoTia {
                         // its Oid when saving.
                         set_Raion raion = session.GetObjectByKey<set_Raion>(form.Id, true);
                         // A district already in the list is not added a second time.
-                        if (raion != null && SOLRILIAGlobal.oFunc.Get_Index_of_Oid_or_g_id(listBoxRaions.Items, raion, 9, false) == -1) {
+                        if (raion != null && SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(listBoxRaions.Items, raion, 9, false) == -1) {
                             listBoxRaions.Items.Add(raion);
                             listBoxRaions.SelectedItem = raion;
                         }
@@ -1050,8 +1050,8 @@ namespace DalvoTia {
                         // password is the hash, not the typed text.
                         if (user.g_id == SOLRILIAGlobal.oXpo.User.g_id) {
                             SOLRILIAGlobal.oXpo.User = user;
-                            SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(null, "User", user.Name, true, true, 1, "", "", "", "");
-                            SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(null, "Password", user.Password, true, true, 1, "", "", "", "");
+                            SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "User", user.Name, true, true, 1, "", "", "", "");
+                            SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "Password", user.Password, true, true, 1, "", "", "", "");
                             SOLRILIAGlobal.oApp.User = user.Name;
                             SOLRILIAGlobal.oApp.Password = user.Password;
                         }
@@ -1073,14 +1073,14 @@ namespace DalvoTia {
         }
 
         private void btnTaskAdd_Click(object sender, EventArgs e) {
-            form_AnySpr form = new form_AnySpr(-1, null, null, "");
+            form_AnySpr form = new form_AnySpr(-1);
             form.Set_SprVariant(11);
             form.ShowDialog();
             try {
                 if (form.FlagOK) {
                     using (Session session = SOLRILIAGlobal.oXpo.Get_Session("", false)) {
                         set_Task task = session.GetObjectByKey<set_Task>(form.Id, true);
-                        if (task != null && SOLRILIAGlobal.oFunc.Get_Index_of_Oid_or_g_id(listBoxTasks.Items, task, 11, false) == -1) {
+                        if (task != null && SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(listBoxTasks.Items, task, 11, false) == -1) {
                             listBoxTasks.Items.Add(task);
                             listBoxTasks.SelectedItem = task;
                         }

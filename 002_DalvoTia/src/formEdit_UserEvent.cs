@@ -42,7 +42,7 @@ namespace DalvoTia {
 
             cmbCategoryUserEvent.Properties.Items.Clear();
             try {
-                using (DevExpress.Xpo.Session session = SOLRILIAGlobal.oXpo.Get_Session(fl_from_clients: false)) {
+                using (DevExpress.Xpo.Session session = SOLRILIAGlobal.oXpo.Get_Session(fl_new_sess: false)) {
                     int iActive = 0;
                     XPCollection<set_CategoryUserEvent> Colset_CategoryUserEvent;
                     Colset_CategoryUserEvent = new XPCollection<set_CategoryUserEvent>(session, null, new SortProperty("Index", DevExpress.Xpo.DB.SortingDirection.Ascending));
@@ -68,7 +68,7 @@ namespace DalvoTia {
                             memoFullName.Text = Item.FullName;
                             memoComment.Text = Item.Comment;
                             dateDateEvent.DateTime = Item.DateEvent;
-                            cmbCategoryUserEvent.SelectedIndex = SOLRILIAGlobal.oFunc.Get_Index_of_Oid_or_g_id(cmbCategoryUserEvent.Properties.Items, Item.CategoryUserEvent);
+                            cmbCategoryUserEvent.SelectedIndex = SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(cmbCategoryUserEvent.Properties.Items, Item.CategoryUserEvent, 15);
 
                             timeTimeFrom.Time = Item.UserEventInfo.DateFrom;
                             timeTimeTo.Time = Item.UserEventInfo.DateTo;
@@ -91,7 +91,7 @@ namespace DalvoTia {
                         varInfo = "new";
                     }
 
-                    SOLRILIAGlobal.oFunc.PutToJournal(session, ((Form)sender).Name, "Open", varInfo, "set_UserEvent", _iId);
+                    SOLRILIAGlobal.oFuncXpo.PutToJournal(session, ((Form)sender).Name, "Open", varInfo, "set_UserEvent", _iId);
                     session.Disconnect();
                 }
             } catch (Exception ex) {
@@ -108,7 +108,7 @@ namespace DalvoTia {
             }
 
             try {
-                using (DevExpress.Xpo.Session session = SOLRILIAGlobal.oXpo.Get_Session(fl_from_clients: false)) {
+                using (DevExpress.Xpo.Session session = SOLRILIAGlobal.oXpo.Get_Session(fl_new_sess: false)) {
                     set_User tmpUser = null;
                     set_User User = SOLRILIAGlobal.oXpo.GetUserBySession(session);
                     if (SOLRILIAGlobal.oXpo.TmpUser == null) {
@@ -248,7 +248,7 @@ namespace DalvoTia {
                         _iId = Item.Oid;
                         varInfo += "  " + Item.User.Name + " - " + Item.CategoryUserEvent.Name + " (" + Item.UserEventInfo.DateFrom + " / " + Item.UserEventInfo.DateTo + ")";
 
-                        SOLRILIAGlobal.oFunc.PutToJournal(session, ((SimpleButton)sender).FindForm().Name, "Save", varInfo, "set_UserEvent", _iId);
+                        SOLRILIAGlobal.oFuncXpo.PutToJournal(session, ((SimpleButton)sender).FindForm().Name, "Save", varInfo, "set_UserEvent", _iId);
                     }
 
                     session.Disconnect();
@@ -326,7 +326,7 @@ namespace DalvoTia {
                 //--- {8, "Ранний уход"}
                 case (int)set_CategoryUserEvent.Enum_CategoryUserEventVariant.РанийУход:
                     xtraTabControlUserEventInfo.SelectedTabPageIndex = 1;
-                    using (Session session = SOLRILIAGlobal.oXpo.Get_Session(fl_from_clients: false)) {
+                    using (Session session = SOLRILIAGlobal.oXpo.Get_Session(fl_new_sess: false)) {
                         set_User User = SOLRILIAGlobal.oXpo.GetUserBySession(session);
 
                         DateTime varBeginDate = dateDateEvent.DateTime.Date;
@@ -415,7 +415,7 @@ namespace DalvoTia {
                         if (btnEditPathToFile.EditValue != null && btnEditPathToFile.EditValue.ToString() != string.Empty) {
                             XtraMessageBox.Show("Сначала удалите существующий файл !", " Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         } else {
-                            string varIntialDirectory = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", "", false, false, 1, "", "", "", "");
+                            string varIntialDirectory = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", "", false, false, 1, "", "", "", "");
                             varIntialDirectory = varIntialDirectory != string.Empty && Directory.Exists(varIntialDirectory) ? varIntialDirectory : SOLRILIAGlobal.oApp.BaseDirectory;
                             string varInitFileName = "";
                             if (btnEditPathToFile.EditValue != null && btnEditPathToFile.EditValue.ToString() != string.Empty) {

@@ -22,7 +22,7 @@ namespace DalvoTia
         {
             // The form opens on the application's work date, not on the system date.
             dateNavigator1.DateTime = SOLRILIAGlobal.oApp.WorkDate.Date;
-            SOLRILIAGlobal.oFunc.PutToJournal(null, ((System.Windows.Forms.Form)sender).Name, "Open", "", "", -1);
+            SOLRILIAGlobal.oFuncXpo.PutToJournal(null, ((System.Windows.Forms.Form)sender).Name, "Open", "", "", -1);
         }
 
         private void dateNavigator1_EditDateModified(object sender, EventArgs e)

@@ -396,7 +396,7 @@ namespace DalvoTia
         private void form_DesktopsOnDays_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Records the closing of the form in the journal under the form's name.
-            SOLRILIAGlobal.oFunc.PutToJournal(null, ((Form)sender).Name, "Close", "", "", -1);
+            SOLRILIAGlobal.oFuncXpo.PutToJournal(null, ((Form)sender).Name, "Close", "", "", -1);
         }
 
     }

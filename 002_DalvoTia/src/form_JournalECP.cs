@@ -582,7 +582,7 @@ namespace DalvoTia
 			finally
 			{
 				// The open is written to the journal even when loading fails.
-				SOLRILIAGlobal.oFunc.PutToJournal(null, ((Form)sender).Name, "Open");
+				SOLRILIAGlobal.oFuncXpo.PutToJournal(null, ((Form)sender).Name, "Open");
 			}
 		}
 
@@ -976,7 +976,7 @@ namespace DalvoTia
 		/// </summary>
 		private void form_JournalECP_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			SOLRILIAGlobal.oFunc.PutToJournal(null, ((Form)sender).Name, "Close");
+			SOLRILIAGlobal.oFuncXpo.PutToJournal(null, ((Form)sender).Name, "Close");
 
 			SOLRILIAGlobal.oXpo.DisconnectSessionStoreSQL();
 		}
@@ -1161,7 +1161,7 @@ namespace DalvoTia
 										Date_create = DateTime.Now,
 										User = user,
 									};
-									set_CategoryOrgEvent c1 = sess.FindObject<set_CategoryOrgEvent>(new BinaryOperator("CategoryOrgEventVariant", CategoryOrgEventVariant.Licenz));
+									set_CategoryOrgEvent c1 = sess.FindObject<set_CategoryOrgEvent>(new BinaryOperator("CategoryOrgEventVariant", cls_App.CategoryOrgEventVariants.Licenz));
 									if (c1 != null)
 										_oe.CategoryOrgEvent = c1;
 									_oe.OrgEventInfo = new set_OrgEventInfo_Licenz(sess)
@@ -1181,7 +1181,7 @@ namespace DalvoTia
 									((set_OrgEventInfo_Licenz)_oe.OrgEventInfo).DateFrom = _oe.DateEvent;
 									((set_OrgEventInfo_Licenz)_oe.OrgEventInfo).DateTo = _oe.DateEvent.AddYears(1);
 									
-									set_Task ot = sess.FindObject<set_Task>(new BinaryOperator("TaskVariant", TaskVariant.GetOperCod));
+									set_Task ot = sess.FindObject<set_Task>(new BinaryOperator("TaskVariant", cls_App.TaskVariants.ECP));
 									if (ot != null)
 										((set_OrgEventInfo_Licenz)_oe.OrgEventInfo).Task = ot;								
 									

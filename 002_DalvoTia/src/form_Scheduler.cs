@@ -74,7 +74,7 @@ namespace DalvoTia {
         XtraMessageBox.Show(exc.Message);
       } finally {
         // The open is journaled even when loading failed.
-        SOLRILIAGlobal.oFunc.PutToJournal(null, ((Form)sender).Name, "Open", "", "", -1);
+        SOLRILIAGlobal.oFuncXpo.PutToJournal(null, ((Form)sender).Name, "Open", "", "", -1);
       }
     }
 
@@ -125,7 +125,7 @@ namespace DalvoTia {
             int rdmt = 14 + i * 2;
             for (int r = 0; r < 16; r++) { // рабочие дни
               if (DateTime.DaysInMonth(dm.Year, dm.Month) >= ++day) {
-                ((Range)worksheet.Cells[rdmt, 3 + r]).Value2 = (SOLRILIAGlobal.oFunc.IsWorkingDate(new DateTime(dm.Year, dm.Month, day), TmpSession)) ? "1" : "";
+                ((Range)worksheet.Cells[rdmt, 3 + r]).Value2 = (SOLRILIAGlobal.oFuncXpo.IsWorkingDate(new DateTime(dm.Year, dm.Month, day), TmpSession)) ? "1" : "";
               }
             }
           }
@@ -289,7 +289,7 @@ namespace DalvoTia {
       }
     }
     private void form_Scheduler_FormClosing(object sender, FormClosingEventArgs e) {
-      SOLRILIAGlobal.oFunc.PutToJournal(null, ((Form)sender).Name, "Close", "", "", -1);
+      SOLRILIAGlobal.oFuncXpo.PutToJournal(null, ((Form)sender).Name, "Close", "", "", -1);
     }
     #endregion
 

@@ -4,15 +4,13 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
-using BaseFormsLib;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
-using PulsUsersLib;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Xpo.DB.Exceptions;
-using PulsCommonClassLib;
+using DalvoTia.SolriliaBaseClass.Tables;
 
 namespace DalvoTia
 {
@@ -174,7 +172,7 @@ namespace DalvoTia
                             if (_ViewHistory)
                             {
                                 ///история
-                                CriteriaOperator CO22 = new BinaryOperator("Operation.Oper", enum_operation.Arenda_DogovorChange);
+                                CriteriaOperator CO22 = new BinaryOperator("Operation.Oper", cls_App.EnumTypeOperation.Изменено);
                                 GroupOperator gOpDogovorHistory = new DevExpress.Data.Filtering.GroupOperator(
                                          DevExpress.Data.Filtering.GroupOperatorType.And
                                          , new DevExpress.Data.Filtering.BinaryOperator("Dogovor", xDogovor)

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DalvoTia_class;
 using log4net;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;

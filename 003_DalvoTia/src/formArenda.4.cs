@@ -12,7 +12,7 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.Xpo.DB.Helpers;
+using DalvoTia.SolriliaBaseClass.Tables;
 
 namespace DalvoTia {
     public partial class formArenda : DevExpress.XtraEditors.XtraForm {

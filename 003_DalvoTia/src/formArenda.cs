@@ -10,6 +10,7 @@ using Microsoft.Office.Interop.Excel;
 using DevExpress.Data;
 using System.Diagnostics;
 using DevExpress.Xpo;
+using DalvoTia.SolriliaBaseClass.Tables;
 
 namespace DalvoTia {
     /// <summary>

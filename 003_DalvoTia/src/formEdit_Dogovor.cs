@@ -10,7 +10,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
-using SOLRILIA10;
+using DalvoTia.SolriliaBaseClass.Tables;
 using System.Drawing;
 
 namespace DalvoTia

@@ -6,7 +6,6 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 
 using DalvoTia.SolriliaBaseClass.Tables;
-using DalvoTia.SolriliaStandartSprav;
 
 namespace DalvoTia
 {

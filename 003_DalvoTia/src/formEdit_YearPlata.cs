@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using System.Collections.Generic;
 
 using DevExpress.Xpo;
+using DalvoTia.SolriliaBaseClass.Tables;
 
 namespace DalvoTia
 {

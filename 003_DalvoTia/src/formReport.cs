@@ -6,11 +6,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Xpo;
-using BVVectorLib;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data;
 using DevExpress.XtraTab;
+using DalvoTia.OutProject;
 
 namespace DalvoTia
 {

@@ -1,5 +1,5 @@
 using DevExpress.Xpo;
-using DalvoTia.Arenda.Model;
+using DalvoTia.SolriliaBaseClass.Tables;
 using System;
 
 namespace DalvoTia
@@ -13,7 +13,8 @@ namespace DalvoTia
         public DateTime DateNachislEnd;
         public DateTime DateDeistviaBegin;
         public DateTime DateDeistviaEnd;
-        public FrequencyOfCharges NachislPeriod;
+        public set_NachislPeriod NachislPeriod;
+        public set_PenyaSrok PenyaSrok;
         public decimal Penya;
 
         public set_DogovorArhive()

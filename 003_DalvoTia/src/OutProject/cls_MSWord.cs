@@ -91,6 +91,12 @@ namespace DalvoTia.OutProject
             }
         }
         /// <summary>
+        /// The form the 002 callers use: the document is named when it is opened or exported.
+        /// </summary>
+        public cls_MSWord(bool AutoClose = false) : this("", "", "", AutoClose)
+        {
+        }
+        /// <summary>
         /// The finalizer runs on the GC thread at an unknown time, and only when AutoClose was
         /// requested. It closes the document but never quits Word.
         /// </summary>
