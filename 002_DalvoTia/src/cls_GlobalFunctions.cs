@@ -468,8 +468,9 @@ namespace DalvoTia
 
         /// <summary>
         /// Returns the zero-based position of o_o in o_coll, or -1. Despite its name, flCheckOid =
-        /// true compares g_id, and false compares Oid. Every item must be of the type chosen by
-        /// iVar, or the foreach cast throws.
+        /// true compares g_id, and false compares Oid. A persistent row is found among the rows of
+        /// its own class whatever iVar is; for anything else every item must be of the type chosen
+        /// by iVar, or the foreach cast throws.
         /// </summary>
         public int Get_Index_of_Oid_or_g_id(System.Collections.ICollection o_coll, object o_o, int iVar, bool flCheckOid = false)
         {
@@ -477,6 +478,12 @@ namespace DalvoTia
 
             if (o_o == null || o_coll == null)
                 return iRet;
+
+            // The one version (003) passes its own directory numbers (set_SprEnumeration groups and
+            // the like), which the cases below, the other version's, don't know or take for other
+            // tables.
+            if (o_o is XPObject)
+                return IndexOfRow(o_coll, (XPObject)o_o, flCheckOid);
 
             cls_App.SprVariants iVarSpr = (cls_App.SprVariants)iVar;
             switch (iVarSpr)
@@ -818,8 +825,8 @@ namespace DalvoTia
             return iRet;
         }
         /// <summary>
-        /// Same search over image combo items, whose Value must be a set_SprEnumeration. Only
-        /// Spr_ContactGroup is handled; other variants return -1.
+        /// Same search over image combo items by their Value: a persistent row among the rows of
+        /// its own class; otherwise only Spr_ContactGroup is handled, and other variants return -1.
         /// </summary>
         public int Get_Index_of_Oid_or_g_id_img(DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection o_coll, object o_o, int iVar, bool flCheckOid = false)
         {
@@ -827,6 +834,9 @@ namespace DalvoTia
             
             if (o_o == null || o_coll == null)
                 return iRet;
+
+            if (o_o is XPObject)
+                return IndexOfRow(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(o_coll), item => item.Value), (XPObject)o_o, flCheckOid);
 
             cls_App.SprVariants iVarSpr = (cls_App.SprVariants)iVar;
             switch (iVarSpr)
@@ -857,6 +867,21 @@ namespace DalvoTia
             }
             
             return iRet;
+        }
+
+        /// <summary>The position of the row of o_o's class with its Oid (or g_id when flCheckOid), or -1.</summary>
+        private int IndexOfRow(System.Collections.IEnumerable rows, XPObject o_o, bool flCheckOid)
+        {
+            int i = 0;
+            foreach (object o in rows)
+            {
+                XPObject row = o as XPObject;
+                if (row != null && row.GetType() == o_o.GetType()
+                    && (flCheckOid ? Equals(row.GetMemberValue("g_id"), o_o.GetMemberValue("g_id")) : row.Oid == o_o.Oid))
+                    return i;
+                i++;
+            }
+            return -1;
         }
 
 

@@ -2058,7 +2058,8 @@ namespace DalvoTia {
             combo.Properties.Items.Clear();
             XPCollection item_coll = new XPCollection(sess, type, criteria, ConvertSortingCollectionToSortPropertyArray(sort));
             foreach(var item in item_coll) {
-                combo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ComboBoxItem(item));
+                // The row itself is the item: the callers cast Items[i] to the row.
+                combo.Properties.Items.Add(item);
                 // When find_oid is -1, the result is the index of the last item flagged fl_def.
                 // Otherwise it is the index of the last item whose Oid equals find_oid. With no
                 // match it returns 0, the first item, and also 0 for an empty list.
