@@ -1,4 +1,3 @@
-using SOLRILIA.Core.Begin;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Resources;
 using DevExpress.Xpo;
 using DevExpress.LookAndFeel;
-using AEManager.Class;
 using DalvoTia.Arenda.Model;
 using DalvoTia.Arenda.Model.Extension;
 
