@@ -221,6 +221,7 @@ namespace DevExpress.Xpo
                 var store = Store;
                 Monitor.Enter(store.Gate);
                 connection = store.Open();
+                connected = true;
                 transaction = connection.BeginTransaction();
                 insertedInTransaction = new List<XPBaseObject>();
             }
