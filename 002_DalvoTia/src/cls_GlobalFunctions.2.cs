@@ -41,7 +41,8 @@ namespace DalvoTia
 
         /// <summary>
         /// Reads the program settings from the local settings; a setting not stored yet is stored
-        /// with its default (folders under the program folder, no service addresses).
+        /// with its default (folders under the program folder; the update file and the licence
+        /// service on this machine, the other services none).
         /// </summary>
         public cls_AppParam FillAppParam()
         {
@@ -52,10 +53,10 @@ namespace DalvoTia
                 OutDir = Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", sDir + "out"),
                 TmpDir = Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTmpDir", sDir + "tmp"),
                 FlLoging = Convert.ToBoolean(Get_LocalSettings_Param(null, "form_ProgramSettings_chkLoging", "false")),
-                Service_to_Updates = Get_LocalSettings_Param(null, "Service_to_Updates"),
+                Service_to_Updates = Get_LocalSettings_Param(null, "Service_to_Updates", "http://localhost/PropertyRetirement/PropertyRetirement.Update.xml"),
                 Service_URL_Mess = Get_LocalSettings_Param(null, "Service_URL_Mess"),
                 Service_Xpo_Sync = Get_LocalSettings_Param(null, "Service_Xpo_Sync"),
-                Service_GetLicense = Get_LocalSettings_Param(null, "Service_GetLicense"),
+                Service_GetLicense = Get_LocalSettings_Param(null, "Service_GetLicense", "http://localhost:1629/GetLicense.asmx"),
                 BudgetClassificationCodeAccrual = Get_LocalSettings_Param(null, "BudgetClassificationCodeAccrual"),
                 BudgetClassificationCodePayment = Get_LocalSettings_Param(null, "BudgetClassificationCodePayment"),
                 RoundingPenalties = Convert.ToBoolean(Get_LocalSettings_Param(null, "RoundingPenalties", "false"))

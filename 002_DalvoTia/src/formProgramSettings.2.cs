@@ -2,14 +2,7 @@ using System;
 using System.Data;
 using DevExpress.XtraGrid.Columns;
 
-using SOLRILIA.DataBase.Classes;
-using SOLRILIA.DataBase.Tables;
-using SOLRILIA.Global.ERRORS;
-using SOLRILIA.Global.Exceptions;
-using SOLRILIA.Global.Messages;
 
-using AldatixBaseLibrary.Classes.Sync;
-using AldatixBaseLibrary.Classes.Users;
 
 namespace DalvoTia
 {
@@ -242,7 +235,7 @@ namespace DalvoTia
 
                     // The task is linked only once; running the import again does not add a second
                     // link.
-                    if (SOLRILIAGlobal.oFunc.Get_Index_of_Oid_or_g_id(org.Tasks, fZadacha_VedenieBuh, 11, false) == -1)
+                    if (SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(org.Tasks, fZadacha_VedenieBuh, 11, false) == -1)
                         org.Tasks.Add(fZadacha_VedenieBuh);
 
                     #endregion

@@ -381,7 +381,7 @@ namespace DalvoTia
             {
                 // The checkbox state is stored in the local settings as its string form under a
                 // fixed key. Setting the last argument to true writes the value.
-                SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(_uow, "form_ProgramSettings_chkAutoWorkDay", chkAutoWorkDay.EditValue.ToString(), true);
+                SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(_uow, "form_ProgramSettings_chkAutoWorkDay", chkAutoWorkDay.EditValue.ToString(), true);
                 _uow.Disconnect();
             }
             // The 8:30 option can be changed only while the automatic work day option is on. The
@@ -393,7 +393,7 @@ namespace DalvoTia
         {
             using (DevExpress.Xpo.Session _uow = SOLRILIAGlobal.oXpo.Get_SessionLocal(""))
             {
-                SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(_uow, "form_ProgramSettings_chkAutoWorkDayTime830", chkAutoWorkDayTime830.EditValue.ToString(), true);
+                SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(_uow, "form_ProgramSettings_chkAutoWorkDayTime830", chkAutoWorkDayTime830.EditValue.ToString(), true);
                 _uow.Disconnect();
             }            
         }

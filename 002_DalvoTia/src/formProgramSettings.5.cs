@@ -22,7 +22,7 @@ namespace DalvoTia
         {
             // Persists the checkbox value as a local setting before the in-memory logging flag is
             // switched. The flag is parsed from the same EditValue.
-            BVVGlobal.oFunc.Get_LocalSettings_Param(BVVGlobal.oXpo.Get_Session(), "form_ProgramSettings_chkLoging", chkLoging.EditValue.ToString(), true, true, 1, "", "", "", "");
+            BVVGlobal.oFuncXpo.Get_LocalSettings_Param(BVVGlobal.oXpo.Get_Session(), "form_ProgramSettings_chkLoging", chkLoging.EditValue.ToString(), true, true, 1, "", "", "", "");
             BVVGlobal.oApp.FlLoging = Convert.ToBoolean(chkLoging.EditValue);
         }
 
@@ -208,7 +208,7 @@ namespace DalvoTia
                     {
                         // Rewrites every personal contract name through ReplaceSpacesInString,
                         // whether or not it changes.
-                        rec_coll.Name = BVVGlobal.oFunc.ReplaceSpacesInString(rec_coll.Name);
+                        rec_coll.Name = BVVGlobal.oFuncXpo.ReplaceSpacesInString(rec_coll.Name);
                         rec_coll.Save();
                     }
 
@@ -294,7 +294,7 @@ namespace DalvoTia
         void chkOpenOrgDialog_CheckedChanged(object sender, System.EventArgs e)
         {
             // Stored without a session, unlike the logging setting.
-            BVVGlobal.oFunc.Get_LocalSettings_Param(null, "Open_formOrg_inDialog", chkOpenOrgDialog.EditValue.ToString(), true, true, 1, "", "", "", "");
+            BVVGlobal.oFuncXpo.Get_LocalSettings_Param(null, "Open_formOrg_inDialog", chkOpenOrgDialog.EditValue.ToString(), true, true, 1, "", "", "", "");
         }
 
         void btnFillContacts_Click(object sender, System.EventArgs e)

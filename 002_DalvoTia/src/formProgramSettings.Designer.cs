@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
-using SOLRILIAGlobal = SOLRILIA.Common.Common.SOLRILIAGlobal;
+using SOLRILIAGlobal = DalvoTia.SOLRILIAGlobal;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
@@ -23,8 +23,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
 using Excel = Microsoft.Office.Interop.Excel;
-using BaseApplication_Puls.Classes;
-using BaseForms;
 using Ionic.Zip;
 
 namespace DalvoTia
@@ -86,7 +84,7 @@ namespace DalvoTia
                  
                 //сделаем сессию только для этого случая - ибо по времени вполне вероятно, 
                 //что время жизни сессии во всей программе несколько секунд будет
-                using (Session session = SOLRILIAGlobal.oXpo.Get_Session(language: "", change_connection: false))
+                using (Session session = SOLRILIAGlobal.oXpo.Get_Session("", false))
                 {
                     // удаление предыдущих данных
                     Program._mainForm.SetFormInfo("Удаление предыдущих данных о ЭЦП");
@@ -112,7 +110,7 @@ namespace DalvoTia
 
                     Program._mainForm.SetFormInfo("Идет Импорт данных");
 
-                    this.BeginInvoke(new MethodInvoker(() => { BaseApplication_Puls.Classes.SOLRILIAGlobal.oApp.Progress_Run(objContent.GetLength(0)); }));
+                    this.BeginInvoke(new MethodInvoker(() => { SOLRILIAGlobal.oApp.Progress_Run(objContent.GetLength(0)); }));
 
                     for (int i = 2; i <= objContent.GetLength(0); ++i)
                     {
@@ -145,14 +143,14 @@ namespace DalvoTia
                                 _inn + " " + _name_org + Environment.NewLine, Encoding.UTF8);
                         }
 
-                        this.BeginInvoke(new MethodInvoker(() => { BaseApplication_Puls.Classes.SOLRILIAGlobal.oApp.Progress_PerformStep(); }));
+                        this.BeginInvoke(new MethodInvoker(() => { SOLRILIAGlobal.oApp.Progress_PerformStep(); }));
                     }
 
-                    this.BeginInvoke(new MethodInvoker(() => { BaseApplication_Puls.Classes.SOLRILIAGlobal.oApp.Progress_Stop(); }));
+                    this.BeginInvoke(new MethodInvoker(() => { SOLRILIAGlobal.oApp.Progress_Stop(); }));
                     Program._mainForm.SetFormInfo("Информация");
 
                     session.Disconnect();
-                } // using (Session session = SOLRILIAGlobal.oXpo.Get_Session(language: "", change_connection: false))
+                } // using (Session session = SOLRILIAGlobal.oXpo.Get_Session("", false))
 
                 if (_err_count_not_finding != 0)
                 {

@@ -20,7 +20,7 @@ namespace DalvoTia
             // only on this machine.
             using (Session session = BVVGlobal.oXpo.Get_SessionLocal(""))
             {
-                BVVGlobal.oFunc.Get_LocalSettings_Param(session, "form_ProgramSettings_chkViewSummaDolgaItogo",
+                BVVGlobal.oFuncXpo.Get_LocalSettings_Param(session, "form_ProgramSettings_chkViewSummaDolgaItogo",
                                                         chkViewSummaDolgaItogo.EditValue.ToString(),
                                                         true, true, 1, "", "", "", "");
                 session.Disconnect();//закрытие
@@ -59,8 +59,8 @@ namespace DalvoTia
                 v_oid = ((set_Task)buttonEditTask.EditValue).Oid;
             }
 
-            form_AnySpr f = new form_AnySpr(v_oid, null, null);
-            f.Set_SprVariant((int)BVVGlobal.vsSpr.Spr_set_Task);
+            form_AnySpr f = new form_AnySpr(v_oid);
+            f.Set_SprVariant((int)cls_App.SprVariants.Spr_Task);
             f.ShowDialog();
             try
             {
@@ -182,12 +182,12 @@ namespace DalvoTia
                                     // Only tasks the organisation does not already hold are
                                     // considered. The match is made by Oid or g_id through the
                                     // shared helper.
-                                    if (BVVGlobal.oFunc.Get_Index_of_Oid_or_g_id(x_org.Tasks, item.task, (int)BVVGlobal.vsSpr.Spr_set_Task) == -1)
+                                    if (BVVGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(x_org.Tasks, item.task, (int)cls_App.SprVariants.Spr_Task) == -1)
                                     {
                                         // BDP-variant tasks are never attached here. They are
                                         // still counted and logged, so they appear in the log
                                         // again on every run.
-                                        if (item.task.TaskVariant != (int)BVVGlobal.vsTaskVariant.BDP)
+                                        if (item.task.TaskVariant != (int)cls_App.TaskVariants.Budget)
                                         {
                                             x_org.Tasks.Add(item.task);
                                         }

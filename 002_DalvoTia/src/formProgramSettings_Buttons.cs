@@ -7,19 +7,9 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Controls;
 
-using AldatixBaseLibrary.Functions.Files;
-using AldatixBaseLibrary.Classes.Users;
-using AldatixBaseLibrary.Classes.CallCategory;
 
-using SOLRILIA.Global.ERRORS;
-using SOLRILIA.Global.Exceptions;
-using SOLRILIA.Global.Messages;
 
-using SOLRILIA.DataBase.Classes;
-using SOLRILIA.DataBase.Tables;
 
-using AldatixBaseLibrary.Classes.Ekbrd;
-using AldatixBaseLibrary.Classes.Sync;
 using log4net;
 
 namespace DalvoTia
@@ -51,7 +41,7 @@ namespace DalvoTia
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 btnEditPathToTemplates.EditValue = dlg.SelectedPath;
-                SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTemplates", dlg.SelectedPath, true, true, 1, "", "", "", "");
+                SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTemplates", dlg.SelectedPath, true, true, 1, "", "", "", "");
             }
         }
 
@@ -72,7 +62,7 @@ namespace DalvoTia
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 btnEditPathToDogovors.EditValue = dlg.SelectedPath;
-                SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", dlg.SelectedPath, true, true, 1, "", "", "", "");
+                SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", dlg.SelectedPath, true, true, 1, "", "", "", "");
             }
         }
         private void btnEditPathToTmpDir_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -93,7 +83,7 @@ namespace DalvoTia
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 btnEditPathToTmpDir.EditValue = dlg.SelectedPath;
-                SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTmpDir", dlg.SelectedPath, true, true, 1, "", "", "", "");
+                SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTmpDir", dlg.SelectedPath, true, true, 1, "", "", "", "");
                 // Unlike the other two folders, the temp folder also takes effect at once for the
                 // running application.
                 SOLRILIAGlobal.oApp.TempDirectory = dlg.SelectedPath;

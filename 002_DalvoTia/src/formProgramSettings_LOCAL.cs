@@ -141,7 +141,7 @@ namespace DalvoTia
                             // permissions are shown first. With no rule assigned, the first item,
                             // which is the lowest Index, is selected.
                             if (SOLRILIAGlobal.oXpo.User.Rule != null)
-                                listBoxRules.SelectedIndex = SOLRILIAGlobal.oFunc.Get_Index_of_Oid_or_g_id(listBoxRules.Items, SOLRILIAGlobal.oXpo.User.Rule, 8, false);
+                                listBoxRules.SelectedIndex = SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(listBoxRules.Items, SOLRILIAGlobal.oXpo.User.Rule, (int)cls_App.SprVariants.Spr_Rule, false);
                             else
                                 listBoxRules.SelectedIndex = 0;
                         }
@@ -161,7 +161,7 @@ namespace DalvoTia
                             listBoxNomenklaturGroup.SelectedIndex = 0;
                         }
                         //
-                        chkLoging.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkLoging", "false", false, false));
+                        chkLoging.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkLoging", "false", false, false));
                     }
                     //
                     oSession.Disconnect();
@@ -171,21 +171,21 @@ namespace DalvoTia
                 //---------------------------------
                 using (Session oSession = SOLRILIAGlobal.oXpo.Get_SessionLocal(""))
                 {
-                    btnEditPathToTemplates.EditValue = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_btnEditPathToTemplates", "", false, false);
-                    btnEditPathToDogovors.EditValue = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_btnEditPathToDogovors", "", false, false);
+                    btnEditPathToTemplates.EditValue = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_btnEditPathToTemplates", "", false, false);
+                    btnEditPathToDogovors.EditValue = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_btnEditPathToDogovors", "", false, false);
                     // If no temp directory has been stored yet, it defaults to a "tmp" folder
                     // under the program's startup directory.
-                    btnEditPathToTmpDir.EditValue = SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_btnEditPathToTmpDir", Application.StartupPath + @"\tmp", false, false);
-                    chkOpenOrgDialog.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "Open_formOrg_inDialog", "false", false, false));
-                    chkViewSummaDolga.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkViewSummaDolga", "false", false, false));
-                    chkViewSummaDolgaItogo.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkViewSummaDolgaItogo", "false", false, false));
+                    btnEditPathToTmpDir.EditValue = SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_btnEditPathToTmpDir", Application.StartupPath + @"\tmp", false, false);
+                    chkOpenOrgDialog.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "Open_formOrg_inDialog", "false", false, false));
+                    chkViewSummaDolga.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkViewSummaDolga", "false", false, false));
+                    chkViewSummaDolgaItogo.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkViewSummaDolgaItogo", "false", false, false));
                     // The handler is called by hand so that the "Itogo" checkbox's Enabled state
                     // matches the value just loaded. It also writes the loaded value back to local
                     // settings and opens its own local session while this one is still open.
                     chkViewSummaDolga_CheckedChanged(null, null);
                     // 
-                    chkAutoWorkDay.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkAutoWorkDay", "false", false, false));
-                    chkAutoWorkDayTime830.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkAutoWorkDayTime830", "false", false, false));
+                    chkAutoWorkDay.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkAutoWorkDay", "false", false, false));
+                    chkAutoWorkDayTime830.EditValue = Convert.ToBoolean(SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkAutoWorkDayTime830", "false", false, false));
                     // Called with null arguments for the same reason, so the dependent controls
                     // reflect the values just loaded.
                     chkAutoWorkDay_CheckedChanged(null, null);
@@ -456,8 +456,8 @@ namespace DalvoTia
                     oSession.BeginTransaction();
                     try
                     {
-                        SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "Service_URL_Xpo", txtServiceURLXpo.Text, true, true);
-                        SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "WorkVariant", optWorkVar.SelectedIndex.ToString(), true, true);
+                        SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "Service_URL_Xpo", txtServiceURLXpo.Text, true, true);
+                        SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "WorkVariant", optWorkVar.SelectedIndex.ToString(), true, true);
                         //
                         oSession.CommitTransaction();
                     }
@@ -472,7 +472,7 @@ namespace DalvoTia
                 }
                 // Global settings are reread only after a successful commit, so the rest of the
                 // program starts using the new address and mode.
-                SOLRILIAGlobal.oFunc.FillSettingsParameters();
+                SOLRILIAGlobal.oFuncXpo.FillSettingsParameters();
             }
             catch (Exception ex)
             {
@@ -557,7 +557,7 @@ namespace DalvoTia
             {
                 // Every change is saved to local settings at once, without waiting for the Save
                 // button. This also happens when the handler is called during loading.
-                SOLRILIAGlobal.oFunc.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkViewSummaDolga", chkViewSummaDolga.EditValue.ToString(), true, true);
+                SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(oSession, "form_ProgramSettings_chkViewSummaDolga", chkViewSummaDolga.EditValue.ToString(), true, true);
                 oSession.Disconnect();
             }
             //

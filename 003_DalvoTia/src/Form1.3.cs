@@ -503,13 +503,14 @@ namespace DalvoTia
 
                 DateTime timeSaveAcrh = DateTime.Now;
                 // The archive name comes from DateTime.ToString() in the current culture with
-                // spaces, dots and colons turned into underscores. RestoreBase rebuilds the same
+                // spaces, dots, colons and slashes turned into underscores. RestoreBase rebuilds the same
                 // name from the stored date, so both must format identically, and seconds must
                 // survive the round trip through the combo box.
                 string fileArchName = timeSaveAcrh.ToString();
                 fileArchName = fileArchName.Replace(" ", "_");
                 fileArchName = fileArchName.Replace(".", "_");
                 fileArchName = fileArchName.Replace(":", "_");
+                fileArchName = fileArchName.Replace("/", "_");
                 // Example: with a day.month.year culture, 05.03.2024 14:07:09 becomes
                 // ReestrBase_05_03_2024_14_07_09.7z.
                 fileArchName = @"ReestrBase_" + fileArchName + ".7z";
@@ -777,6 +778,7 @@ namespace DalvoTia
                 fileArchName = fileArchName.Replace(" ", "_");
                 fileArchName = fileArchName.Replace(".", "_");
                 fileArchName = fileArchName.Replace(":", "_");
+                fileArchName = fileArchName.Replace("/", "_");
                 fileArchName = @"ReestrBase_" + fileArchName + @".7z";
                 string dbTek = Directory.GetCurrentDirectory() + @"\ReestrImuBase.s3db";
                 string dbTekArch = Directory.GetCurrentDirectory() + @"\Archive\" + fileArchName;
@@ -784,7 +786,7 @@ namespace DalvoTia
                 // The archive is extracted into the Archive folder, and Base_Restore.exe is then
                 // started to take over. The form closes straight after, so it must not hold the
                 // database open.
-                ExtractFromArchive(filePath7z, dbTekArch, Directory.GetCurrentDirectory() + @"\Archive\");
+                ExtractFromArchive(filePath7z, dbTekArch, Directory.GetCurrentDirectory() + @"\Archive");
                 Process.Start(programm);
                 this.Close();
             }

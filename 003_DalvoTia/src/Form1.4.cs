@@ -214,7 +214,7 @@ namespace DalvoTia
             await Task.Run(() =>
             {
                 AutoUpdater.Mandatory = true;
-                AutoUpdater.Start(@"ftp://203.0.113.10/other/PropertyRetirement/PropertyRetirement.Update.xml"
+                AutoUpdater.Start(SOLRILIAGlobal.oApp.AppParam.Service_to_Updates
                     , new NetworkCredential("<ftp-user>", "<ftp-password>"),
                     Assembly.GetExecutingAssembly());
             });

@@ -1,3 +1,4 @@
+using System;
 using DevExpress.Xpo;
 
 namespace DalvoTia
@@ -48,10 +49,38 @@ namespace DalvoTia
 
         [Association("Org-Contact", typeof(set_Contact))]
         public XPCollection<set_Contact> Contacts { get { return GetCollection<set_Contact>("Contacts"); } }
+
+        public bool fl_busy;
+        public set_User User_create;
+        public DateTime Date_create;
+        public bool fl_select;
+        public bool fl_visible;
     }
 
     public partial class set_Rule
     {
         public bool FlRuleAnalizFull;   //Прав расширенного анализа деятельности
+        public int ImageIndex;
+        public bool FlRuleGroupUsersView;
+        public bool FlRuleGroupUsersAdd;
+        public bool FlRuleGroupUsersEdit;
+        public bool FlRuleGroupUsersDelete;
+        public bool FlRuleAllUsersView;
+        public bool FlRuleAllUsersAdd;
+        public bool FlRuleAllUsersEdit;
+        public bool FlRuleAllUsersDelete;
+        public bool FlRuleOrgAdd;
+        public bool FlRuleOrgEdit;
+        public bool FlRuleOrgDelete;
+        public bool FlRuleNewsAdd;
+        public bool FlRuleNewsEdit;
+        public bool FlRuleNewsDelete;
+        public bool FlRuleMessageAdd;
+        public bool FlRuleMessageEdit;
+        public bool FlRuleMessageDelete;
+        public bool FlRuleAnalizSimple;   //Прав упрощённого анализа деятельности
+        public bool FlRuleECP;
+        public bool FlRuleZP;
+        public bool FlRule1C;
     }
 }

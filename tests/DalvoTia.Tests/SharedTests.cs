@@ -56,7 +56,7 @@ namespace DalvoTia.Tests
                 Assert.Equal("/data/tmp", p.TmpDir);
                 Assert.EndsWith("out", p.OutDir);
                 Assert.True(p.RoundingPenalties);
-                Assert.Equal("", p.Service_GetLicense);
+                Assert.Equal("http://localhost:1629/GetLicense.asmx", p.Service_GetLicense);
             }
         }
 
