@@ -232,9 +232,12 @@ namespace Microsoft.Office.Interop.Word
         }
     }
 
+    // A null replacement text (a COM string) is the empty text.
     public class Replacement
     {
-        public string Text { get; set; } = "";
+        private string text = "";
+
+        public string Text { get => text; set => text = value ?? ""; }
     }
 
     // An interface, as in Word, so that callers may leave out Execute's by-reference arguments.
