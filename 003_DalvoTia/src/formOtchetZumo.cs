@@ -454,10 +454,9 @@ namespace DalvoTia {
                             Lsearch[0].Add(new[] { "[" + (i + 31).ToString() + "]", _Org.OKTMO == null || _Org.OKTMO == string.Empty ? string.Empty : _Org.OKTMO.Substring(i, 1) });
                         }
 
-                        // This needs the "zumo_strnum" setting to exist, or FindObject returns
-                        // null here. A false value fills boxes [61] to [63] with "001", and true
-                        // leaves them blank.
-                        sM2 = Convert.ToBoolean((ses.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum"))).Value1) == false ? "001" : "   ";
+                        // A "zumo_strnum" setting never saved counts as false. A false value
+                        // fills boxes [61] to [63] with "001", and true leaves them blank.
+                        sM2 = Convert.ToBoolean((ses.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")))?.Value1) == false ? "001" : "   ";
                         Lsearch[0].Add(new[] { "[61]", sM2.Substring(0, 1) });
                         Lsearch[0].Add(new[] { "[62]", sM2.Substring(1, 1) });
                         Lsearch[0].Add(new[] { "[63]", sM2.Substring(2, 1) });
@@ -547,7 +546,7 @@ namespace DalvoTia {
                             while (sp.Length < 3) {
                                 sp = "0" + sp;
                             }
-                            if (Convert.ToBoolean((ses.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum"))).Value1) == false) {
+                            if (Convert.ToBoolean((ses.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")))?.Value1) == false) {
                                 sp = "   ";
                             }
                             for (int j = 0; j < 3; j++) {
@@ -627,7 +626,7 @@ namespace DalvoTia {
                             while (sp.Length < 3) {
                                 sp = "0" + sp;
                             }
-                            if (Convert.ToBoolean((ses.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum"))).Value1) == false) {
+                            if (Convert.ToBoolean((ses.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")))?.Value1) == false) {
                                 sp = "   ";
                             }
                             for (int j = 0; j < 3; j++) {
@@ -685,7 +684,7 @@ namespace DalvoTia {
                                 while (sZ.Length < 3) {
                                     sZ = "0" + sZ;
                                 }
-                                if (Convert.ToBoolean((ses.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum"))).Value1) == false) {
+                                if (Convert.ToBoolean((ses.FindObject<set_LocalSettings>(new BinaryOperator("Name", "zumo_strnum")))?.Value1) == false) {
                                     sZ = "   ";
                                 }
                                 Lsearch[ii].Add(new[] { "[61]", sZ.Substring(0, 1) });

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DalvoTia.OutProject;
-using SOLRILIA.LegalEntObject;
-using SOLRILIA.Xpo;
 using DevExpress.XtraEditors;
 
 namespace DalvoTia
@@ -134,7 +132,7 @@ namespace DalvoTia
             try
             {
                 int iOid = (int)this.gridViewZumo.GetRowCellValue(iRow, "Oid");
-                string strName = (string)this.gridViewZumo.GetRowCellValue(iRow, "Name");
+                string strName = (string)this.gridViewZumo.GetRowCellValue(iRow, "kadnum");
                 if (DevExpress.XtraEditors.XtraMessageBox.Show("Действительно удалить участок: \"" + strName + "\"", " Сообщение",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button2) == DialogResult.Yes)

@@ -66,6 +66,14 @@ namespace DalvoTia.Arenda.Form
             exception = new string[1];
             exception[0] = "1/18-10а";
         }
+
+        /// <summary>
+        /// Opens with one of the options chosen, e.g. 2 (ZUMO parcels) for ЗУМО's Импорт данных.
+        /// </summary>
+        public formImport_Arenda(int option) : this()
+        {
+            rgOption.SelectedIndex = option;
+        }
         /// <summary>
         /// Day zero of the OLE Automation date scale used by Excel serial dates. For whole days,
         /// adding N days to it gives the same result as DateTime.FromOADate(N).
