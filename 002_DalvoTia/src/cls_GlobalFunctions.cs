@@ -883,13 +883,14 @@ namespace DalvoTia
             return iRet;
         }
 
-        /// <summary>The position of the row of o_o's class with its Oid (or g_id when flCheckOid), or -1.</summary>
+        /// <summary>The position of the row of o_o's class with its Oid (or g_id when flCheckOid), or -1;
+        /// an item may hold the row as a ComboBoxItem, as cls_BaseSpr.FillComboBoxBase fills them.</summary>
         private int IndexOfRow(System.Collections.IEnumerable rows, XPObject o_o, bool flCheckOid)
         {
             int i = 0;
             foreach (object o in rows)
             {
-                XPObject row = o as XPObject;
+                XPObject row = (o is DevExpress.XtraEditors.Controls.ComboBoxItem c ? c.Value : o) as XPObject;
                 if (row != null && row.GetType() == o_o.GetType()
                     && (flCheckOid ? Equals(row.GetMemberValue("g_id"), o_o.GetMemberValue("g_id")) : row.Oid == o_o.Oid))
                     return i;
