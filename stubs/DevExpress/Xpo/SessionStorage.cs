@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.DB.Exceptions;
@@ -179,7 +180,7 @@ namespace DevExpress.Xpo
             else
             {
                 XPBaseObject.Materializing = true;
-                try { o = (XPBaseObject)Activator.CreateInstance(real.ClassType, this); }
+                try { o = (XPBaseObject)Activator.CreateInstance(real.ClassType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { this }, null); }
                 finally { XPBaseObject.Materializing = false; }
                 o.isNew = false;
                 identity[id] = o;

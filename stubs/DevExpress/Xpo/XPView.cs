@@ -1,8 +1,9 @@
 // Stand-in for DevExpress.Xpo.XPView (XPO) and its ViewProperty/ViewRecord: rows of computed
 // values over the objects of a class that fit Criteria. Each property is an expression on an
-// object; with grouped properties (or aggregates like Sum(...)) the objects are grouped by the
-// grouped properties' values and the aggregates run over each group; GroupCriteria filters the
-// groups. Grids bind to it through IBindingList and ITypedList.
+// object, and one that gives a persistent object holds its key; with grouped properties (or
+// aggregates like Sum(...)) the objects are grouped by the grouped properties' values and the
+// aggregates run over each group; GroupCriteria filters the groups. Grids bind to it through
+// IBindingList and ITypedList.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -261,7 +262,7 @@ namespace DevExpress.Xpo
                 var records = groups.Select(g => new
                 {
                     Group = g,
-                    Values = props.Select(p => CriteriaEvaluator.Evaluate(p.Property, g.FirstOrDefault(), g)).ToArray()
+                    Values = props.Select(p => KeyOf(CriteriaEvaluator.Evaluate(p.Property, g.FirstOrDefault(), g))).ToArray()
                 }).ToList();
                 IOrderedEnumerable<int> order = null;
                 var positions = Enumerable.Range(0, records.Count);
@@ -284,12 +285,18 @@ namespace DevExpress.Xpo
         Type ColumnType(ViewProperty p, IEnumerable<object> values)
         {
             var t = CriteriaEvaluator.ExpressionType(p.Property, ObjectClassInfo);
-            if (t == null)
+            if (t == null || typeof(XPBaseObject).IsAssignableFrom(t))
             {
                 var first = values.FirstOrDefault(v => v != null);
                 t = first != null ? first.GetType() : typeof(object);
             }
             return Nullable.GetUnderlyingType(t) ?? t;
+        }
+
+        /// <summary>A property that gives a persistent object holds its key, as the callers read it.</summary>
+        object KeyOf(object value)
+        {
+            return value is XPBaseObject ? Session.GetKeyValue(value) : value;
         }
 
         static object Convert(object value, Type type)
