@@ -214,16 +214,15 @@ namespace DalvoTia.Arenda.Controller {
                     BinaryOperator binaryFienalDateSince = new BinaryOperator(CriteriaOperator.Parse("GetDate(AccrualsDateSince)"), dateOfOperation, BinaryOperatorType.LessOrEqual);
                     mainCriteria.Operands.Add(binaryFienalDateSince);
 
-                    // Each of the three conditions is checked on its own over all of the renter's
-                    // operations, not on one operation at the same time; a renter is excluded if
-                    // any single operation has the automatic type, or any operation falls on or
-                    // after the period start, or any operation falls on or before the period end.
+                    // The three conditions hold on one operation: a renter is excluded when one of
+                    // its operations is an automatic accrual dated inside this period, so a period
+                    // is charged once.
                     GroupOperator groupAccrualExists = new GroupOperator(GroupOperatorType.And,
-                        new ContainsOperator("RenterOperations", new BinaryOperator("OperationsReference", OperationsReference)).Not(),
-                        new ContainsOperator("RenterOperations", new BinaryOperator("Date", firstDayofThePeriod, BinaryOperatorType.GreaterOrEqual)).Not(),
-                        new ContainsOperator("RenterOperations", new BinaryOperator("Date", lastDayOfThePeriod, BinaryOperatorType.LessOrEqual)).Not()
+                        new BinaryOperator("OperationsReference", OperationsReference),
+                        new BinaryOperator("Date", firstDayofThePeriod, BinaryOperatorType.GreaterOrEqual),
+                        new BinaryOperator("Date", lastDayOfThePeriod, BinaryOperatorType.LessOrEqual)
                     );
-                    mainCriteria.Operands.Add(groupAccrualExists);
+                    mainCriteria.Operands.Add(new ContainsOperator("RenterOperations", groupAccrualExists).Not());
 
                     BinaryOperator binaryFrequencyOfCharges = new BinaryOperator("FrequencyOfCharges", frequencyOfChargesDate.FrequencyOfCharges);
                     mainCriteria.Operands.Add(binaryFrequencyOfCharges);
@@ -284,7 +283,7 @@ namespace DalvoTia.Arenda.Controller {
                                         TimeSpan daysOfFPeriod = dateFEnd - dateFStart;
                                         int numberOfDaysF = ((daysOfFPeriod).Days + 1);
 
-                                        // Skips the current period, which is charged above, and
+                                        // Skips the current period, which is charged on its own, and
                                         // periods that start after the operation date.
                                         if (lastDayOfThePeriod != dateFStart && lastDayOfThePeriod != dateFEnd && dateFStart < dateOfOperation) {
 
@@ -317,6 +316,12 @@ namespace DalvoTia.Arenda.Controller {
                                         }
                                     }
                                 }
+                            }
+
+                            // A renter charged from the period start on pays the whole fee; it comes
+                            // after the past periods of a first accrual.
+                            if (renter.AccrualsDateSince <= firstDayofThePeriod) {
+                                SetOperation(renter, dateOfOperation, renter.PeriodFeeDecimal, comment);
                             }
                         }
                     }
