@@ -421,9 +421,8 @@ namespace DalvoTia
                     bool flFind = false;
                     for (int i = 0; i < base.MdiChildren.Length; i++)
                     {
-                        // Form types are compared by Name against "formArenda", while the cast and
-                        // the creation use form_Arenda.
-                        if (base.MdiChildren[i].GetType().Name == "formArenda")
+                        // An open rent window (form_Arenda) is reused; every other child is closed.
+                        if (base.MdiChildren[i].GetType().Name == "form_Arenda")
                         {
                             formMn = (DalvoTia.Arenda.Form.form_Arenda)base.MdiChildren[i];
                             formMn.Activate();

@@ -223,7 +223,7 @@ namespace DalvoTia.Arenda.Form
         #endregion Ограничение арендаторов договора
 
         cls_BaseSpr.ButtonEditButtonClickBase<set_Kontragent>(Session, btnEdit, 4,
-          1, filter: selectedFilter);
+          1, criteria: selectedFilter);
 
         if (btnEdit.EditValue is set_Kontragent counterParty)
         {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 
 using DalvoTia.Arenda.Model;
@@ -189,16 +190,16 @@ namespace DalvoTia.Arenda.Form
 
             cls_BaseSpr.FillComboBoxBase<set_SprEnumeration>(Session
                  , cmbContractType
-                 , com_Takes: (int)SprEnumerationBase.TypeOfContract
-                 , com_Criteria: null
-                 , com_Sorting: null);
+                 , iSprVariant: (int)SprEnumerationBase.TypeOfContract
+                 , criteria: null
+                 , sort: null);
 
             cls_BaseSpr.FillImageComboBoxBase<ContractСategory>(Session
                  , cmbContractCategory
-                 , com_Takes: (int)MarkItForDeletion.No
-                 , com_Fetch: (int)MarkItForDeletion.No
-                 , com_Criteria: null
-                 , com_Sorting: null);
+                 , iSprVariant: (int)MarkItForDeletion.No
+                 , find_oid: (int)MarkItForDeletion.No
+                 , criteria: null
+                 , sort: null);
 
             // The cast relies on the combo items being added in the order of Enum.GetValues in the
             // constructor. The enum values must run 0, 1, 2… with no gaps, or the index and the
@@ -245,7 +246,7 @@ namespace DalvoTia.Arenda.Form
                 $"{nameof(Renter.AccrualsDateTo)};" +
                 $"{nameof(Renter.Share)};" +
                 $"{nameof(Renter.PeriodFeeDecimal)};" +
-                $"{nameof(Renter.FrequencyOfCharges)}.{nameof(SprEnumeration.Name)};" +
+                $"{nameof(Renter.FrequencyOfCharges)}.{nameof(set_SprEnumeration.Name)};" +
                 $"{nameof(Renter.AccrualOfInterest)}.{nameof(AccrualOfInterest.PenaltyRate)}";
             this.gridControlRenter.DataSource = XpCollectionRenters;
             this.gridControlRenter.ShowOnlyPredefinedDetails = true;
@@ -494,15 +495,15 @@ namespace DalvoTia.Arenda.Form
             if (button_id == 1)
             {
                 cls_BaseSpr.ImageComboBoxButtonClickBase<ContractСategory>(
-                    com_Session: null
+                    sess: null
                 , (sender as ImageComboBoxEdit)
                 , (int)SprEnumerationBase.CategoryOfContract
-                , com_DefaultType: (int)MarkItForDeletion.No
-                , com_Criteria: null
-                , com_Sorting: null
-                , com_PutIdMaskProperty: false
+                , iVerSpr: (int)MarkItForDeletion.No
+                , criteria: null
+                , sort: null
+                , flNoFillSet: false
                 , null
-                , com_Caption: "");
+                , image_field: "");
             }
         }
         #endregion
@@ -514,15 +515,15 @@ namespace DalvoTia.Arenda.Form
             if (button_id == 1)
             {
                 cls_BaseSpr.ComboBoxButtonClickBase<set_SprEnumeration>(
-                    com_Session: null
+                    sess: null
                 , (sender as ComboBoxEdit)
                 , (int)SprEnumerationBase.TypeOfContract
-                , com_DefaultType: (int)MarkItForDeletion.No
-                , com_Criteria: null
-                , com_Sorting: null
-                , com_PutIdMaskProperty: false
+                , iVerSpr: (int)MarkItForDeletion.No
+                , criteria: null
+                , sort: null
+                , flNoFillSet: false
                 , null
-                , com_Caption: "");
+                , image_field: "");
             }
         }
         #endregion
@@ -544,18 +545,18 @@ namespace DalvoTia.Arenda.Form
             }
             else
             {
-                cls_BaseSpr.ButtonEditButtonClickBase<set_Kontragent>(com_Session: null
+                cls_BaseSpr.ButtonEditButtonClickBase<set_Kontragent>(sess: null
                 , this.btnBalanceHolder
                 , (int)SprEnumerationBase.TypeOfContractor
-                , com_DefaultType: (int)MarkItForDeletion.No
-                , com_Criteria: new BinaryOperator(nameof(set_Kontragent.FlBalans), true)
-                , com_Sorting: null
-                , com_PutIdMaskProperty: false
+                , iVerSpr: (int)MarkItForDeletion.No
+                , criteria: new BinaryOperator(nameof(set_Kontragent.FlBalans), true)
+                , sort: null
+                , flNoFillSet: false
                 , null
-                , com_Caption: string.Empty
-                , com_EditObject: false
-                , com_EditFormLocation: true
-                , com_OperationDbProperties: null);
+                , image_field: string.Empty
+                , oPar1: false
+                , oPar2: true
+                , oPar3: null);
             }
         }
         private void btn_BalanceHolder_EditValueChanged(object sender, EventArgs e)
@@ -664,15 +665,15 @@ namespace DalvoTia.Arenda.Form
             }
             else
             {
-                cls_BaseSpr.ButtonEditButtonClickBase<InterestRate>(com_Session: null
+                cls_BaseSpr.ButtonEditButtonClickBase<InterestRate>(sess: null
                 , edit
                 , (int)SprEnumerationBase.InterestRateCategory
-                , com_DefaultType: (int)MarkItForDeletion.No
-                , com_Criteria: null
-                , com_Sorting: null
-                , com_PutIdMaskProperty: false
+                , iVerSpr: (int)MarkItForDeletion.No
+                , criteria: null
+                , sort: null
+                , flNoFillSet: false
                 , null
-                , com_Caption: string.Empty);
+                , image_field: string.Empty);
 
                 // The tooltip shows the chosen rate's Description. If nothing is picked, the old
                 // tooltip stays.
@@ -693,15 +694,15 @@ namespace DalvoTia.Arenda.Form
             }
             else
             {
-                cls_BaseSpr.ButtonEditButtonClickBase<InterestRateRatio>(com_Session: null
+                cls_BaseSpr.ButtonEditButtonClickBase<InterestRateRatio>(sess: null
                 , edit
                 , (int)SprEnumerationBase.InterestRateRatioCategory
-                , com_DefaultType: (int)MarkItForDeletion.No
-                , com_Criteria: null
-                , com_Sorting: null
-                , com_PutIdMaskProperty: false
+                , iVerSpr: (int)MarkItForDeletion.No
+                , criteria: null
+                , sort: null
+                , flNoFillSet: false
                 , null
-                , com_Caption: string.Empty);
+                , image_field: string.Empty);
 
                 // This works the same way as the interest rate: the tooltip is refreshed only when
                 // a value was picked.
@@ -723,15 +724,15 @@ namespace DalvoTia.Arenda.Form
             }
             else
             {
-                cls_BaseSpr.ButtonEditButtonClickBase<EstimatedArea>(com_Session: null
+                cls_BaseSpr.ButtonEditButtonClickBase<EstimatedArea>(sess: null
                 , edit
                 , (int)SprEnumerationBase.EstimatedAreaCategory
-                , com_DefaultType: (int)MarkItForDeletion.No
-                , com_Criteria: null
-                , com_Sorting: null
-                , com_PutIdMaskProperty: false
+                , iVerSpr: (int)MarkItForDeletion.No
+                , criteria: null
+                , sort: null
+                , flNoFillSet: false
                 , null
-                , com_Caption: string.Empty);
+                , image_field: string.Empty);
 
                 // This works the same way: the tooltip is refreshed only when a value was picked.
                 if (edit.EditValue as EstimatedArea != null) edit.ToolTip = (edit.EditValue as EstimatedArea).Description;
@@ -751,15 +752,15 @@ namespace DalvoTia.Arenda.Form
             }
             else
             {
-                cls_BaseSpr.ButtonEditButtonClickBase<TypeOfUse>(com_Session: null
+                cls_BaseSpr.ButtonEditButtonClickBase<TypeOfUse>(sess: null
                 , edit
                 , (int)SprEnumerationBase.TypeOfUseCategory
-                , com_DefaultType: (int)MarkItForDeletion.No
-                , com_Criteria: null
-                , com_Sorting: null
-                , com_PutIdMaskProperty: false
+                , iVerSpr: (int)MarkItForDeletion.No
+                , criteria: null
+                , sort: null
+                , flNoFillSet: false
                 , null
-                , com_Caption: string.Empty);
+                , image_field: string.Empty);
 
                 // This works the same way: the tooltip is refreshed only when a value was picked.
                 if (edit.EditValue as TypeOfUse != null) edit.ToolTip = (edit.EditValue as TypeOfUse).Description;
@@ -870,15 +871,15 @@ namespace DalvoTia.Arenda.Form
             cls_BaseSpr.ButtonEditButtonClickBase<set_ImuNeDvij>(Session
                 , editRentalObject
                 , (int)DalvoTia.Arenda.Model.Enumeration.SprEnumerationBase.SetImuNedvij
-                , com_DefaultType: (int)MarkItForDeletion.No
-                , com_Criteria: new BinaryOperator(nameof(set_ImuNeDvij.Balansoderjatel), kontragent.Oid)
-                , com_Sorting: null
-                , com_PutIdMaskProperty: false
+                , iVerSpr: (int)MarkItForDeletion.No
+                , criteria: new BinaryOperator(nameof(set_ImuNeDvij.Balansoderjatel), kontragent.Oid)
+                , sort: null
+                , flNoFillSet: false
                 , null
-                , com_Caption: string.Empty
-                , com_EditObject: kontragent
-                , com_EditFormLocation: null
-                , com_OperationDbProperties: null);
+                , image_field: string.Empty
+                , oPar1: kontragent
+                , oPar2: null
+                , oPar3: null);
 
             set_ImuNeDvij rentalObject = editRentalObject.EditValue as set_ImuNeDvij;
 

@@ -6,7 +6,6 @@ using DalvoTia.Arenda.Model;
 using DalvoTia.Arenda.Model.Chronicle;
 using DalvoTia.Arenda.Model.Enumeration;
 using DalvoTia.Arenda.Model.Extension;
-using DalvoTia.AutoUpdate;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,15 +4,11 @@ using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DalvoTia.Classes;
-using DalvoTia.Classes_Common;
-using DalvoTia.Classes_Common.MsExcel;
 using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB.Exceptions;
 using DevExpress.XtraEditors.Repository;
 using System.Data.OleDb;
-using DalvoTia.Classes_Excel;
 
 namespace DalvoTia.Arenda.Form
 {

@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
-using LoadImu;
 using DalvoTia.Arenda.Model;
 using DalvoTia.Arenda.Model.Chronicle;
-using set.Module.BusinessObjects;
 
 namespace DalvoTia.Arenda.Form
 {

@@ -1001,7 +1001,7 @@ namespace DalvoTia.Arenda.Form
                     groupOperator.Operands.Add(new BinaryOperator("Oid", renter.Oid));
                 }
                 cls_BaseSpr.ButtonEditButtonClickBase<Renter>(Session, (ButtonEdit)sender,
-                (int)enumDevelopmentForm.Renter, filter: groupOperator);
+                (int)enumDevelopmentForm.Renter, criteria: groupOperator);
             }
             else
             {

@@ -1,4 +1,3 @@
-using BVVplus.Include;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Xpo;
@@ -15,7 +14,6 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Linq;
-using AngleSharp.Html.Parser;
 
 namespace DalvoTia.Arenda.Form
 {

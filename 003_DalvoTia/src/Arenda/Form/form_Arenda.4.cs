@@ -104,7 +104,7 @@ namespace DalvoTia.Arenda.Form {
             
             // accrualRent stays null when the focused row is neither a Contract nor a Renter, so
             // this call is reached with a null reference in that case.
-            accrualRent.ShowOpenFormValidation();
+            accrualRent.ShowOpenFormValidation<formEdit_OperationAccrualRent>();
         }
         
         private void BtnPrintExpectedIncomeRenter(object sender, ItemClickEventArgs e) {
@@ -191,6 +191,10 @@ namespace DalvoTia.Arenda.Form {
             // check.
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (cls_App.ViewDogovor == gridViewMain) {
+                cls_App.ViewDogovor = null;
+                cls_App.ViewOperation = null;
             }
             base.Dispose(disposing);
         }

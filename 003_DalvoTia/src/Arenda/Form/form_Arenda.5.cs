@@ -10,7 +10,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DalvoTia.Arenda;
 using DalvoTia.Arenda.Form;
-using DalvoTia.Arenda.Report;
 
 namespace DalvoTia.Arenda.Form
 {

@@ -5,21 +5,17 @@ using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DalvoTia.Arenda.Controller;
-using DalvoTia.Arenda.Model.Filter;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Xpo.Helpers;
 using DalvoTia.Arenda.Model;
 using DevExpress.XtraEditors.Controls;
-using DalvoTia.Arenda.Form.Report;
-using DalvoTia.Arenda.Model.Calculation;
 using DalvoTia.Arenda.Model.Extension;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using DevExpress.Xpo.Metadata;
 using DevExpress.Xpo.DB;
 using DalvoTia.Arenda.Model.Enumeration;
-using DevExpress.Xpo.Logger;
 
 namespace DalvoTia.Arenda.Form
 {
@@ -149,6 +145,9 @@ namespace DalvoTia.Arenda.Form
         public form_Arenda()
         {
             InitializeComponent();
+            // The main window prints these grids (Печать договоров / Печать операций).
+            cls_App.ViewDogovor = gridViewMain;
+            cls_App.ViewOperation = gridViewRecords;
             // Only the first form opens the session; later forms skip this and work with the
             // session already held in the static field.
             if (session == null)

@@ -779,7 +779,7 @@ namespace DalvoTia.Arenda.Form
             // This handler is also attached to the operations page tenant editor, so both pick
             // from the same counterparty list with no extra condition.
             cls_BaseSpr.ButtonEditButtonClickBase<set_Kontragent>(Session, (ButtonEdit)sender,
-                (int)cls_SprEnumeration.CounterParty, 1, null, null);
+                (int)SprType.Kontragent, 1, null, null);
         }
 
         /// <summary>

@@ -4,7 +4,9 @@ using DalvoTia.Arenda.Model.Enumeration;
 using DalvoTia.Arenda.Model.Extension;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace DalvoTia.Arenda.Model
 {
@@ -234,6 +236,72 @@ namespace DalvoTia.Arenda.Model
         public bool IsGracePeriods
         {
             get { return fAccrualOfInterest != null && fAccrualOfInterest.GracePeriods.Count > 0; }
+        }
+
+        /// <summary>
+        /// Выписка по лицевому счету for the operations dated from dateSince to dateTo (an open end
+        /// takes every one): a row per operation in date order, and after each one, while the rent
+        /// is owed, a row of the overdue days up to the next operation (or dateTo, or today) and the
+        /// penalty on the debt, PenaltyRate per cent a day; the days start after the deferral and
+        /// leave out the grace periods. With roundPenalties the penalty of a day is rounded to
+        /// kopecks before the days are added up. Item1 is the table the report form shows, Item2 the
+        /// rent owed, Item3 the whole debt, Item4 the penalties owed, all at the end of the period.
+        /// </summary>
+        public Task<Tuple<DataTable, decimal, decimal, decimal>> GetAccountStatementAsync(DateTime? dateSince, DateTime? dateTo, bool roundPenalties)
+        {
+            var table = new DataTable();
+            table.Columns.Add("descriptionDate", typeof(string));
+            foreach (string name in new[] { "accruedMainPayment", "receivedMainPayment", "debtOrOverpaymentMain" })
+                table.Columns.Add(name, typeof(decimal));
+            table.Columns.Add("daysPastDue", typeof(int));
+            foreach (string name in new[] { "accruedFinePayment", "receivedFinePayment", "debtOrOverpaymentFine", "total" })
+                table.Columns.Add(name, typeof(decimal));
+
+            DateTime since = (dateSince ?? DateTime.MinValue).Date, to = (dateTo ?? DateTime.Today).Date;
+            List<Operation> operations = RenterOperations.Where(w => w.Date.Date >= since && w.Date.Date <= to).OrderBy(o => o.Date).ToList();
+            List<DateTime> graceDays = (fAccrualOfInterest?.GracePeriods.AsEnumerable() ?? Enumerable.Empty<GracePeriod>())
+                .SelectMany(s => Enumerable.Range(0, Math.Max(0, (s.DateTo.Date - s.DateSince.Date).Days + 1)).Select(d => s.DateSince.Date.AddDays(d))).ToList();
+            decimal rate = (fAccrualOfInterest?.PenaltyRate ?? 0) / 100, main = 0, fine = 0;
+            for (int i = 0; i < operations.Count; i++)
+            {
+                Operation operation = operations[i];
+                object accrued = null, received = null, accruedFine = null, receivedFine = null;
+                string description = operation.Date.ToShortDateString();
+                switch (operation.OperationsReference?.RentalOperations)
+                {
+                    case RentalOperations.AutomaticRental:
+                    case RentalOperations.ManualRental:
+                        description = "По сроку " + description;
+                        accrued = operation.Value;
+                        main += operation.Value;
+                        break;
+                    case RentalOperations.Payment:
+                        received = operation.Value;
+                        main -= operation.Value;
+                        break;
+                    case RentalOperations.AutomaticAccrualOfInterest:
+                    case RentalOperations.ManualAccrualOfInterest:
+                        accruedFine = operation.Value;
+                        fine += operation.Value;
+                        break;
+                    case RentalOperations.PenaltyPayment:
+                        receivedFine = operation.Value;
+                        fine -= operation.Value;
+                        break;
+                }
+                table.Rows.Add(description, accrued, received, main, null, accruedFine, receivedFine, fine, main + fine);
+
+                DateTime first = operation.Date.Date.AddDays(1 + (fAccrualOfInterest?.DeferralPaymentDays ?? 0));
+                DateTime last = i + 1 < operations.Count ? operations[i + 1].Date.Date : to;
+                int days = Enumerable.Range(0, Math.Max(0, (last - first).Days + 1)).Count(d => !graceDays.Contains(first.AddDays(d)));
+                if (main > 0 && rate > 0 && days > 0)
+                {
+                    decimal penalty = roundPenalties ? Math.Round(main * rate, 2) * days : main * rate * days;
+                    fine += penalty;
+                    table.Rows.Add($"{first.ToShortDateString()} - {last.ToShortDateString()} ({days} дн.)", null, null, main, days, penalty, null, fine, main + fine);
+                }
+            }
+            return Task.FromResult(Tuple.Create(table, main, main + fine, fine));
         }
 
         public override string ToString()
