@@ -14,6 +14,7 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Linq;
+using AngleSharp.Html.Parser;
 
 namespace DalvoTia.Arenda.Form
 {
