@@ -96,7 +96,7 @@ namespace DalvoTia.Tests
 
         static Operation Operate(Renter renter, RentalOperations kind, DateTime date, decimal value)
         {
-            var form = Open(new formEdit_Operation(renter, kind));
+            var form = Open(new Arenda.Form.formEdit_Operation(renter, kind));
             Get<DateEdit>(form, "cmbDateOperation").EditValue = date;
             Get<CalcEdit>(form, "txtValue").EditValue = value;
             Click(form, "btnSave");
@@ -114,7 +114,7 @@ namespace DalvoTia.Tests
                 Operate(renter, RentalOperations.Payment, new DateTime(2024, 2, 5), 600m);
 
                 // Начисление ручное from the contract row: the renter is picked in the dialog.
-                var charge = Open(new formEdit_Operation(contract, RentalOperations.ManualRental));
+                var charge = Open(new Arenda.Form.formEdit_Operation(contract, RentalOperations.ManualRental));
                 Get<ButtonEdit>(charge, "btnEditRenter").EditValue = renter;
                 Get<DateEdit>(charge, "cmbDateOperation").EditValue = new DateTime(2024, 2, 20);
                 Get<CalcEdit>(charge, "txtValue").EditValue = 1000m;
@@ -222,7 +222,7 @@ namespace DalvoTia.Tests
             using (var db = new TempDb())
             {
                 Contract contract = NewContract(db, Setup(db), "9", 500m, new DateTime(2024, 1, 1));
-                var form = Open(new formEdit_Operation(contract, RentalOperations.ContractTermination));
+                var form = Open(new Arenda.Form.formEdit_Operation(contract, RentalOperations.ContractTermination));
                 Get<ButtonEdit>(form, "btnEditRenter").EditValue = contract.Renters.Single();
                 Get<DateEdit>(form, "cmbDateOperation").EditValue = new DateTime(2024, 4, 10);
                 Click(form, "btnSave");
@@ -243,7 +243,7 @@ namespace DalvoTia.Tests
         }
 
         [Fact]
-        public void TurnoverSheetAndDebtorsRegisterAreWrittenFromTheirTemplates()
+        public void TurnoverSheetDebtorsRegisterAndJournalAreWrittenFromTheirTemplates()
         {
             using (var db = new TempDb())
             {
@@ -278,6 +278,12 @@ namespace DalvoTia.Tests
                 Assert.Equal("ООО Ромашка", row.GetCell(2).ToString());
                 Assert.Equal(1500d, row.GetCell(3).NumericCellValue);
                 debt.Close();
+
+                // Журнал операций, printed from the journal mode: the log of the payment.
+                new ReportOperationLog(renter.RenterOperations.Single(w => w.Value == 1500m).TransactionLog).PrintReport();
+                sheet = new HSSFWorkbook(File.OpenRead(Directory.GetFiles(outDir, "*Журнал операций*.xls").Single())).GetSheetAt(0);
+                row = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(5)?.ToString() == "ООО Ромашка");
+                Assert.Equal(new[] { "21", "1500" }, new[] { row.GetCell(2).ToString(), row.GetCell(6).ToString() });
             }
         }
 
