@@ -208,6 +208,15 @@ namespace DalvoTia.Tests
                 Assert.Equal(15.80m, statement.Item4);
                 Assert.Equal(600m, statement.Item2);
 
+                // Выписка по лицевому счету: the statement, as Рассчитать puts it in the grid, printed.
+                var print = Open(new formPrint_RentalReport(renter, RentalReport.AccountStatement));
+                Get<GridControl>(print, "gridControl_CalculationTable").DataSource = statement.Item1;
+                Click(print, "dropDownBtnPrint");
+                print.Close();
+                var sheet = new HSSFWorkbook(File.OpenRead(Directory.GetFiles(SOLRILIAGlobal.oApp.AppParam.OutDir, "*Выписка*.xls").Single())).GetSheetAt(0);
+                var row = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(4)?.ToString() == "11");
+                Assert.Equal(new[] { "1000", "11", "11" }, new[] { row.GetCell(3), row.GetCell(5), row.GetCell(7) }.Select(c => c.ToString()));
+
                 Operate(renter, RentalOperations.ManualAccrualOfInterest, new DateTime(2024, 1, 31), statement.Item4);
                 Operate(renter, RentalOperations.PenaltyPayment, new DateTime(2024, 2, 1), 5.80m);
                 var after = renter.GetAccountStatementAsync(new DateTime(2024, 1, 31), new DateTime(2024, 2, 1), true).Result;
