@@ -1,4 +1,3 @@
-using BVVplus.Include;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Xpo;
