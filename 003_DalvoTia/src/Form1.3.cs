@@ -201,7 +201,7 @@ namespace DalvoTia
                         // The licence service call gives up after 10000 ms; a timeout throws and
                         // lands in the catch below, so licences after the failing one keep their
                         // previously stored dates.
-                        AldatixServiceGetLicense lic = new AldatixServiceGetLicense(SOLRILIAGlobal.oApp.AppParam.Service_GetLicense) { Timeout = 10000 };
+                        PulsServiceGetLicense lic = new PulsServiceGetLicense(SOLRILIAGlobal.oApp.AppParam.Service_GetLicense) { Timeout = 10000 };
                         // Each check sends the organisation's INN trimmed and hashed by
                         // cls_App.GetHashStringApp, or an empty string when the INN is null. The
                         // reply array is read as result, message, organisation date and expiry

@@ -10,8 +10,6 @@ using DevExpress.Xpo.DB;
 using System.IO;
 using System.Threading;
 using DevExpress.XtraGrid;
-using Dadata;
-using Dadata.Model;
 using DevExpress.XtraBars;
 using AutoUpdaterDotNET;
 
@@ -128,6 +126,12 @@ namespace DalvoTia {
                     SOLRILIAGlobal.oXpo.Connection_stringLocal = AccessConnectionProvider.GetConnectionString("LocalSettingsDB.mdb");
                 } else {
                     SOLRILIAGlobal.oXpo.Connection_stringLocal = SQLiteConnectionProvider.GetConnectionString("LocalSettingsDB.s3db");
+                }
+                // The local database gets its missing tables before its settings are read below,
+                // as the server database gets them in SetFirstData.
+                using (Session sessionLocal = SOLRILIAGlobal.oXpo.Get_SessionLocal())
+                {
+                    sessionLocal.UpdateSchema();
                 }
 
                 // sql                
