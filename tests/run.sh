@@ -5,7 +5,7 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build DalvoTia.sln -v q -nologo || exit 1
 RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/DalvoTia.Tests/bin/DalvoTia.Tests.dll -noshadow -xml tests/results.xml | tee tests/results.txt
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/DalvoTia.Tests/bin/DalvoTia.Tests.dll -noshadow -appdomains denied -xml tests/results.xml | tee tests/results.txt
 rc=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
