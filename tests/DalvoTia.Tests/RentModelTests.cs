@@ -106,7 +106,7 @@ namespace DalvoTia.Tests
                 AddOperation(r2, new DateTime(2024, 2, 1), accrual, 300m);
 
                 var grid = new GridControl();
-                var view = new GridView(grid);
+                var view = new GridView();
                 grid.MainView = view;
                 new TurnoverSheet(grid, view, db.Session, new DateTime(2024, 2, 1), new DateTime(2024, 2, 29));
 
