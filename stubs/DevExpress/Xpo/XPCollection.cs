@@ -207,7 +207,8 @@ namespace DevExpress.Xpo
         {
             if (items != null)
                 return;
-            items = sorting.Sort(owner != null ? Session.LoadAssociation(owner, ownerMember) : Session.Load(ObjectClassInfo, criteria, false, false));
+            // A collection of a session with no data layer (new XPCollection<T>()) only holds what is added to it.
+            items = Session.DataLayer == null ? new List<object>() : sorting.Sort(owner != null ? Session.LoadAssociation(owner, ownerMember) : Session.Load(ObjectClassInfo, criteria, false, false));
             deleteVersion = Session.DeleteVersion;
             view = null;
         }
