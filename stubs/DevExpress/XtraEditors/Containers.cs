@@ -215,6 +215,12 @@ namespace DevExpress.XtraEditors
     public class ListBoxControl : ListBox, ISupportInitialize
     {
         public int ItemCount => Items.Count;
+        // An index past the items selects nothing instead of throwing (an empty list given index 0).
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { base.SelectedIndex = value < Items.Count ? value : -1; }
+        }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
