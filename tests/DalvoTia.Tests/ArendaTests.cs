@@ -297,6 +297,24 @@ namespace DalvoTia.Tests
         }
 
         [Fact]
+        public void JournalPrintOutWithoutItsTemplateSaysSoAndWritesNothing()
+        {
+            using (var db = new TempDb())
+            {
+                Renter renter = NewContract(db, Setup(db), "21", 1000m, new DateTime(2024, 1, 1)).Renters.Single();
+                Operation payment = Operate(renter, RentalOperations.Payment, new DateTime(2024, 2, 25), 1500m);
+                SOLRILIAGlobal.oApp.AppParam.TemplatesDir = db.Dir;
+                using (var ui = new UiScript().Answer(DialogResult.OK))
+                {
+                    new ReportOperationLog(payment.TransactionLog).PrintReport();
+                    Application.DoEvents();
+                    Assert.Contains("Путь к шаблону не найден.", ui.Messages.Single());
+                }
+                Assert.Empty(Directory.GetFiles(SOLRILIAGlobal.oApp.AppParam.OutDir));
+            }
+        }
+
+        [Fact]
         public void FilterNarrowsTheContractList()
         {
             using (var db = new TempDb())
