@@ -89,7 +89,7 @@ namespace DalvoTia
         public int FillComboBox<T>(Session sess, ComboBoxEdit combo, int find_oid = -1, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
         {
             combo.Properties.Items.Clear();
-            return FillItems(sess, typeof(T), find_oid, iSprCode, criteria, o => combo.Properties.Items.Add(new ComboBoxItem(o)));
+            return FillItems(sess, typeof(T), find_oid, iSprCode, criteria, o => combo.Properties.Items.Add(o));
         }
 
         /// <summary>

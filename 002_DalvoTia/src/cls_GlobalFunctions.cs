@@ -482,8 +482,8 @@ namespace DalvoTia
             // The one version (003) passes its own directory numbers (set_SprEnumeration groups and
             // the like), which the cases below, the other version's, don't know or take for other
             // tables.
-            if (o_o is XPObject)
-                return IndexOfRow(o_coll, (XPObject)o_o, flCheckOid);
+            if (o_o is XPBaseObject)
+                return IndexOfRow(o_coll, (XPBaseObject)o_o, flCheckOid);
 
             cls_App.SprVariants iVarSpr = (cls_App.SprVariants)iVar;
             switch (iVarSpr)
@@ -820,20 +820,6 @@ namespace DalvoTia
                     }
                     break;
 
-                default:
-                    // The tables of the one version (enTableName): the items are their objects,
-                    // or ComboBoxItems holding them, found by their key (Oid).
-                    foreach (object item in o_coll)
-                    {
-                        object o = item is DevExpress.XtraEditors.Controls.ComboBoxItem c ? c.Value : item;
-                        if (o is XPBaseObject x && Equals(x.ClassInfo.KeyProperty.GetValue(x), ((XPBaseObject)o_o).ClassInfo.KeyProperty.GetValue(o_o)))
-                        {
-                            iRet = i;
-                            break;
-                        }
-                        i++;
-                    }
-                    break;
             }
 
             return iRet;
@@ -849,8 +835,8 @@ namespace DalvoTia
             if (o_o == null || o_coll == null)
                 return iRet;
 
-            if (o_o is XPObject)
-                return IndexOfRow(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(o_coll), item => item.Value), (XPObject)o_o, flCheckOid);
+            if (o_o is XPBaseObject)
+                return IndexOfRow(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(o_coll), item => item.Value), (XPBaseObject)o_o, flCheckOid);
 
             cls_App.SprVariants iVarSpr = (cls_App.SprVariants)iVar;
             switch (iVarSpr)
@@ -883,16 +869,15 @@ namespace DalvoTia
             return iRet;
         }
 
-        /// <summary>The position of the row of o_o's class with its Oid (or g_id when flCheckOid), or -1;
-        /// an item may hold the row as a ComboBoxItem, as cls_BaseSpr.FillComboBoxBase fills them.</summary>
-        private int IndexOfRow(System.Collections.IEnumerable rows, XPObject o_o, bool flCheckOid)
+        /// <summary>The position of the row of o_o's class with its key (or g_id when flCheckOid), or -1.</summary>
+        private int IndexOfRow(System.Collections.IEnumerable rows, XPBaseObject o_o, bool flCheckOid)
         {
             int i = 0;
             foreach (object o in rows)
             {
-                XPObject row = (o is DevExpress.XtraEditors.Controls.ComboBoxItem c ? c.Value : o) as XPObject;
+                XPBaseObject row = o as XPBaseObject;
                 if (row != null && row.GetType() == o_o.GetType()
-                    && (flCheckOid ? Equals(row.GetMemberValue("g_id"), o_o.GetMemberValue("g_id")) : row.Oid == o_o.Oid))
+                    && (flCheckOid ? Equals(row.GetMemberValue("g_id"), o_o.GetMemberValue("g_id")) : Equals(row.ClassInfo.KeyProperty.GetValue(row), o_o.ClassInfo.KeyProperty.GetValue(o_o))))
                     return i;
                 i++;
             }

@@ -10,6 +10,8 @@ using DevExpress.Xpo.DB;
 using System.IO;
 using System.Threading;
 using DevExpress.XtraGrid;
+using Dadata;
+using Dadata.Model;
 using DevExpress.XtraBars;
 using AutoUpdaterDotNET;
 
