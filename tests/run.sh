@@ -5,8 +5,15 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build DalvoTia.sln -v q -nologo || exit 1
 RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/DalvoTia.Tests/bin/DalvoTia.Tests.dll -noshadow -appdomains denied -xml tests/results.xml | tee tests/results.txt
+# Xvfb picks a free display itself and writes its number once it accepts connections.
+dfile=$(mktemp)
+Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$dfile" 2>/dev/null &
+xpid=$!
+for i in $(seq 100); do [ -s "$dfile" ] && break; sleep 0.1; done
+export DISPLAY=:$(head -1 "$dfile")
+mono "$RUNNER" tests/DalvoTia.Tests/bin/DalvoTia.Tests.dll -noshadow -appdomains denied -xml tests/results.xml | tee tests/results.txt
 rc=$?
+kill $xpid; rm -f "$dfile"
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 r = ET.parse("tests/results.xml").getroot()
