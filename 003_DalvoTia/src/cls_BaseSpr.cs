@@ -2141,11 +2141,11 @@ namespace DalvoTia {
                 int OidNo = -1;
                 if(combo.EditValue != null) {
                     // When an item is selected, its Oid is taken from the list. Otherwise the Oid
-                    // comes from EditValue itself, which must then be an XPObject.
+                    // comes from EditValue itself, which must then be a persistent object with an Oid.
                     if(combo.SelectedIndex >= 0) {
-                        OidNo = ((XPObject)combo.Properties.Items[combo.SelectedIndex]).Oid;
+                        OidNo = (int)combo.Properties.Items[combo.SelectedIndex].GetType().InvokeMember("Oid", BindingFlags.GetField | BindingFlags.GetProperty, null, combo.Properties.Items[combo.SelectedIndex], null);
                     } else {
-                        OidNo = ((XPObject)combo.EditValue).Oid;
+                        OidNo = (int)combo.EditValue.GetType().InvokeMember("Oid", BindingFlags.GetField | BindingFlags.GetProperty, null, combo.EditValue, null);
                     }
                 }
                 int iOidResult = RunBaseSpr(iSprVariant, OidNo, iVerSpr, criteria, sort,
@@ -2190,9 +2190,9 @@ namespace DalvoTia {
                 int OidNo = -1;
                 if(img_combo.EditValue != null) {
                     if(img_combo.SelectedIndex >= 0) {
-                        OidNo = ((XPObject)img_combo.Properties.Items[img_combo.SelectedIndex].Value).Oid;
+                        OidNo = (int)img_combo.Properties.Items[img_combo.SelectedIndex].Value.GetType().InvokeMember("Oid", BindingFlags.GetField | BindingFlags.GetProperty, null, img_combo.Properties.Items[img_combo.SelectedIndex].Value, null);
                     } else {
-                        OidNo = ((XPObject)img_combo.EditValue).Oid;
+                        OidNo = (int)img_combo.EditValue.GetType().InvokeMember("Oid", BindingFlags.GetField | BindingFlags.GetProperty, null, img_combo.EditValue, null);
                     }
                 }
                 int iOidResult = RunBaseSpr(iSprVariant, OidNo, iVerSpr, criteria, sort, 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Xpo;
+using DevExpress.Xpo.Metadata;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -99,8 +100,18 @@ namespace DalvoTia
             {
                 criteria = CriteriaOperator.And(_BaseSpr.GetCriteria(), _criteria);
             }
+            // The grid sorts only by the template's fields that the class holds.
+            XPClassInfo ci = sess.GetClassInfo(_BaseSpr.GetTypeSpr());
+            SortingCollection sort = new SortingCollection();
+            foreach (SortProperty sp in _sort ?? _BaseSpr.GetSorting() ?? new SortingCollection())
+            {
+                if (ci.FindMember(sp.PropertyName.Split('.')[0]) != null)
+                {
+                    sort.Add(sp);
+                }
+            }
             XPCollection coll = new XPCollection(sess, _BaseSpr.GetTypeSpr(), criteria,
-                cls_BaseSpr.ConvertSortingCollectionToSortPropertyArray(_sort ?? _BaseSpr.GetSorting()));
+                cls_BaseSpr.ConvertSortingCollectionToSortPropertyArray(sort));
             if (_BaseSpr.SprShablonView != null)
             {
                 coll.DisplayableProperties = _BaseSpr.GetFieldsString();

@@ -188,6 +188,21 @@ namespace DalvoTia.Tests
             }
         }
 
+        /// <summary>The counterparties' template sorts by Index, which set_Kontragent doesn't hold.</summary>
+        [Fact]
+        public void DirectorySortedByAFieldTheClassLacksListsAndPicksItsRows()
+        {
+            using (var db = Seeded())
+            {
+                var first = new set_Kontragent(db.Session) { Name = "ООО Ромашка" };
+                first.Save();
+                var second = new set_Kontragent(db.Session) { Name = "ООО Лютик" };
+                second.Save();
+                using (new UiScript().On<form_BaseSpr>(f => { Focus(f, second.Oid); UiScript.Click(f, "btnSelect"); }))
+                    Assert.Equal(second.Oid, cls_BaseSpr.RunBaseSpr((int)cls_App.SprVariants.Spr_Kontragent));
+            }
+        }
+
         [Fact]
         public void DirectoryRefusesToDeleteARowInUseAndDeletesAnUnusedOne()
         {

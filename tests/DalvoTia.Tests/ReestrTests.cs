@@ -296,6 +296,38 @@ namespace DalvoTia.Tests
             }
         }
 
+        /// <summary>The balance holder's "..." opens its directory (sorted by Index) on the chosen one, and picks again.</summary>
+        [Fact]
+        public void CardPicksItsBalanceHolderFromTheDirectoryAgain()
+        {
+            using (var db = new TempDb())
+            {
+                Data d = Seed(db);
+                cls_BaseSpr.FirstFillSprShablonTables(db.Session);
+                int focused = -1;
+                List<string> said = null;
+                Ui(() =>
+                {
+                    said = Answer(0);
+                    var card = new formEdit_Imu(-1, d.Ned, d.Ned1);
+                    card.Show();
+                    var combo = Get<ComboBoxEdit>(card, "cmbBalansoderjatel");
+                    combo.SelectedIndex = 0;
+                    When<form_BaseSpr>(f =>
+                    {
+                        var grid = (GridView)f.Controls.Find("gridControl", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                        focused = (int)grid.GetRowCellValue(grid.FocusedRowHandle, "Oid");
+                        f.Controls.Find("btnSelect", true).OfType<SimpleButton>().Single().PerformClick();
+                    });
+                    Call(card, "cmbBalansoderjatel_ButtonClick", combo, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(combo.Properties.Buttons[1]));
+                    Assert.Equal(d.Bal.Oid, ((set_Kontragent)combo.EditValue).Oid);
+                    card.Close();
+                });
+                Assert.Empty(said);
+                Assert.Equal(d.Bal.Oid, focused);
+            }
+        }
+
         [Fact]
         public void RegisterPrintOutV2GroupsObjectsAndTotalsTheirPrices()
         {
