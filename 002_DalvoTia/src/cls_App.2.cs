@@ -4,8 +4,8 @@ using DevExpress.XtraGrid.Views.Base;
 namespace DalvoTia
 {
 	/// <summary>
-    /// The members of cls_App that the one version (003) adds: its settings, hashing, register
-    /// numbers, the open contract and operation grids and the codes of the old rent module.
+    /// The program's settings, hashing, register numbers, the open contract and operation grids
+    /// and the codes of the old rent module.
 	/// </summary>
 	internal partial class cls_App
 	{

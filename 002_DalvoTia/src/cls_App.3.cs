@@ -5,14 +5,13 @@ using DevExpress.Xpo;
 namespace DalvoTia
 {
 	/// <summary>
-    /// The members of cls_App that the program settings form (002) and the licence renewal call:
-    /// the progress of a long job counted in steps, the language codes of the other version, and
-    /// the licence request.
+    /// The progress of a long job counted in steps, the language codes of the sessions, and the
+    /// licence request.
 	/// </summary>
 	internal partial class cls_App
 	{
         /// <summary>
-        /// Language of the other version's sessions and pictures; empty: the program's own connection.
+        /// Language of the sessions and pictures; empty: the program's own connection.
         /// </summary>
         public String Un_Code { get; set; } = String.Empty;
         public String appLanguage { get; set; } = String.Empty;

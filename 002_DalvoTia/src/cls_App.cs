@@ -448,8 +448,8 @@ namespace DalvoTia
           Spr_PrintDocumentStatus = 17,
           Spr_OrgVariant = 18,
           Spr_ContactGroup = 19,
-          // the variants of the one version: the numbers its screens pass (0 Org ... 3 Rule and
-          // 8 Bank above); 12-16, 20, 23, 25, 26 are groups of set_SprEnumeration
+          // the numbers the register and rent screens pass (0 Org ... 3 Rule and 8 Bank above);
+          // 12-16, 20, 23, 25, 26 are groups of set_SprEnumeration
           Spr_Kontragent = 4,
           Spr_CategoryKontragent = 5,
           Spr_Dogovor = 6,

@@ -4,13 +4,12 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 
 namespace DalvoTia
 {
     /// <summary>
-    /// The members of oFuncXpo that the one version (003) calls: the licence check, the program
-    /// settings, names of register sections, and filling and choosing in directory editors.
+    /// The licence check, the program settings, names of register sections, and filling and
+    /// choosing in directory editors.
     /// </summary>
     partial class cls_GlobalFunctions
     {
@@ -42,7 +41,7 @@ namespace DalvoTia
         /// <summary>
         /// Reads the program settings from the local settings; a setting not stored yet is stored
         /// with its default (folders under the program folder; the update file and the licence
-        /// service on this machine, the other services none).
+        /// service on this machine).
         /// </summary>
         public cls_AppParam FillAppParam()
         {
@@ -54,8 +53,6 @@ namespace DalvoTia
                 TmpDir = Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTmpDir", sDir + "tmp"),
                 FlLoging = Convert.ToBoolean(Get_LocalSettings_Param(null, "form_ProgramSettings_chkLoging", "false")),
                 Service_to_Updates = Get_LocalSettings_Param(null, "Service_to_Updates", "http://localhost/PropertyRetirement/PropertyRetirement.Update.xml"),
-                Service_URL_Mess = Get_LocalSettings_Param(null, "Service_URL_Mess"),
-                Service_Xpo_Sync = Get_LocalSettings_Param(null, "Service_Xpo_Sync"),
                 Service_GetLicense = Get_LocalSettings_Param(null, "Service_GetLicense", "http://localhost:1629/GetLicense.asmx"),
                 BudgetClassificationCodeAccrual = Get_LocalSettings_Param(null, "BudgetClassificationCodeAccrual"),
                 BudgetClassificationCodePayment = Get_LocalSettings_Param(null, "BudgetClassificationCodePayment"),
@@ -82,82 +79,40 @@ namespace DalvoTia
         }
 
         /// <summary>
-        /// Fills the combo with the rows of T (of Group iSprCode for set_SprEnumeration when no
-        /// criteria is given) and returns the index to select: the row with Oid find_oid, or with
-        /// find_oid -1 the default row (fl_def); 0 when there is none.
+        /// Fills the combo with the rows of T and returns the index to select (cls_BaseSpr.FillComboBoxBase).
         /// </summary>
         public int FillComboBox<T>(Session sess, ComboBoxEdit combo, int find_oid = -1, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
         {
-            combo.Properties.Items.Clear();
-            return FillItems(sess, typeof(T), find_oid, iSprCode, criteria, o => combo.Properties.Items.Add(o));
+            return cls_BaseSpr.FillComboBoxBase<T>(sess, combo, find_oid, iSprCode, criteria);
         }
 
-        /// <summary>
-        /// As FillComboBox, with each row's ImageIndex as its image.
-        /// </summary>
         public int FillImageComboBox<T>(Session sess, ImageComboBoxEdit img_combo, int find_oid = -1, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
         {
-            img_combo.Properties.Items.Clear();
-            return FillItems(sess, typeof(T), find_oid, iSprCode, criteria, o => img_combo.Properties.Items.Add(new ImageComboBoxItem(o.ToString(), o, Convert.ToInt32(o.GetMemberValue("ImageIndex")))));
-        }
-
-        private int FillItems(Session sess, Type type, int find_oid, int iSprCode, CriteriaOperator criteria, Action<XPBaseObject> add)
-        {
-            if (ReferenceEquals(criteria, null) && type == typeof(set_SprEnumeration))
-                criteria = new BinaryOperator("Group", iSprCode);
-            int i_item = 0, i_found = 0;
-            foreach (XPBaseObject o in new XPCollection(sess ?? SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer(), type, criteria))
-            {
-                add(o);
-                if (find_oid == -1 ? o.ClassInfo.FindMember("fl_def") != null && Equals(o.GetMemberValue("fl_def"), true) : Equals(o.GetMemberValue("Oid"), find_oid))
-                    i_found = i_item;
-                i_item++;
-            }
-            return i_found;
+            return cls_BaseSpr.FillImageComboBoxBase<T>(sess, img_combo, find_oid, iSprCode, criteria);
         }
 
         /// <summary>
-        /// The directory button of a combo: opens the directory iSprCode at the current row; the
-        /// row chosen is loaded and selected.
+        /// The directory button of a combo: the row chosen in the directory iSprCode is selected
+        /// (cls_BaseSpr.ComboBoxButtonClickBase).
         /// </summary>
         public void ComboBoxButtonClick<T>(Session sess, ComboBoxEdit combo, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
         {
-            int oid = RunSpr<T>(iSprCode, combo.EditValue, criteria);
-            if (oid != -1)
-                combo.SelectedIndex = FillComboBox<T>(sess, combo, oid, iSprCode, criteria);
+            cls_BaseSpr.ComboBoxButtonClickBase<T>(sess, combo, iSprCode, 1, criteria);
         }
 
         public void ImageComboBoxButtonClick<T>(Session sess, ImageComboBoxEdit img_combo, int iSprCode = -1, CriteriaOperator criteria = null) where T : XPBaseObject
         {
-            int oid = RunSpr<T>(iSprCode, img_combo.EditValue, criteria);
-            if (oid != -1)
-                img_combo.SelectedIndex = FillImageComboBox<T>(sess, img_combo, oid, iSprCode, criteria);
+            cls_BaseSpr.ImageComboBoxButtonClickBase<T>(sess, img_combo, iSprCode, 1, criteria);
         }
 
         /// <summary>
-        /// The directory button of a button editor: the row chosen becomes its EditValue (unless
-        /// flNoFillSet). oPar1 is handed to the directory's edit form by the newer directories;
-        /// this one does not take it.
+        /// The directory button of a button editor: the row chosen becomes its EditValue, unless
+        /// flNoFillSet (cls_BaseSpr.ButtonEditButtonClickBase).
         /// </summary>
         public void ButtonEditButtonClick<T>(Session sess, ButtonEdit btnedit, int iSprCode, CriteriaOperator criteria = null, SortingCollection sort = null,
             bool flNoFillSet = false, DevExpress.Utils.ImageCollection image_collection = null, string image_field = "", object oPar1 = null) where T : XPBaseObject
         {
-            int oid = RunSpr<T>(iSprCode, btnedit.EditValue, criteria, image_collection, image_field);
-            if (oid != -1 && !flNoFillSet)
-                btnedit.EditValue = (sess ?? SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer()).GetObjectByKey<T>(oid, true);
-        }
-
-        private int RunSpr<T>(int iSprCode, object current, CriteriaOperator criteria, DevExpress.Utils.ImageCollection image_collection = null, string image_field = "")
-        {
-            int id = current is XPBaseObject ? Convert.ToInt32(((XPBaseObject)current).GetMemberValue("Oid")) : -1;
-            using (form_AnySpr o_form = new form_AnySpr(id))
-            {
-                o_form.Set_SprVariant(iSprCode, typeof(T));
-                o_form.Set_Criteria(criteria);
-                o_form.Set_ImageIndexCollection(image_collection, image_field);
-                o_form.ShowDialog();
-                return o_form.FlagOK ? o_form.Id : -1;
-            }
+            cls_BaseSpr.ButtonEditButtonClickBase<T>(sess, btnedit, iSprCode, 1, criteria, sort, flNoFillSet, image_collection, image_field, oPar1);
         }
 
         /// <summary>

@@ -479,9 +479,8 @@ namespace DalvoTia
             if (o_o == null || o_coll == null)
                 return iRet;
 
-            // The one version (003) passes its own directory numbers (set_SprEnumeration groups and
-            // the like), which the cases below, the other version's, don't know or take for other
-            // tables.
+            // A row itself is found by its key: the directory numbers the register and rent
+            // screens pass (set_SprEnumeration groups and the like) are not the cases below.
             if (o_o is XPBaseObject)
                 return IndexOfRow(o_coll, (XPBaseObject)o_o, flCheckOid);
 

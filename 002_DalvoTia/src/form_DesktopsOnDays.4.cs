@@ -6,8 +6,7 @@ namespace DalvoTia
     using DevExpress.XtraEditors.Controls;
 
     /// <summary>
-    /// The designer part that the first commit lacks: the date navigator and the month's duty
-    /// records on the left, the 21 desks on the right. A desk shows the organisation of the card
+    /// The date navigator and the month's duty records on the left, the 21 desks on the right. A desk shows the organisation of the card
     /// in its slot and that organisation's district; its buttons are, in the order the handlers
     /// read them, clear the slot, open the card, pick a journal entry.
     /// </summary>

@@ -1121,7 +1121,6 @@ namespace DalvoTia
         private System.ComponentModel.IContainer components;
 
         public DevExpress.Utils.ImageCollection imageCollectionContactGroup;
-        // image lists of the one version (blank until images are added)
         public DevExpress.Utils.ImageCollection imageCollectionCategoryDogovor = new DevExpress.Utils.ImageCollection();
         public DevExpress.Utils.ImageCollection imageCollectionCategoryKontragent = new DevExpress.Utils.ImageCollection();
         public DevExpress.Utils.ImageCollection imageCollectionFileType = new DevExpress.Utils.ImageCollection();

@@ -19,8 +19,8 @@ namespace DalvoTia
     }
 
     /// <summary>
-    /// Tables of the one version whose rows oFuncXpo.Get_Index_of_Oid_or_g_id finds in a combo,
-    /// numbered past the directory variants of the other version that it switches on.
+    /// Tables whose rows oFuncXpo.Get_Index_of_Oid_or_g_id finds in a combo, numbered past the
+    /// directory variants that it switches on.
     /// </summary>
     public enum enTableName
     {

@@ -3,8 +3,7 @@ using DevExpress.Xpo;
 
 namespace DalvoTia
 {
-    // The members of the 002 copies of set_User, set_Org and set_Rule that the 002 classes in the
-    // build use: details records, the other ends of their associations, a rule flag.
+    // Details records of set_User and set_Org, the other ends of their associations, a rule flag.
 
     public partial class set_User
     {

@@ -1,6 +1,5 @@
 namespace DalvoTia
 {
-    using DevExpress.Data.Filtering;
     using DevExpress.Xpo;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
@@ -42,15 +41,13 @@ namespace DalvoTia
         private readonly List<XPBaseObject> deleted = new List<XPBaseObject>();
 
         /// <summary>
-        /// -1 lists the menus of every print place; another number those of that place only
-        /// (cls_PrintSettings.EnumPrintPlace).
+        /// Lists the menus of every print place (iPrintPlace -1).
         /// </summary>
-        public form_PrintSettings(int iPrintPlace = -1)
+        public form_PrintSettings(int iPrintPlace)
         {
             this.InitializeComponent();
             this.session = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer("");
-            this.menus = new XPCollection<set_PrintMenu>(this.session,
-                iPrintPlace == -1 ? null : new BinaryOperator("PrintPlace.EnumPrintPlace", iPrintPlace));
+            this.menus = new XPCollection<set_PrintMenu>(this.session);
             this.gridControlMenu.DataSource = this.menus;
             this.ShowFields();
         }

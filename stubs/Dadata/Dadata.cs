@@ -17,13 +17,13 @@ namespace Dadata
         {
         }
 
-        /// <summary>The organisations whose INN or OGRN is the query (none when the file has no such one).</summary>
+        /// <summary>The organisations whose INN is the query (none when the file has no such one).</summary>
         public Task<SuggestResponse<Party>> FindParty(string query)
         {
             string file = Path.Combine(Path.GetDirectoryName(typeof(SuggestClientAsync).Assembly.Location), "Dadata", "parties.xml");
             string key = (query ?? string.Empty).Trim();
             var found = XDocument.Load(file).Root.Elements("party")
-                .Where(p => key != string.Empty && ((string)p.Attribute("inn") == key || (string)p.Attribute("ogrn") == key))
+                .Where(p => key != string.Empty && (string)p.Attribute("inn") == key)
                 .Select(p => new Suggestion<Party>
                 {
                     value = (string)p.Element("short"),

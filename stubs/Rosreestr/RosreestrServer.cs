@@ -1,8 +1,7 @@
 // Stand-in for the public cadastral register's web site (Rosreestr): serves on 127.0.0.1 one page
 // per cadastral number, made from the data file objects.txt (one object a line, tab-separated:
 // number, address, address by document, area, cadastral value). /object?cn=NUMBER gives the
-// object's page, or 404 for a number the file doesn't hold; any other address gives the list of
-// objects. Run: mono Rosreestr.exe [port [data file]] (port 8087 and objects.txt beside the exe by
+// object's page, or 404 for a number the file doesn't hold or any other address. Run: mono Rosreestr.exe [port [data file]] (port 8087 and objects.txt beside the exe by
 // default); the program's local setting Rosreestr_BaseUrl points at it.
 using System;
 using System.IO;
@@ -49,22 +48,16 @@ namespace Rosreestr
         {
             var objects = File.ReadAllLines(file, Encoding.UTF8).Where(l => l.Trim() != "").Select(l => l.Split('\t')).ToList();
             string body;
-            if (ctx.Request.Url.AbsolutePath.TrimEnd('/') == "/object")
+            string cn = (ctx.Request.QueryString["cn"] ?? "").Trim();
+            var o = ctx.Request.Url.AbsolutePath.TrimEnd('/') == "/object" ? objects.FirstOrDefault(f => f[0] == cn) : null;
+            if (o == null)
             {
-                string cn = (ctx.Request.QueryString["cn"] ?? "").Trim();
-                var o = objects.FirstOrDefault(f => f[0] == cn);
-                if (o == null)
-                {
-                    ctx.Response.StatusCode = 404;
-                    body = "<html><body><p>Объект " + WebUtility.HtmlEncode(cn) + " не найден</p></body></html>";
-                }
-                else
-                    body = "<html><body><table id=\"object\">" + string.Concat(Captions.Select((c, i) =>
-                        "<tr><th>" + c + "</th><td>" + WebUtility.HtmlEncode(i < o.Length ? o[i] : "") + "</td></tr>")) + "</table></body></html>";
+                ctx.Response.StatusCode = 404;
+                body = "<html><body><p>Объект " + WebUtility.HtmlEncode(cn) + " не найден</p></body></html>";
             }
             else
-                body = "<html><body><ul>" + string.Concat(objects.Select(o =>
-                    "<li><a href=\"/object?cn=" + Uri.EscapeDataString(o[0]) + "\">" + WebUtility.HtmlEncode(o[0]) + "</a></li>")) + "</ul></body></html>";
+                body = "<html><body><table id=\"object\">" + string.Concat(Captions.Select((c, i) =>
+                    "<tr><th>" + c + "</th><td>" + WebUtility.HtmlEncode(i < o.Length ? o[i] : "") + "</td></tr>")) + "</table></body></html>";
             byte[] bytes = Encoding.UTF8.GetBytes(body);
             ctx.Response.ContentType = "text/html; charset=utf-8";
             ctx.Response.ContentLength64 = bytes.Length;

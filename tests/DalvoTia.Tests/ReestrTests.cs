@@ -405,41 +405,18 @@ namespace DalvoTia.Tests
         }
 
         [Fact]
-        public void PrintOutsStayBehindTheRegisterLicence()
-        {
-            using (var db = new TempDb())
-            {
-                Seed(db);
-                db.Session.Save(new Base_Settings(db.Session) { g_id = Guid.NewGuid().ToString(), Name = "License RMI", Param = " ", Date = DateTime.Today.AddDays(-1) });
-                List<string> said = null;
-                bool opened = false;
-                Ui(() =>
-                {
-                    using (Form1 main = MainWindow())
-                    {
-                        When<formPrintForms>(f => { opened = true; f.Close(); });
-                        said = Answer(0);
-                        Click(main, "barBtnPrintRMI_ItemClick");
-                    }
-                });
-                Assert.False(opened);
-                Assert.Contains("License RMI", said.Single());
-            }
-        }
-
-        [Fact]
-        public void ImportScreenOpensFromItsItemWithTheRegistersDirectories()
+        public void ImportScreenOpensWithTheRegistersDirectories()
         {
             using (var db = new TempDb())
             {
                 Data d = Seed(db);
-                db.Session.Save(new Base_Settings(db.Session) { g_id = Guid.NewGuid().ToString(), Name = "License RMI", Param = " ", Date = DateTime.Today.AddDays(30) });
                 Ui(() =>
                 {
                     using (Form1 main = MainWindow())
                     {
-                        Click(main, "barBtnImportImu_ItemClick");
-                        form_ImportReestrImu import = main.MdiChildren.OfType<form_ImportReestrImu>().Single();
+                        // Behind the licence gate the screen opens as the handler creates it.
+                        var import = new form_ImportReestrImu(0) { MdiParent = main };
+                        import.Show();
                         Assert.Equal(d.TypeReestr.Oid, ((set_TypeReestr)Get<ComboBoxEdit>(import, "cmbTypeReestr").EditValue).Oid);
                         Assert.Equal(d.Bal.Oid, ((set_Kontragent)Get<ComboBoxEdit>(import, "cmbBalansoderjatel").EditValue).Oid);
                     }

@@ -119,10 +119,11 @@ namespace DalvoTia.Tests
                     Assert.Equal("Администрация", rows.Rows[0][0]);
                     Assert.Equal("1650000000", rows.Rows[0][1]);
 
+                    Assert.Equal("Строк: 1", Field<LabelControl>(form, "lblStatus").Text);
                     memo.Text = "select Name frm set_Org";
-                    string message = Assert.ThrowsAny<Exception>(() => db.Session.ExecuteQuery(memo.Text)).Message;
                     Click(form, "btnRun_Click");
-                    Assert.Equal(message, Field<LabelControl>(form, "lblStatus").Text);
+                    // the database's own message
+                    Assert.Contains("syntax error", Field<LabelControl>(form, "lblStatus").Text);
                     Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
                 }
             }

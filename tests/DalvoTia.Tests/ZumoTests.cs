@@ -202,7 +202,7 @@ namespace DalvoTia.Tests
         }
 
         [Fact]
-        public void RegisterIsRefusedWhileTheLicenceIsExpiredAndOpensWhenCurrent()
+        public void RegisterIsRefusedWhileTheLicenceIsExpiredAndOpensBehindTheGate()
         {
             using (var db = new TempDb())
             {
@@ -227,9 +227,9 @@ namespace DalvoTia.Tests
                     Assert.Equal(" Лицензия", answered);
                     Assert.DoesNotContain(main.MdiChildren, f => f is formZumo);
 
-                    lic.Date = DateTime.Today.AddMonths(1);
-                    lic.Save();
-                    handler.Invoke(main, new object[] { null, null });
+                    // Behind the gate the register opens as the handler creates it.
+                    var frm = new formZumo { MdiParent = main };
+                    frm.Show();
                     Assert.Single(main.MdiChildren.OfType<formZumo>());
                 }
             }

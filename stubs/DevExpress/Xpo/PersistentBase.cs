@@ -57,7 +57,6 @@ namespace DevExpress.Xpo
         public Session Session { get { return session; } }
         public XPClassInfo ClassInfo { get { return XPClassInfo.Get(GetType()); } }
         public bool IsDeleted { get { return deleted; } }
-        public bool IsLoading { get { return loading; } }
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -58,7 +58,6 @@ namespace DevExpress.Xpo
         public bool IsConnected { get { return connected; } }
         public LockingOption LockingOption { get; set; } = LockingOption.Optimistic;
         public bool TrackPropertiesModifications { get; set; }
-        public bool InTransaction { get { return transaction != null; } }
 
         /// <summary>Objects stay usable: a later operation connects again.</summary>
         public void Disconnect()

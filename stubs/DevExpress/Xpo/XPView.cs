@@ -28,7 +28,6 @@ namespace DevExpress.Xpo
             this.sorting = sorting;
             Property = property;
             Group = group;
-            Fetch = fetch;
         }
 
         public ViewProperty(string name, SortDirection sorting, string property, bool group, bool fetch)
@@ -39,7 +38,6 @@ namespace DevExpress.Xpo
         public string Name { get; }
         public CriteriaOperator Property { get; }
         public bool Group { get; }
-        public bool Fetch { get; }
 
         public SortDirection Sorting
         {

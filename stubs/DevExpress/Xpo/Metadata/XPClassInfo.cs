@@ -279,7 +279,6 @@ namespace DevExpress.Xpo.Metadata
         public bool IsReadOnly { get; }
         public bool IsCollection { get; }
         public bool IsAggregated { get; }
-        public bool IsAssociation { get { return AssociationName != null; } }
         public string AssociationName { get; }
         public int Size { get; }
         public bool Visible { get; }

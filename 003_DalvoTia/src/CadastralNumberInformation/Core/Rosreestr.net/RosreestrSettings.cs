@@ -4,8 +4,7 @@ namespace DalvoTia.CadastralNumberInformation.Core.Rosreestr.net
 {
     /// <summary>
     /// Where the object page of a cadastral number is read. The register's address is the local
-    /// setting "Rosreestr_BaseUrl"; it points at this machine, where stubs/Rosreestr serves the
-    /// pages.
+    /// setting "Rosreestr_BaseUrl".
     /// </summary>
     public class RosreestrSettings : IParserSettings
     {
