@@ -399,5 +399,46 @@ namespace DalvoTia.Tests
                 Assert.Null(cls_App.ViewDogovor);
             }
         }
+
+        [Fact]
+        public void RentReportSumsTheChargesAndPaymentsOfTheKindOfRenter()
+        {
+            using (var db = new TempDb())
+            {
+                set_Kontragent romashka = Setup(db);
+                romashka.VidKontragent = db.Session.GetObjectByKey<set_SprEnumeration>(2);   // the report's kind 2
+                romashka.Save();
+                Renter renter = NewContract(db, romashka, "31", 1000m, new DateTime(2024, 1, 1)).Renters.Single();
+                Operate(renter, RentalOperations.ManualRental, new DateTime(2024, 2, 20), 1000m);
+                Operate(renter, RentalOperations.Payment, new DateTime(2024, 2, 25), 400m);
+
+                var report = Open(new formPrint_RentalReport(RentalReport.Report));
+                GridView view = Get<GridView>(report, "gridView_CalculationTable");
+                new Report(Get<GridControl>(report, "gridControl_CalculationTable"), view, db.Session, new DateTime(2023, 12, 1), new DateTime(2024, 2, 29));
+                // the balance holders' row, then Итого
+                Assert.Equal(new[] { 1000m, 1000m }, new[] { 0, 1 }.Select(r => Convert.ToDecimal(view.GetRowCellValue(r, "Summa_U_nac"))));
+                Assert.Equal(400m, Convert.ToDecimal(view.GetRowCellValue(0, "Summa_U_opl")));
+                report.Close();
+            }
+        }
+
+        [Fact]
+        public void ExpectedIncomeListsEachRenterWithItsSumsAndParcels()
+        {
+            using (var db = new TempDb())
+            {
+                Renter renter = NewContract(db, Setup(db), "32", 1000m, new DateTime(2024, 1, 1)).Renters.Single();
+                Operate(renter, RentalOperations.ManualRental, new DateTime(2024, 2, 20), 1000m);
+                Operate(renter, RentalOperations.Payment, new DateTime(2024, 2, 25), 400m);
+
+                var report = Open(new formPrint_RentalReport(RentalReport.ExpectedIncome));
+                GridView view = Get<GridView>(report, "gridView_CalculationTable");
+                new ExpectedIncome(Get<GridControl>(report, "gridControl_CalculationTable"), view, db.Session, new DateTime(2024, 2, 1), new DateTime(2024, 2, 29));
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal("39:15:000032; ", view.GetRowCellValue(0, "KadastrNumber"));
+                Assert.Equal(new[] { 1000m, 400m, 600m }, new[] { "Summa_d", "Summa_k", "Summa_ok" }.Select(c => Convert.ToDecimal(view.GetRowCellValue(0, c))));
+                report.Close();
+            }
+        }
     }
 }

@@ -259,5 +259,28 @@ namespace DalvoTia.Tests
                 Assert.Contains("1234567890", e.Message);
             }
         }
+
+        [Fact]
+        public void InterestRateRowDeletedFromAStoredRateIsGoneOnceSaved()
+        {
+            using (var db = new TempDb())
+            {
+                var rate = new InterestRate(db.Session) { Name = "Ключевая ставка" };
+                rate.InfoInterestRate.Add(new InfoInterestRate(db.Session) { Coefficient = 7.5m });
+                rate.InfoInterestRate.Add(new InfoInterestRate(db.Session) { Coefficient = 16m });
+                db.Session.Save(rate);
+
+                var form = (formEdit_ChargingPeriod<InterestRate>)FormEdit(db.Session, cls_App.SprVariants.Spr_InterestRate, rate.Oid);
+                Quiet(() => form.Show());
+                var view = Ctl<GridView>(form, "gridView");
+                object kept = view.GetRowCellValue(0, "Coefficient");
+                view.FocusedRowHandle = 1;
+                Click(form, "btnDel");
+                Quiet(() => Click(form, "btnSave"));
+
+                using (Session read = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                    Assert.Equal(kept, read.GetObjectByKey<InterestRate>(rate.Oid).InfoInterestRate.Single().Coefficient);
+            }
+        }
     }
 }

@@ -527,5 +527,29 @@ namespace DalvoTia.Tests
                 }
             }
         }
+
+        [Fact]
+        public void MovementPrintOutKeepsAnObjectWhoseLeavingDateWasLeftEmpty()
+        {
+            using (var db = new TempDb())
+            {
+                Data d = Seed(db);
+                string outDir = UseFolders(db);
+                // the card saves an empty leaving date as DateTime.MinValue
+                AddNed(d, d.Ned1, "1", "Старый дом", 100m, 40m, new DateTime(2020, 5, 1), DateTime.MinValue);
+                Ui(() =>
+                {
+                    var form = new formPrintForms();
+                    form.Show();
+                    Get<DropDownButton>(form, "dropDownBtnPrint").Tag = "2";
+                    Get<DateEdit>(form, "dateDateFrom").DateTime = new DateTime(2024, 1, 1);
+                    Get<DateEdit>(form, "dateDateTo").DateTime = new DateTime(2024, 12, 31);
+                    Get<CheckEdit>(form, "checkDateCriteria").Checked = false;
+                    Click(form, "dropDownBtnPrint_Click");
+                    form.Close();
+                });
+                Assert.Contains(Rows(Sheet(outDir, 0)), r => r == "Старый дом |  | 100 | 60 | 40 |  |  |  |  |  |  | 100 | 60 | 40");
+            }
+        }
     }
 }

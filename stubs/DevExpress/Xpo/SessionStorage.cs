@@ -270,9 +270,10 @@ namespace DevExpress.Xpo
             foreach (var pair in loaded)
             {
                 var m = ci.GetMember(pair.Key);
-                foreach (XPBaseObject item in pair.Value.Items.ToList())
+                foreach (XPBaseObject item in pair.Value.Items.Concat(pair.Value.Removed).ToList())
                     if (item.isNew || item.modified || m.IsAggregated)
                         SaveCore(c, item, state);
+                pair.Value.Removed.Clear();
                 if (m.IsManyToMany)
                     SaveLinks(c, o, m, pair.Value);
             }
@@ -370,6 +371,8 @@ namespace DevExpress.Xpo
         object ColumnValue(XPBaseObject o, XPMemberInfo m, SaveState state)
         {
             var value = m.GetValue(o);
+            if (m.MemberType == typeof(object))
+                value = value?.ToString();   // a member typed object keeps its text
             var target = value as XPBaseObject;
             if (target == null || m.ReferenceType == null)
                 return SqliteDataStore.ToDb(value);
@@ -597,7 +600,7 @@ namespace DevExpress.Xpo
                 return "char(36)";
             if (t == typeof(byte[]))
                 return "blob";
-            if (t == typeof(string) || t == typeof(char))
+            if (t == typeof(string) || t == typeof(char) || t == typeof(object))
                 return m.Size > 0 && m.Size <= 4000 ? "nvarchar(" + m.Size + ")" : "text";
             return "integer";
         }

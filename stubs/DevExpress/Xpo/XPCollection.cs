@@ -1,8 +1,9 @@
 // Stand-in for XPO's collections (DevExpress.Xpo: XPBaseCollection, XPCollection, XPCollection<T>,
 // SortProperty, SortingCollection): the objects of a class that fit the criteria, loaded on first
 // use, sorted, and narrowed in memory by Filter. An association collection (GetCollection) holds
-// the objects whose reference points to its owner; adding sets that reference. Grids bind to it
-// through IBindingList and ITypedList (dotted paths of DisplayableProperties included).
+// the objects whose reference points to its owner; adding sets that reference, removing clears it
+// (saved with the owner). Grids bind to it through IBindingList and ITypedList (dotted paths of
+// DisplayableProperties included).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -114,6 +115,8 @@ namespace DevExpress.Xpo
         List<object> view;
         int deleteVersion;
         private protected List<object> items;
+        /// <summary>Stored objects taken out of this association collection: saved with the owner.</summary>
+        internal readonly List<object> Removed = new List<object>();
 
         protected XPBaseCollection(Session session, XPClassInfo classInfo, CriteriaOperator criteria, SortProperty[] sortProperties)
         {
@@ -264,7 +267,11 @@ namespace DevExpress.Xpo
             if (!other.IsCollection)
             {
                 if (ReferenceEquals(other.GetValue(o), owner))
+                {
                     o.SetMemberValue(other.Name, null);
+                    if (!o.isNew)
+                        Removed.Add(o);
+                }
             }
             else if (o.LoadedCollection(other) != null)
                 o.LoadedCollection(other).Unlink(owner);

@@ -262,7 +262,8 @@ namespace DevExpress.Xpo
                 var records = groups.Select(g => new
                 {
                     Group = g,
-                    Values = props.Select(p => KeyOf(CriteriaEvaluator.Evaluate(p.Property, g.FirstOrDefault(), g))).ToArray()
+                    // a property with no expression is true, as no criteria fits every object
+                    Values = props.Select(p => ReferenceEquals(p.Property, null) ? true : KeyOf(CriteriaEvaluator.Evaluate(p.Property, g.FirstOrDefault(), g))).ToArray()
                 }).ToList();
                 IOrderedEnumerable<int> order = null;
                 var positions = Enumerable.Range(0, records.Count);
@@ -284,6 +285,8 @@ namespace DevExpress.Xpo
 
         Type ColumnType(ViewProperty p, IEnumerable<object> values)
         {
+            if (ReferenceEquals(p.Property, null))
+                return typeof(object);
             var t = CriteriaEvaluator.ExpressionType(p.Property, ObjectClassInfo);
             if (t == null || typeof(XPBaseObject).IsAssignableFrom(t))
             {

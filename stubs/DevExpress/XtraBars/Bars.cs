@@ -173,9 +173,12 @@ namespace DevExpress.XtraBars
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
             editors.Add(editor);
             var panel = new Panel { BackColor = Color.Transparent };
-            panel.Controls.Add(new Label { AutoSize = true });
+            var label = new Label { AutoSize = true };
+            panel.Controls.Add(label);
             panel.Controls.Add(editor);
-            return new ToolStripControlHost(panel) { AutoSize = false };
+            var host = new ToolStripControlHost(panel) { AutoSize = false };
+            label.SizeChanged += (s, e) => Show(host);   // the strip's font reaches the caption once shown
+            return host;
         }
 
         /// <summary>Shows the caption, when not blank, left of the editor.</summary>
@@ -186,6 +189,7 @@ namespace DevExpress.XtraBars
             var label = h.Control.Controls[0];
             label.Text = Caption;
             int x = Caption.Trim().Length > 0 ? TextRenderer.MeasureText(Caption, label.Font).Width + 2 : 0;
+            label.Visible = x > 0;   // a blank caption would cover the editor
             label.Location = new Point(0, 4);
             h.Control.Controls[1].SetBounds(x, 0, EditWidth, 22);
             h.Size = new Size(x + EditWidth, 22);
@@ -334,12 +338,17 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem MakeView(BarItemLink link, ViewKind kind)
         {
             ToolStripDropDownItem view = kind == ViewKind.Menu ? (ToolStripDropDownItem)new ToolStripMenuItem(Caption) : new ToolStripDropDownButton(Caption);
-            foreach (var g in Gallery.Groups)
-                foreach (var item in g.Items)
-                {
-                    var it = item;
-                    view.DropDownItems.Add(it.Caption, null, (s, e) => GalleryItemClick?.Invoke(this, new GalleryItemClickEventArgs(it)));
-                }
+            // filled as it opens: the gallery gets its items after the ribbon is built (SkinHelper.InitSkinGallery)
+            view.DropDownOpening += (s, e) =>
+            {
+                view.DropDownItems.Clear();
+                foreach (var g in Gallery.Groups)
+                    foreach (var item in g.Items)
+                    {
+                        var it = item;
+                        view.DropDownItems.Add(it.Caption, null, (s2, e2) => GalleryItemClick?.Invoke(this, new GalleryItemClickEventArgs(it)));
+                    }
+            };
             return view;
         }
     }

@@ -88,7 +88,7 @@ namespace DevExpress.XtraEditors
             bool changed = !Equals(editValue, value);
             if (changed) { OldEditValue = editValue; editValue = value; }
             if (show) ShowValue();
-            if (changed) OnEditValueChanged();
+            if (changed) { OnEditValueChanged(); OnTextChanged(EventArgs.Empty); }
         }
 
         /// <summary>Called by the shown control when the user changes it.</summary>
@@ -273,9 +273,12 @@ namespace DevExpress.XtraEditors
         protected virtual int IndexOf(object value)
         {
             for (int k = 0; value != null && k < Properties.Items.Count; k++)
-                if (Equals(Properties.Items[k], value) || Equals(ItemValue(Properties.Items[k]), value)) return k;
+                if (Equals(Properties.Items[k], value) || Equals(ItemValue(Properties.Items[k]), value) || SameRow(ItemValue(Properties.Items[k]), value)) return k;
             return -1;
         }
+        /// <summary>The same stored row, though read in another session (persistent objects compare by reference).</summary>
+        static bool SameRow(object item, object value) => item is Xpo.XPBaseObject o && !o.isNew && item.GetType() == value?.GetType()
+            && Equals(Data.Filtering.CriteriaEvaluator.Normalize(item), Data.Filtering.CriteriaEvaluator.Normalize(value));
         protected override bool OwnsButton(EditorButton button) => button.Kind == ButtonPredefines.Combo;
 
         protected override void OnEditValueChanged()
@@ -397,6 +400,7 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
+        public override string Text { get => base.Text; set => EditValue = DateTime.TryParse(value, out var d) ? d : (DateTime?)null; }
         protected override bool OwnsButton(EditorButton button) => button.Kind == ButtonPredefines.Combo;
 
         protected override void Show(object value)

@@ -22,7 +22,7 @@ namespace DevExpress.Data.Filtering
 
     public abstract class CriteriaOperator
     {
-        /// <summary>Reads criteria text; each ? takes the next of the parameters. Throws CriteriaParserException.</summary>
+        /// <summary>Reads criteria text; each ? takes the next of the parameters (null past the last). Throws CriteriaParserException.</summary>
         public static CriteriaOperator Parse(string criteria, params object[] parameters)
         {
             return new CriteriaParser(criteria, parameters).Parse();

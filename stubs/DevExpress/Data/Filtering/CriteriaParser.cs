@@ -318,9 +318,7 @@ namespace DevExpress.Data.Filtering
                 case Kind.Value:
                     return new OperandValue(token.Value);
                 case Kind.Parameter:
-                    if (parameterIndex >= parameters.Length)
-                        throw Error("more ? than parameters");
-                    return CriteriaOperator.Wrap(parameters[parameterIndex++]);
+                    return CriteriaOperator.Wrap(parameterIndex < parameters.Length ? parameters[parameterIndex++] : null);
                 case Kind.Word:
                     if (token.Text == "null")
                         return new OperandValue(null);

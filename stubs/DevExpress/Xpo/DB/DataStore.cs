@@ -171,7 +171,7 @@ namespace DevExpress.Xpo.DB
             return "\"" + name.Replace("\"", "\"\"") + "\"";
         }
 
-        /// <summary>A value as it is written to a column.</summary>
+        /// <summary>A value as it is written to a column (DateTime.MinValue as NULL, an empty date).</summary>
         internal static object ToDb(object value)
         {
             if (value == null)
@@ -180,6 +180,8 @@ namespace DevExpress.Xpo.DB
                 return Convert.ToInt64(value, CultureInfo.InvariantCulture);
             if (value is bool)
                 return (bool)value ? 1L : 0L;
+            if (value is DateTime && (DateTime)value == DateTime.MinValue)
+                return DBNull.Value;
             if (value is DateTime)
                 return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
             if (value is decimal)

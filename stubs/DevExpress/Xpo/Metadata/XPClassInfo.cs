@@ -372,7 +372,7 @@ namespace DevExpress.Xpo.Metadata
         {
             t = Nullable.GetUnderlyingType(t) ?? t;
             return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime)
-                || t == typeof(Guid) || t == typeof(byte[]) || XPClassInfo.IsPersistentType(t);
+                || t == typeof(Guid) || t == typeof(byte[]) || t == typeof(object) || XPClassInfo.IsPersistentType(t);
         }
     }
 }
