@@ -1,6 +1,6 @@
 // Stand-in for DevExpress skinning (DevExpress.LookAndFeel.UserLookAndFeel, DevExpress.Skins.SkinManager,
-// DevExpress.UserSkins.BonusSkins): styling only, so these hold the chosen skin name and the list of
-// registered skins and draw nothing.
+// DevExpress.UserSkins.BonusSkins): styling only, so these hold the list of registered skins and
+// draw nothing.
 using System.Collections.Generic;
 
 namespace DevExpress.LookAndFeel
@@ -8,8 +8,7 @@ namespace DevExpress.LookAndFeel
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
-        public string SkinName { get; private set; } = "DevExpress Style";
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
+        public void SetSkinStyle(string skinName) { }
     }
 }
 
@@ -18,9 +17,8 @@ namespace DevExpress.Skins
     public class SkinManager
     {
         public static SkinManager Default { get; } = new SkinManager();
-        public static bool AllowFormSkins { get; private set; }
         public List<string> Skins { get; } = new List<string> { "DevExpress Style" };
-        public static void EnableFormSkins() { AllowFormSkins = true; }
+        public static void EnableFormSkins() { }
     }
 }
 
@@ -28,7 +26,6 @@ namespace DevExpress.UserSkins
 {
     public static class BonusSkins
     {
-        public static bool Registered { get; private set; }
-        public static void Register() { Registered = true; }
+        public static void Register() { }
     }
 }
