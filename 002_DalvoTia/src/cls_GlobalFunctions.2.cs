@@ -47,7 +47,7 @@ namespace DalvoTia
         public cls_AppParam FillAppParam()
         {
             string sDir = Application.StartupPath + @"\";
-            return new cls_AppParam
+            cls_AppParam appParam = new cls_AppParam
             {
                 TemplatesDir = Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToTemplates", sDir + "templates"),
                 OutDir = Get_LocalSettings_Param(null, "form_ProgramSettings_btnEditPathToDogovors", sDir + "out"),
@@ -61,6 +61,10 @@ namespace DalvoTia
                 BudgetClassificationCodePayment = Get_LocalSettings_Param(null, "BudgetClassificationCodePayment"),
                 RoundingPenalties = Convert.ToBoolean(Get_LocalSettings_Param(null, "RoundingPenalties", "false"))
             };
+            // The print-outs write into the output folder: it is made where the settings name one.
+            if (appParam.OutDir != string.Empty)
+                System.IO.Directory.CreateDirectory(appParam.OutDir);
+            return appParam;
         }
 
         /// <summary>

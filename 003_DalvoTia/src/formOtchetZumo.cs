@@ -262,7 +262,7 @@ namespace DalvoTia {
 
                         // This filter text must match the stored form name exactly, or the grid
                         // stays as it was.
-                        XPView UchView2 = new XPView(ses, typeof(set_UchZumo), "Oid;kadnum;adres.name", new BinaryOperator("form.name", "Сведения о земельном участке, по территории которого проходят границы нескольких МО"));
+                        XPView UchView2 = new XPView(ses, typeof(set_UchZumo), "Oid;kadnum;adres.name", new BinaryOperator("form.name", "Сведения о земельном участке, по территории которого проходят границы нескольких муниципальных образований"));
                         UchView2.AddProperty("check", "false");
                         UchView2.AddProperty(" ", DevExpress.Data.Filtering.CriteriaOperator.Parse("' '"));
 
@@ -304,9 +304,9 @@ namespace DalvoTia {
                         case 6:
                         gridView1.Columns.Clear();
 
-                        // This filter text must match the stored form name exactly. It differs in
-                        // wording from the one used for counting in mode 2.
-                        XPView UchView4 = new XPView(ses, typeof(set_UchZumo), "Oid;kadnum;adres.name", new BinaryOperator("form.name", "Сведения о земельных участках, в отношении которых в течение прошлого налогового периода информ. не изменилась"));
+                        // This filter text must match the stored form name exactly. The page count
+                        // of mode 2 uses the same text.
+                        XPView UchView4 = new XPView(ses, typeof(set_UchZumo), "Oid;kadnum;adres.name", new BinaryOperator("form.name", "Сведения о земельных участках, в отношении которых в течение прошлого налогового периода информация не изменялась"));
                         UchView4.AddProperty("check", "false");
                         UchView4.AddProperty(" ", DevExpress.Data.Filtering.CriteriaOperator.Parse("' '"));
 
@@ -475,7 +475,7 @@ namespace DalvoTia {
 
                         // Page count for the whole submission: 1 for this page, plus one per plot
                         // for each of modes 3, 4 and 6, plus one per owner record for mode 5. The
-                        // counting filters here use the same texts as the combo items, not the
+                        // counting filters here use the same texts as the combo items and the
                         // grid filters.
                         int res = 1;
                         res = res + new XPCollection<set_UchZumo>(ses).Count;

@@ -265,7 +265,7 @@ namespace DalvoTia
                         // creates duplicates.
                         for (int Row_index = 1; Row_index <= Size_Row; Row_index++)
                         {
-                            xpo_imu = (XPObject)session.GetClassInfo(type_obj).CreateNewObject(session);
+                            xpo_imu = (XPObject)session_cycle_write.GetClassInfo(type_obj).CreateNewObject(session_cycle_write);
                             xpo_imu.SetMemberValue("g_id", System.Guid.NewGuid().ToString());
 
                             // Each memo line names one Excel column, in order. Line 1 is sheet

@@ -111,6 +111,16 @@ namespace DalvoTia
                 if (gridView.FocusedRowHandle >= 0)
                 {
                     Arenda.Model.Holidays holiday = gridView.GetRow(gridView.FocusedRowHandle) as Arenda.Model.Holidays;
+                    // The holiday moves to the date of the navigator, the one field Добавление takes.
+                    if (holidays.SingleOrDefault(s => s.Date == dateNavigatorHolidays.DateTime.Date) == null)
+                    {
+                        holiday.Date = dateNavigatorHolidays.DateTime.Date;
+                        holiday.Save();
+                    }
+                    else
+                    {
+                        XtraMessageBox.Show("В словаре имеется запись о праздничном дне " + dateNavigatorHolidays.DateTime.Date.ToShortDateString() + ".", "Праздничный день уже существует");
+                    }
                 }
             }
         }

@@ -297,6 +297,52 @@ namespace DalvoTia.Tests
         }
 
         [Fact]
+        public void PersonalAccountIsWrittenFromItsTemplate()
+        {
+            using (var db = new TempDb())
+            {
+                Contract contract = NewContract(db, Setup(db), "11", 1000m, new DateTime(2024, 1, 1));
+                Renter renter = contract.Renters.Single();
+                Operate(renter, RentalOperations.ManualRental, new DateTime(2024, 1, 20), 1000m);
+                Operate(renter, RentalOperations.Payment, new DateTime(2024, 2, 5), 600m);
+
+                // Рассчитать is behind the licence check: the grid is filled by the monthly
+                // statement, as its case does for this report, and Печать writes the file.
+                var print = Open(new formPrint_RentalReport(renter, RentalReport.PersonalAccount));
+                new MonthlyStatement(Get<GridControl>(print, "gridControl_CalculationTable"), Get<GridView>(print, "gridView_CalculationTable"), renter, contract);
+                Click(print, "dropDownBtnPrint");
+                print.Close();
+                var sheet = new HSSFWorkbook(File.OpenRead(Directory.GetFiles(SOLRILIAGlobal.oApp.AppParam.OutDir, "*Лицевой счет*.xls").Single())).GetSheetAt(0);
+                Assert.Equal("Арендатор: Общество с ограниченной ответственностью Ромашка", sheet.GetRow(2).GetCell(0).ToString());
+                // charged 1000 in January, paid 600 in February: the total keeps the last balance
+                var total = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(1)?.ToString().StartsWith("ИТОГО") == true);
+                Assert.Equal(new[] { 1000d, 600d, 400d }, Enumerable.Range(2, 3).Select(i => total.GetCell(i).NumericCellValue));
+            }
+        }
+
+        [Fact]
+        public void FeesSavedWithTheRenterFeedTheExtendedTurnoverSheet()
+        {
+            using (var db = new TempDb())
+            {
+                // 1200 a month through the renter dialog: 14 400 a year, 39.45 a day.
+                Renter renter = NewContract(db, Setup(db), "12", 1200m, new DateTime(2024, 1, 1)).Renters.Single();
+                Operate(renter, RentalOperations.ManualRental, new DateTime(2024, 2, 20), 1200m);
+                Assert.Equal(39.45m, renter.DailyFee);
+
+                var turnover = Open(new formPrint_RentalReport(RentalReport.TurnoverSheet));
+                new TurnoverSheet(Get<GridControl>(turnover, "gridControl_CalculationTable"), Get<GridView>(turnover, "gridView_CalculationTable"),
+                    db.Session, new DateTime(2024, 2, 1), new DateTime(2024, 2, 29));
+                // Печать › the extended sheet ("Требование")
+                typeof(formPrint_RentalReport).GetMethod("barBtnPrintTrebovanie_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(turnover, new object[] { null, null });
+                turnover.Close();
+                var sheet = new HSSFWorkbook(File.OpenRead(Directory.GetFiles(SOLRILIAGlobal.oApp.AppParam.OutDir, "*Расширенная*.xls").Single())).GetSheetAt(0);
+                var row = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(0)?.ToString() == "ООО Ромашка");
+                Assert.Equal(1200d, row.GetCell(11).NumericCellValue);
+            }
+        }
+
+        [Fact]
         public void JournalPrintOutWithoutItsTemplateSaysSoAndWritesNothing()
         {
             using (var db = new TempDb())

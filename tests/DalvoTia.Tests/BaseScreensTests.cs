@@ -229,6 +229,11 @@ namespace DalvoTia.Tests
                 UiScript.Find<DevExpress.XtraScheduler.DateNavigator>(form, "dateNavigatorHolidays").DateTime = day;
                 UiScript.Click(form, "btnHolidaysAdd");
                 Assert.Equal(day, Read<Holidays>().Single().Date);
+                // Изменить moves the focused holiday to the navigator's date.
+                day = new DateTime(2024, 5, 1);
+                UiScript.Find<DevExpress.XtraScheduler.DateNavigator>(form, "dateNavigatorHolidays").DateTime = day;
+                UiScript.Click(form, "btnHolidaysEdit");
+                Assert.Equal(day, Read<Holidays>().Single().Date);
                 using (new UiScript().Answer(DialogResult.OK))
                     UiScript.Click(form, "btnHolidaysDelete");
                 Assert.Empty(Read<Holidays>());

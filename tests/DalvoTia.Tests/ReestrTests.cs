@@ -416,6 +416,55 @@ namespace DalvoTia.Tests
         }
 
         [Fact]
+        public void ExcelImportStoresAnObjectForEachRowOfTheSheet()
+        {
+            using (var db = new TempDb())
+            {
+                Seed(db);
+                string file = Path.Combine(db.Dir, "imu.xls");
+                var book = new HSSFWorkbook();
+                ISheet sheet = book.CreateSheet();
+                string[][] cells = { new[] { "Наименование", "Адрес" }, new[] { "Гараж", "ул. Мира, 1" }, new[] { "Склад", "ул. Мира, 2" } };
+                for (int r = 0; r < cells.Length; r++)
+                {
+                    IRow row = sheet.CreateRow(r);
+                    for (int c = 0; c < 2; c++)
+                        row.CreateCell(c).SetCellValue(cells[r][c]);
+                }
+                using (var stream = File.Create(file))
+                    book.Write(stream);
+                // Program._mainForm of the program (the updater has a DalvoTia.Program too).
+                FieldInfo mainForm = typeof(Form1).Assembly.GetType("DalvoTia.Program").GetField("_mainForm");
+                List<string> said = null;
+                Ui(() =>
+                {
+                    using (Form1 main = MainWindow())
+                    {
+                        mainForm.SetValue(null, main);
+                        // The import screen as its item opens it once the licence check has passed.
+                        var import = new form_ImportReestrImu { MdiParent = main };
+                        import.Show();
+                        Get<ComboBoxEdit>(import, "cmbSource").SelectedIndex = 2;
+                        Click(import, "btnExcelSettings_Click");
+                        Get<ComboBoxEdit>(import, "cmbPropertyList").SelectedIndex = 4;
+                        Get<ComboBoxEdit>(import, "cmbPropertyList").SelectedIndex = 0;
+                        Poll(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible), dialog =>
+                        {
+                            dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                            ((Button)dialog.AcceptButton).PerformClick();
+                        });
+                        said = Answer(0);
+                        Click(import, "btnLoad_Click");
+                    }
+                });
+                mainForm.SetValue(null, null);
+                Assert.Empty(said);
+                using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer("", true))
+                    Assert.Equal(new[] { "Гараж / ул. Мира, 1", "Склад / ул. Мира, 2" }, new XPCollection<set_ImuNeDvij>(s).Select(o => o.FullName + " / " + o.Adres).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void StatutoryReportIsFilledFromTheSavedObjects()
         {
             using (var db = new TempDb())

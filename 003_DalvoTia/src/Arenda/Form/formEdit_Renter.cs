@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using DalvoTia.Arenda.Model;
 using DalvoTia.Arenda.Model.Chronicle;
 using DalvoTia.Arenda.Model.Enumeration;
+using DalvoTia.Arenda.Model.Extension;
 
 namespace DalvoTia.Arenda.Form
 {
@@ -168,6 +169,10 @@ namespace DalvoTia.Arenda.Form
             }
             // PeriodFeeDecimal keeps the entered fee unless the annual fee sets it (Set type).
             Renter.PeriodFeeDecimal = calcPeriodFee.Value;
+            // The fees for a month and a day follow from the fee for a year, as the rent import sets them.
+            decimal annualFee = isUseAnnualFee ? (btnAnnualFee.EditValue as AnnualFee)?.Value ?? 0 : Renter.PeriodFeeDecimal * Renter.ChargesAYear;
+            Renter.MonthlyFee = (annualFee / 12).GetRoundDecimal(2);
+            Renter.DailyFee = (annualFee / 365).GetRoundDecimal(2);
             if (Renter.Oid > 0)
             {
                 Renter.Save();

@@ -249,10 +249,11 @@ namespace DalvoTia.Arenda.Form
                             var turnoverSheet = new TurnoverSheet(gridControl_CalculationTable, gridView_CalculationTable, session, cmbDateSince.DateTime.Date, cmbDateTo.DateTime.Date, renter, contract, typeCounterparty);
                             break;
                         }
+                    case (int)RentalReport.PersonalAccount:
                     case (int)RentalReport.MonthlyStatement:
                         {
                             // The monthly statement takes no period or session; only the renter
-                            // and contract filter it.
+                            // and contract filter it. The personal account prints the same rows.
                             var monthlyStatement = new MonthlyStatement(gridControl_CalculationTable, gridView_CalculationTable, renter, contract);
                             break;
                         }
@@ -342,6 +343,12 @@ namespace DalvoTia.Arenda.Form
                 case RentalReport.MonthlyStatement:
                     {
                         templateFile = "Ведомость помесячная.xlt";
+
+                        break;
+                    }
+                case RentalReport.PersonalAccount:
+                    {
+                        templateFile = "Лицевой счет.xlt";
 
                         break;
                     }

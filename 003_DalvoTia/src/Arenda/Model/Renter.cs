@@ -196,18 +196,15 @@ namespace DalvoTia.Arenda.Model
         }
 
         /// <summary>
-        /// Плата за период. With the Set type of calculation it is the current annual fee divided
-        /// by the number of charges a year (the dates of the charging period, or 1, 2, 4 or 12 by
-        /// its type) and cannot be changed; otherwise it is the stored PeriodFee.
+        /// The number of charges a year: the dates of the charging period, or 1, 2, 4 or 12 by its
+        /// type.
         /// </summary>
         [NonPersistent]
-        [DisplayName("Плата за период")]
-        public decimal PeriodFeeDecimal
+        [MemberDesignTimeVisibility(false)]
+        public int ChargesAYear
         {
             get
             {
-                if (fContract?.TypeOfCalculation != TypeOfCalculation.Set)
-                    return fPeriodFee ?? 0;
                 int count = fFrequencyOfCharges?.FrequencyOfChargesDates.Count ?? 0;
                 if (count == 0)
                 {
@@ -219,7 +216,24 @@ namespace DalvoTia.Arenda.Model
                         default: count = 1; break;
                     }
                 }
-                return ((CurrentAnnualFee?.Value ?? 0) / count).GetRoundDecimal(2);
+                return count;
+            }
+        }
+
+        /// <summary>
+        /// Плата за период. With the Set type of calculation it is the current annual fee divided
+        /// by the number of charges a year and cannot be changed; otherwise it is the stored
+        /// PeriodFee.
+        /// </summary>
+        [NonPersistent]
+        [DisplayName("Плата за период")]
+        public decimal PeriodFeeDecimal
+        {
+            get
+            {
+                if (fContract?.TypeOfCalculation != TypeOfCalculation.Set)
+                    return fPeriodFee ?? 0;
+                return ((CurrentAnnualFee?.Value ?? 0) / ChargesAYear).GetRoundDecimal(2);
             }
             set
             {
