@@ -209,6 +209,7 @@ namespace DevExpress.Xpo
                 return;
             // A collection of a session with no data layer (new XPCollection<T>()) only holds what is added to it.
             items = Session.DataLayer == null ? new List<object>() : sorting.Sort(owner != null ? Session.LoadAssociation(owner, ownerMember) : Session.Load(ObjectClassInfo, criteria, false, false));
+            items.ForEach(Watch);
             deleteVersion = Session.DeleteVersion;
             view = null;
         }
@@ -287,8 +288,26 @@ namespace DevExpress.Xpo
             if (items.Any(i => ReferenceEquals(i, o)))
                 return;
             items.Add(o);
+            Watch(o);
             view = null;
             Changed(ListChangedType.ItemAdded, BaseIndexOf(o));
+        }
+
+        /// <summary>A change of one of the objects is told as ItemChanged, so that a grid shows it.</summary>
+        void Watch(object o)
+        {
+            var item = o as INotifyPropertyChanged;
+            if (item == null)
+                return;
+            item.PropertyChanged -= ItemChanged;
+            item.PropertyChanged += ItemChanged;
+        }
+
+        void ItemChanged(object sender, PropertyChangedEventArgs e)
+        {
+            int index = items == null ? -1 : BaseIndexOf(sender);
+            if (index >= 0)
+                ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.ItemChanged, index));
         }
 
         internal void Unlink(object o)

@@ -160,6 +160,15 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
+
+        /// <summary>An AutoSize panel holds its controls (Mono's Panel sizes to none, hiding them).</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            foreach (Control c in Controls)
+                size = new Size(Math.Max(size.Width, c.Right + Padding.Right), Math.Max(size.Height, c.Bottom + Padding.Bottom));
+            return size;
+        }
     }
 
     public class GroupCaptionImageOptions
