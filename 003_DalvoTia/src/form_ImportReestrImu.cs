@@ -215,7 +215,7 @@ namespace DalvoTia
                     list_field.Add(new string[] { "Дата выбытия из реестра", "DateReestrOut", "DateTime?" });
                     list_field.Add(new string[] { "Номер реестра", "NumReestr", "String" });
                     list_field.Add(new string[] { "Комментарий", "Comment", "String" });
-                    list_field.Add(new string[] { "Сведения о зарегестрированнных правах", "Svedeniya", "String" });
+                    list_field.Add(new string[] { "Сведения о зарегистрированных правах", "Svedeniya", "String" });
                     list_field.Add(new string[] { "Обременение", "Obremenenie", "String" });
                     list_field.Add(new string[] { "Основание приобретения", "OsnovaniePriobr", "String" });
                     list_field.Add(new string[] { "Кадастровая стоимость", "CenaKadastr", "Decimal" });
