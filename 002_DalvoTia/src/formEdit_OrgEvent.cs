@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
@@ -11,46 +10,16 @@ namespace DalvoTia
     /// date, period and comment. An Id of -1 makes a new event. FlagOK and Id tell the caller what
     /// was saved.
     /// </summary>
-    public class formEdit_OrgEvent : XtraForm
+    public partial class formEdit_OrgEvent : XtraForm
     {
         private bool _FlagOK;
         private int _iId;
 
-        private readonly ComboBoxEdit cmbCategoryOrgEvent = new ComboBoxEdit();
-        private readonly TextEdit txtName = new TextEdit();
-        private readonly DateEdit dateDateEvent = new DateEdit();
-        private readonly DateEdit dateDateFrom = new DateEdit();
-        private readonly DateEdit dateDateTo = new DateEdit();
-        private readonly MemoEdit memoComment = new MemoEdit();
-        private readonly LabelControl lblOrg = new LabelControl();
-
         public formEdit_OrgEvent(int iId = -1)
         {
+            InitializeComponent();
             _iId = iId;
             _FlagOK = false;
-            Text = " событие Организации";
-            ClientSize = new Size(420, 330);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            int y = 12;
-            foreach (var (caption, control) in new (string, Control)[] {
-                ("Организация", lblOrg), ("Категория", cmbCategoryOrgEvent), ("Наименование", txtName),
-                ("Дата события", dateDateEvent), ("С", dateDateFrom), ("По", dateDateTo), ("Комментарий", memoComment) })
-            {
-                Controls.Add(new LabelControl { Text = caption, Location = new Point(12, y + 3) });
-                control.Location = new Point(110, y);
-                control.Size = new Size(298, control == memoComment ? 90 : 20);
-                Controls.Add(control);
-                y += control == memoComment ? 98 : 28;
-            }
-            cmbCategoryOrgEvent.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            SimpleButton btnSave = new SimpleButton { Text = "Сохранить", Location = new Point(222, y), Size = new Size(90, 24) };
-            SimpleButton btnCancel = new SimpleButton { Text = "Отмена", Location = new Point(318, y), Size = new Size(90, 24), DialogResult = DialogResult.Cancel };
-            btnSave.Click += btnSave_Click;
-            Controls.Add(btnSave);
-            Controls.Add(btnCancel);
-            CancelButton = btnCancel;
-            Load += formEdit_OrgEvent_Load;
         }
 
         public bool FlagOK

@@ -1,10 +1,8 @@
 using System;
-using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
 
 namespace DalvoTia
 {
@@ -13,11 +11,8 @@ namespace DalvoTia
     /// asked for (the first is Oid), shows the comment field of the focused row below the list,
     /// and gives the Oid of the row chosen (FlagOK).
     /// </summary>
-    public class form_AnySelect : XtraForm
+    public partial class form_AnySelect : XtraForm
     {
-        private readonly GridControl gridControl1 = new GridControl { Dock = DockStyle.Fill };
-        private readonly GridView gridView1 = new GridView();
-        private readonly MemoEdit memoComment = new MemoEdit { Dock = DockStyle.Bottom, Height = 60 };
         private int _iId;
         private Type _type;
         private string _fields = "Oid";
@@ -29,24 +24,8 @@ namespace DalvoTia
 
         public form_AnySelect(int id = -1)
         {
+            InitializeComponent();
             _iId = id;
-            Text = " Выбор";
-            Size = new System.Drawing.Size(700, 500);
-            StartPosition = FormStartPosition.CenterParent;
-            gridControl1.MainView = gridView1;
-            gridView1.OptionsBehavior.Editable = false;
-            memoComment.Properties.ReadOnly = true;
-            SimpleButton btnOK = new SimpleButton { Text = "Выбрать", Dock = DockStyle.Bottom };
-            SimpleButton btnCancel = new SimpleButton { Text = "Отмена", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
-            btnOK.Click += (s, e) => Choose();
-            gridView1.DoubleClick += (s, e) => Choose();
-            gridView1.FocusedRowChanged += (s, e) => ShowComment();
-            Controls.Add(gridControl1);
-            Controls.Add(memoComment);
-            Controls.Add(btnOK);
-            Controls.Add(btnCancel);
-            CancelButton = btnCancel;
-            Load += form_AnySelect_Load;
         }
 
         public void Set_Type(Type type)
@@ -80,6 +59,21 @@ namespace DalvoTia
                 if (Equals(gridView1.GetRowCellValue(i, "Oid"), _iId))
                     gridView1.FocusedRowHandle = i;
             }
+            ShowComment();
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            Choose();
+        }
+
+        private void gridView1_DoubleClick(object sender, EventArgs e)
+        {
+            Choose();
+        }
+
+        private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
             ShowComment();
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
@@ -12,7 +11,7 @@ namespace DalvoTia
     /// (FlagOK). The directory is a variant of cls_App.SprVariants; a variant without a class of
     /// its own is a Group of set_SprEnumeration.
     /// </summary>
-    public class form_AnySpr : XtraForm
+    public partial class form_AnySpr : XtraForm
     {
         private static readonly Dictionary<cls_App.SprVariants, Type> _types = new Dictionary<cls_App.SprVariants, Type>
         {
@@ -33,7 +32,6 @@ namespace DalvoTia
             { cls_App.SprVariants.Spr_PrintDocumentStatus, typeof(set_PrintDocumentStatus) }
         };
 
-        private readonly ListBox listSpr = new ListBox { Dock = DockStyle.Fill };
         private int _iId;
         private int _iSprVariant = -1;
         private Type _type;
@@ -41,24 +39,11 @@ namespace DalvoTia
 
         public int Id { get { return _iId; } }
         public bool FlagOK { get; private set; }
-        public DevExpress.Utils.ImageCollection ImageCollection { get; private set; }
-        public string ImageField { get; private set; }
 
         public form_AnySpr(int id)
         {
+            InitializeComponent();
             _iId = id;
-            Text = " Справочник";
-            Size = new System.Drawing.Size(400, 500);
-            StartPosition = FormStartPosition.CenterParent;
-            SimpleButton btnOK = new SimpleButton { Text = "Выбрать", Dock = DockStyle.Bottom };
-            SimpleButton btnCancel = new SimpleButton { Text = "Отмена", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
-            btnOK.Click += (s, e) => Choose();
-            listSpr.DoubleClick += (s, e) => Choose();
-            Controls.Add(listSpr);
-            Controls.Add(btnOK);
-            Controls.Add(btnCancel);
-            CancelButton = btnCancel;
-            Load += form_AnySpr_Load;
         }
 
         /// <summary>
@@ -75,10 +60,11 @@ namespace DalvoTia
             _criteria = criteria;
         }
 
+        /// <summary>
+        /// The list shows the rows by name only, without images.
+        /// </summary>
         public void Set_ImageIndexCollection(DevExpress.Utils.ImageCollection image_collection, string image_field)
         {
-            ImageCollection = image_collection;
-            ImageField = image_field;
         }
 
         private void form_AnySpr_Load(object sender, EventArgs e)
@@ -95,6 +81,16 @@ namespace DalvoTia
                 if (Equals(o.GetMemberValue("Oid"), _iId))
                     listSpr.SelectedItem = o;
             }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            Choose();
+        }
+
+        private void listSpr_DoubleClick(object sender, EventArgs e)
+        {
+            Choose();
         }
 
         private void Choose()

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -13,25 +12,17 @@ namespace DalvoTia
     /// name, content, default flag, image). A new row gets a g_id and the list's Group, so it
     /// shows in the list it was added to.
     /// </summary>
-    public class formEdit_BaseSprEnumeration : formEdit_BaseSpr
+    public partial class formEdit_BaseSprEnumeration : formEdit_BaseSpr
     {
         private XPBaseObject _obj;
-        private TextEdit txtKod;
-        private TextEdit txtName;
-        private MemoEdit memoSoder;
-        private CheckEdit chkDef;
-        private ImageComboBoxEdit imgComboImage;
         private int _y = 12;
 
         public cls_BaseSpr BaseSpr { get; set; }
 
         public formEdit_BaseSprEnumeration(int id)
         {
+            InitializeComponent();
             _iId = id;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(450, 200);
-            Load += formEdit_BaseSprEnumeration_Load;
         }
 
         private void formEdit_BaseSprEnumeration_Load(object sender, EventArgs e)
@@ -43,43 +34,43 @@ namespace DalvoTia
                 : (XPBaseObject)sess.GetObjectByKey(BaseSpr.GetTypeSpr(), _iId);
             if (!string.IsNullOrEmpty(en.FieldKod))
             {
-                txtKod = AddEditor(new TextEdit { Name = "txtKod" }, en.FieldKodCaption, en.FieldKod);
+                PlaceEditor(labelKod, txtKod, en.FieldKodCaption, en.FieldKod);
             }
-            txtName = AddEditor(new TextEdit { Name = "txtName" }, en.FieldNameCaption, en.FieldName);
-            memoSoder = AddEditor(new MemoEdit { Name = "memoSoder", Height = 60 }, en.FieldSoderCaption, en.FieldSoder);
+            PlaceEditor(labelName, txtName, en.FieldNameCaption, en.FieldName);
+            PlaceEditor(labelSoder, memoSoder, en.FieldSoderCaption, en.FieldSoder);
             if (!string.IsNullOrEmpty(BaseSpr.SprShablonView.FieldDef))
             {
-                chkDef = AddEditor(new CheckEdit { Name = "chkDef", Text = "По умолчанию" }, string.Empty, BaseSpr.SprShablonView.FieldDef);
+                PlaceEditor(null, chkDef, string.Empty, BaseSpr.SprShablonView.FieldDef);
             }
             if (BaseSpr.ImageCollection != null && !string.IsNullOrEmpty(BaseSpr.FieldImageIndex))
             {
-                imgComboImage = new ImageComboBoxEdit { Name = "imgComboImage" };
                 imgComboImage.Properties.SmallImages = BaseSpr.ImageCollection;
                 for (int i = 0; i < BaseSpr.ImageCollection.Images.Count; i++)
                 {
                     imgComboImage.Properties.Items.Add(new ImageComboBoxItem(i.ToString(), i, i));
                 }
-                AddEditor(imgComboImage, "Картинка", BaseSpr.FieldImageIndex);
+                PlaceEditor(labelImage, imgComboImage, "Картинка", BaseSpr.FieldImageIndex);
             }
-            SimpleButton btnSave = new SimpleButton { Name = "btnSave", Text = "Сохранить", Location = new Point(250, _y + 6), Size = new Size(90, 26) };
-            SimpleButton btnCancel = new SimpleButton { Name = "btnCancel", Text = "Отмена", Location = new Point(346, _y + 6), Size = new Size(90, 26) };
-            btnSave.Click += btnSave_Click;
-            btnCancel.Click += (s, a) => Close();
-            Controls.Add(btnSave);
-            Controls.Add(btnCancel);
-            CancelButton = btnCancel;
+            btnSave.Top = btnCancel.Top = _y + 6;
             ClientSize = new Size(450, _y + 44);
         }
 
-        private T AddEditor<T>(T edit, string caption, string field) where T : BaseEdit
+        /// <summary>
+        /// Shows the editor of a field of the template under the ones shown before, with its
+        /// caption and the field's value.
+        /// </summary>
+        private void PlaceEditor(LabelControl label, BaseEdit edit, string caption, string field)
         {
-            Controls.Add(new LabelControl { Text = caption, Location = new Point(12, _y + 3) });
-            edit.Location = new Point(136, _y);
-            edit.Width = 300;
+            if (label != null)
+            {
+                label.Text = caption;
+                label.Top = _y + 3;
+                label.Visible = true;
+            }
+            edit.Top = _y;
             edit.EditValue = _obj.GetMemberValue(field);
-            Controls.Add(edit);
+            edit.Visible = true;
             _y += edit.Height + 8;
-            return edit;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -88,17 +79,17 @@ namespace DalvoTia
             {
                 set_SprShablonViewEnumeration en = BaseSpr.SprShablonViewEnumeration;
                 set_SprShablonView sv = BaseSpr.SprShablonView;
-                if (txtKod != null)
+                if (txtKod.Visible)
                 {
                     _obj.SetMemberValue(en.FieldKod, en.FlKodIsInt32 ? (object)Convert.ToInt32(txtKod.Text) : txtKod.Text);
                 }
                 _obj.SetMemberValue(en.FieldName, txtName.Text);
                 _obj.SetMemberValue(en.FieldSoder, memoSoder.Text);
-                if (chkDef != null)
+                if (chkDef.Visible)
                 {
                     _obj.SetMemberValue(sv.FieldDef, chkDef.Checked);
                 }
-                if (imgComboImage != null && imgComboImage.EditValue != null)
+                if (imgComboImage.Visible && imgComboImage.EditValue != null)
                 {
                     _obj.SetMemberValue(BaseSpr.FieldImageIndex, imgComboImage.EditValue);
                 }
@@ -126,6 +117,11 @@ namespace DalvoTia
                          {1}", ex.Message, ex.StackTrace));
                 XtraMessageBox.Show(ex.Message);
             }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
@@ -16,43 +15,19 @@ namespace DalvoTia
     /// oid_default_org, else the first) becomes oXpo.Org, and FlagOK turns true. A wrong name or
     /// password is refused: the form says so and closes with FlagOK false.
     /// </summary>
-    public class formLogin : XtraForm
+    public partial class formLogin : XtraForm
     {
         private bool _FlagOK;
         /// <summary>
         /// Set by cls_App.DownloadFile while it downloads with this form's progress.
         /// </summary>
         public bool _flagProcess;
-        private ComboBoxEdit cmbUser;
-        private TextEdit txtPassword;
-        private LabelControl lblMessage;
-        private ProgressBarControl progressBar;
 
         public bool FlagOK { get { return _FlagOK; } }
 
         public formLogin()
         {
-            Name = "formLogin";
-            Text = "Вход в программу";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = MinimizeBox = false;
-            ClientSize = new Size(330, 150);
-            Controls.Add(new LabelControl { Text = "Пользователь:", Location = new Point(12, 15) });
-            Controls.Add(new LabelControl { Text = "Пароль:", Location = new Point(12, 45) });
-            cmbUser = new ComboBoxEdit { Name = "cmbUser", Location = new Point(110, 12), Width = 208 };
-            txtPassword = new TextEdit { Name = "txtPassword", Location = new Point(110, 42), Width = 208 };
-            txtPassword.Properties.PasswordChar = '*';
-            lblMessage = new LabelControl { Name = "lblMessage", Location = new Point(12, 75) };
-            progressBar = new ProgressBarControl { Name = "progressBar", Location = new Point(12, 95), Size = new Size(306, 14), Visible = false };
-            SimpleButton btnOK = new SimpleButton { Name = "btnOK", Text = "Вход", Location = new Point(142, 115), Size = new Size(85, 26) };
-            SimpleButton btnCancel = new SimpleButton { Name = "btnCancel", Text = "Отмена", Location = new Point(233, 115), Size = new Size(85, 26) };
-            btnOK.Click += btnOK_Click;
-            btnCancel.Click += (s, e) => Close();
-            Controls.AddRange(new Control[] { cmbUser, txtPassword, lblMessage, progressBar, btnOK, btnCancel });
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
-            Load += formLogin_Load;
+            InitializeComponent();
         }
 
         private void formLogin_Load(object sender, EventArgs e)
@@ -95,6 +70,11 @@ namespace DalvoTia
                          {1}", ex.Message, ex.StackTrace));
                 XtraMessageBox.Show(ex.Message);
             }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         public void Progress_Start(int iBegin, int iEnd)

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace DalvoTia
@@ -15,7 +13,7 @@ namespace DalvoTia
     /// parent_kod. The row with Oid id, or else with kod, is focused at the start; Выбрать or a
     /// double click gives the focused row's Oid with FlagOK.
     /// </summary>
-    public class form_AnySprTree : XtraForm
+    public partial class form_AnySprTree : XtraForm
     {
         private readonly object _kod;
         private CriteriaOperator _criteria;
@@ -23,33 +21,17 @@ namespace DalvoTia
         private int _iSprVariant;
         private int _iId;
         private bool _FlagOK;
-        private readonly TreeList treeList = new TreeList { Name = "treeList", Dock = DockStyle.Fill };
 
         public int Id { get { return _iId; } }
         public bool FlagOK { get { return _FlagOK; } }
 
         public form_AnySprTree(int id, object kod, CriteriaOperator criteria, SortingCollection sort)
         {
+            InitializeComponent();
             _iId = id;
             _kod = kod;
             _criteria = criteria;
             _sort = sort;
-            Text = " Справочник";
-            Size = new Size(500, 500);
-            StartPosition = FormStartPosition.CenterParent;
-            treeList.OptionsBehavior.Editable = false;
-            treeList.DoubleClick += (s, e) => SelectNode();
-            PanelControl panelBottom = new PanelControl { Dock = DockStyle.Bottom, Height = 30 };
-            SimpleButton btnSelect = new SimpleButton { Name = "btnSelect", Text = "Выбрать", Location = new Point(2, 2), Size = new Size(80, 26) };
-            SimpleButton btnCancel = new SimpleButton { Name = "btnCancel", Text = "Отмена", Location = new Point(84, 2), Size = new Size(80, 26) };
-            btnSelect.Click += (s, e) => SelectNode();
-            btnCancel.Click += (s, e) => Close();
-            panelBottom.Controls.Add(btnSelect);
-            panelBottom.Controls.Add(btnCancel);
-            Controls.Add(treeList);
-            Controls.Add(panelBottom);
-            CancelButton = btnCancel;
-            Load += form_AnySprTree_Load;
         }
 
         public void Set_SprVariant(int iSprVariant)
@@ -85,6 +67,21 @@ namespace DalvoTia
             // A row whose parent_kod names no row of the list stands at the root.
             AppendNodes(rows, rows.FindAll(r => !kods.Contains(Kod(r, "parent_kod")) || Kod(r, "parent_kod") == Kod(r, "kod")), null);
             treeList.EndUnboundLoad();
+        }
+
+        private void treeList_DoubleClick(object sender, EventArgs e)
+        {
+            SelectNode();
+        }
+
+        private void btnSelect_Click(object sender, EventArgs e)
+        {
+            SelectNode();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private static string Kod(XPBaseObject row, string field)

@@ -6,8 +6,6 @@ using DevExpress.Utils;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace DalvoTia
 {
@@ -17,7 +15,7 @@ namespace DalvoTia
     /// deletes a row that CheckForDelete finds unused, and Выбрать or a double click gives the
     /// focused row's Id with FlagOK. iVerSpr is the template's NumVar.
     /// </summary>
-    public class form_BaseSpr : XtraForm
+    public partial class form_BaseSpr : XtraForm
     {
         private readonly cls_BaseSpr _BaseSpr = new cls_BaseSpr();
         private readonly CriteriaOperator _criteria;
@@ -25,9 +23,6 @@ namespace DalvoTia
         private readonly object _oPar1, _oPar2, _oPar3;
         private int _iId;
         private bool _FlagOK;
-        private GridControl gridControl;
-        private GridView gridView;
-        private SimpleButton btnAdd, btnEdit, btnDelete;
 
         public int Id { get { return _iId; } }
         public bool FlagOK { get { return _FlagOK; } }
@@ -59,34 +54,37 @@ namespace DalvoTia
             Size = new Size(_BaseSpr.GetSizeW(), _BaseSpr.GetSizeH());
         }
 
-        private void InitializeComponent()
+        private void form_BaseSpr_Load(object sender, EventArgs e)
         {
-            gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill };
-            gridView = new GridView { GridControl = gridControl };
-            gridView.OptionsBehavior.Editable = false;
-            gridView.DoubleClick += (s, e) => SelectRow();
-            PanelControl panelTop = new PanelControl { Dock = DockStyle.Top, Height = 30 };
-            btnAdd = AddButton(panelTop, "btnAdd", "Добавить", 2, (s, e) => EditRow(-1));
-            btnEdit = AddButton(panelTop, "btnEdit", "Изменить", 84, (s, e) => { if (FocusedId() != -1) EditRow(FocusedId()); });
-            btnDelete = AddButton(panelTop, "btnDelete", "Удалить", 166, btnDelete_Click);
-            PanelControl panelBottom = new PanelControl { Dock = DockStyle.Bottom, Height = 30 };
-            AddButton(panelBottom, "btnSelect", "Выбрать", 2, (s, e) => SelectRow());
-            SimpleButton btnCancel = AddButton(panelBottom, "btnCancel", "Отмена", 84, (s, e) => Close());
-            Controls.Add(gridControl);
-            Controls.Add(panelTop);
-            Controls.Add(panelBottom);
-            CancelButton = btnCancel;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = " Справочник";
-            Load += (s, e) => LoadSpr(_iId);
+            LoadSpr(_iId);
         }
 
-        private static SimpleButton AddButton(Control panel, string name, string text, int x, EventHandler click)
+        private void gridView_DoubleClick(object sender, EventArgs e)
         {
-            SimpleButton btn = new SimpleButton { Name = name, Text = text, Location = new Point(x, 2), Size = new Size(80, 26) };
-            btn.Click += click;
-            panel.Controls.Add(btn);
-            return btn;
+            SelectRow();
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            EditRow(-1);
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            if (FocusedId() != -1)
+            {
+                EditRow(FocusedId());
+            }
+        }
+
+        private void btnSelect_Click(object sender, EventArgs e)
+        {
+            SelectRow();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         /// <summary>
