@@ -36,7 +36,6 @@ namespace DevExpress.XtraGrid.Columns
         internal ColumnView View { get; set; }
         internal void Changed() => View?.LayoutChanged();
 
-        public string Name { get; set; }
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(); } }
         public string Caption { get => caption; set { caption = value; Changed(); } }
         public int Width { get => width; set { width = value; Changed(); } }
@@ -105,7 +104,6 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnCollection(ColumnView view) { this.view = view; }
 
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
 
         protected override void InsertItem(int index, GridColumn item)
         {
