@@ -6,9 +6,10 @@ namespace DalvoTia
     using DevExpress.XtraEditors.Controls;
 
     /// <summary>
-    /// The date navigator and the month's duty records on the left, the 21 desks on the right. A desk shows the organisation of the card
-    /// in its slot and that organisation's district; its buttons are, in the order the handlers
-    /// read them, clear the slot, open the card, pick a journal entry.
+    /// The date navigator and the month's duty records on the left, the 21 desks on the right. A
+    /// desk shows the organisation of the card in its slot and that organisation's district; its
+    /// buttons are, in the order the handlers read them, clear the slot, open the card, pick a
+    /// journal entry.
     /// </summary>
     partial class form_DesktopsOnDays
     {
