@@ -292,6 +292,7 @@ namespace DalvoTia
                  while ( currentFileProgress < numBytesToRead )
                  {                   
                      n = inStream.Read(bytesInStream, 0, numBytesToRead);
+                     if (n == 0) break;
                      currentFileProgress = currentFileProgress + n;                       
                      outStream.Write(bytesInStream, 0, n);
 
@@ -377,6 +378,7 @@ namespace DalvoTia
                     System.Diagnostics.Process proc = new System.Diagnostics.Process();
                     proc.StartInfo = startInfo;
                     proc.Start();
+                    proc.WaitForExit();
 		      }
               catch(Exception any_err )
 		      {
