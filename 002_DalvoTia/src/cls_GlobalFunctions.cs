@@ -283,10 +283,9 @@ namespace DalvoTia
                 return @"";
             }
 
-            // The name is tmp_ plus a random number from 1 to 998, so only 998 names exist. Any
-            // existing file with the chosen name is deleted first, so two callers can receive and
-            // overwrite the same path.
-            string fileName = sPath + @"\tmp_" + new Random().Next(1, 999);
+            // The name is tmp_ plus a new GUID, so each call gets its own path. Any existing file
+            // with the chosen name is deleted first.
+            string fileName = sPath + @"\tmp_" + Guid.NewGuid().ToString("N");
             string fileNameExtension = fileName + extension;
 
             if (File.Exists(fileNameExtension))
@@ -960,24 +959,25 @@ namespace DalvoTia
             for (int i = 0; i < s_string.Length; i++)
             {
                 s_symb = s_string.Substring(i, 1);
-                if (s_symb == s_what)
+                if (s_what != string.Empty && string.CompareOrdinal(s_string, i, s_what, 0, s_what.Length) == 0)
                 {
                     if (++no >= nStartOccurrence)
                         retStr += s_replacement;
                     else
-                        retStr += s_symb;
+                        retStr += s_what;
 
                     // After the last occurrence to replace, the rest of the string is appended
                     // unchanged and the loop stops. For example, start 2 with count 2 replaces the
                     // 2nd and 3rd occurrences.
                     if (nNumberOfOccurrences > 0)
-                        if (no >= nStartOccurrence + nNumberOfOccurrences - 1)
+                        if (no >= Math.Max(nStartOccurrence, 1) + nNumberOfOccurrences - 1)
                         {
                             if (i < s_string.Length)
-                                retStr += s_string.Substring(i + 1);
+                                retStr += s_string.Substring(i + s_what.Length);
 
                             break;
                         }
+                    i += s_what.Length - 1;
                 }
 
                 else
