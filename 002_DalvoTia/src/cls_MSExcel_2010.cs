@@ -73,6 +73,11 @@ namespace DalvoTia
 
             if(fl_close)
             {
+                if (file_save == string.Empty && excelBook != null)
+                {
+                    excelBook.Close(false, miss, miss);
+                    excelBook = null;
+                }
                 Close();
             }
 
