@@ -250,7 +250,7 @@ namespace DalvoTia
                     cStringNext = "";
                     lFlag       = false;
 
-                    for (j=_nSize; j>=_nSize+10; j++)
+                    for (j=_nSize; j<=_nSize+10 && j<cReturn.Length; j++)
                     {
                         if (cReturn.Substring(j,1)==" ")
                         {
@@ -327,7 +327,7 @@ namespace DalvoTia
             }
             // Names without "#" or calls with no extra parameters go straight to Set_Teg_Param
             // with "#" removed.
-            if (_cParamDop == string.Empty || "#".IndexOfAny(_cName.ToCharArray()) == -1 || _oValue.GetType().ToString() != "String")
+            if (_cParamDop == string.Empty || "#".IndexOfAny(_cName.ToCharArray()) == -1 || _oValue.GetType().ToString() != "System.String")
             {
                 _cName = _cName.Replace("#", "");
                 return Set_Teg_Param(_cName, _oValue, _oPar1, _oPar2);
@@ -1019,8 +1019,11 @@ namespace DalvoTia
                                 }
                             }
                             FormatLineDelete();
-                            oSheet.Select();
-                            oSheet.Cells[1, 1].Select();
+                            if (oSheet != null)
+                            {
+                                oSheet.Select();
+                                oSheet.Cells[1, 1].Select();
+                            }
                         }
                     }
                 }
@@ -1194,8 +1197,8 @@ namespace DalvoTia
                             // The value is cut into pieces m_iListSize characters wide, and one
                             // separator character after each piece is dropped. With a width of 2,
                             // "01 02 03" fills three cells to the right with "01", "02", "03".
-                            cStringSrc = cString.Substring(0, m_iListSize);
-                            cString = cString.Substring(m_iListSize + 1);
+                            cStringSrc = cString.Substring(0, Math.Min(m_iListSize, cString.Length));
+                            cString = (cString.Length > m_iListSize) ? cString.Substring(m_iListSize + 1) : "";
 
                             ((Microsoft.Office.Interop.Excel.Range)_oSheet.Cells[_nRow, _iColumn]).set_Value(System.Type.Missing, cStringSrc);
                             // Pieces go into consecutive columns starting at the tag cell, so the
@@ -1320,7 +1323,7 @@ namespace DalvoTia
                 // and a failure returns false.
                 if (oWorkBook != null)
                 {
-                    oWorkBook.Close(System.Type.Missing, System.Type.Missing, System.Type.Missing);
+                    oWorkBook.Close(false, System.Type.Missing, System.Type.Missing);
                 }
                 if (oExcelTMP != null)
                 {
@@ -1710,7 +1713,7 @@ namespace DalvoTia
             {
                 return false;
             }
-            int Index_Format = 0;
+            int Index_Format = -1;
             // Есть ли колонка FormatLine
             if (_iNumColumnFormat == -1)
             {
@@ -2090,7 +2093,7 @@ namespace DalvoTia
                   {
                    // For "<ШрРазмер=12>" the text between "=" and ">" ("12") is the size value;
                    // the closing tag looked for is "</ШрРазмер=12>".
-                   cStrSize = cStrSize.Substring(_cStr.Length+1, _iTegOpenPos-_cStr.Length-1);
+                   cStrSize = cStrSize.Substring(_cStr.Length, _iTegOpenPos-_cStr.Length);
                    cStrCloseTeg =  _cStr + cStrSize + ">";
                    cStrCloseTeg = cStrCloseTeg.Substring(0,1)+"/"+cStrCloseTeg.Substring(1);
                    _nTmpTegClosePos = cStr.IndexOf(cStrCloseTeg);
@@ -2158,7 +2161,7 @@ namespace DalvoTia
             {
                 vStr_Name = (string)_oExcel.get_Characters(_n, 1).Font.Name;
                 vStr_FontStyle = (string)_oExcel.get_Characters(_n, 1).Font.FontStyle;
-                vStr_Size = (int)_oExcel.get_Characters(_n, 1).Font.Size;
+                vStr_Size = Convert.ToInt32(_oExcel.get_Characters(_n, 1).Font.Size);
                 vStr_Strikethrough = (bool)_oExcel.get_Characters(_n, 1).Font.Strikethrough;
                 vStr_Superscript = (bool)_oExcel.get_Characters(_n, 1).Font.Superscript;
                 vStr_Subscript = (bool)_oExcel.get_Characters(_n, System.Type.Missing).Font.Subscript;
@@ -2166,7 +2169,7 @@ namespace DalvoTia
                 vStr_Shadow = (bool)_oExcel.get_Characters(_n, 1).Font.Shadow;
                 vStr_Underline = (int)_oExcel.get_Characters(_n, 1).Font.Underline;
                 vStr_ThemeColor = (int)_oExcel.get_Characters(_n, 1).Font.ThemeColor;
-                vStr_TintAndShade = (int)_oExcel.get_Characters(_n, 1).Font.TintAndShade;
+                vStr_TintAndShade = Convert.ToInt32(_oExcel.get_Characters(_n, 1).Font.TintAndShade);
                 vStr_ThemeFont = (int)_oExcel.get_Characters(_n, 1).Font.ThemeFont;
 
                 // Шрифт изменился - начинаем новый участок
