@@ -53,7 +53,7 @@ namespace DalvoTia
         
         /// <summary>
         /// Returns the running Word application object, or null if the template could not be
-        /// opened. On that failure Word is quit before returning.
+        /// opened or could not be saved under file_save. On either failure Word is quit before returning.
         /// </summary>
         public object ExportToWord(string file_open, string file_save="", bool fl_visible = true, bool fl_close = false)
         {
@@ -68,7 +68,11 @@ namespace DalvoTia
             // An empty file_save keeps the document under its original name and does not save it.
             if(file_save != string.Empty)
             {
-                SaveAs(file_save);
+                if(SaveAs(file_save) == false)
+                {
+                    Close();
+                    return null;
+                }
             }
             if(fl_visible) 
             {

@@ -149,9 +149,12 @@ namespace DalvoTia.OutProject
             // Если указана 
             if (file_save != string.Empty)
             {
-                // A failed save returns false, and that result is ignored, so the document stays
-                // open and shown as usual.
-                SaveAs(file_save);
+                // A failed save quits Word and returns null, as a failed open does.
+                if (!SaveAs(file_save))
+                {
+                    Close();
+                    return null;
+                }
             }
 
             if (fl_visible)
