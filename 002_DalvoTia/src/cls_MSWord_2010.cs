@@ -63,7 +63,11 @@ namespace DalvoTia
             // An empty save name means the filled-in document stays unsaved.
             if (file_save != string.Empty)
             {
-                SaveAs(file_save);
+                if (!SaveAs(file_save))
+                {
+                    Close();
+                    return null;
+                }
             }
             if (fl_visible) 
             {
@@ -83,8 +87,8 @@ namespace DalvoTia
             bool fl_success = true;
             try
             {
-                // When the file does not exist, no document is opened and the method still returns
-                // true.
+                // When the file does not exist, no document is opened and the method returns
+                // false.
                 if (System.IO.File.Exists(file))
                 {
                     wordDoc = (Microsoft.Office.Interop.Word._Document)wordApp.Documents.Open(file,
@@ -96,6 +100,10 @@ namespace DalvoTia
                                                      System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                                      System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                     Visible(fl_visible);
+                }
+                else
+                {
+                    fl_success = false;
                 }
             }
             catch
@@ -230,13 +238,13 @@ namespace DalvoTia
             // The document is closed before the application quits.
             if (wordDoc != null)
             {
-                object doNotSaveChanges = true;
+                object doNotSaveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
                 wordDoc.Close(ref doNotSaveChanges, ref miss, ref miss);
             }
 
             if (wordApp != null)
             {
-                object doNotSaveChanges = true;
+                object doNotSaveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
                 wordApp.Quit(ref doNotSaveChanges, ref miss, ref miss);
             } 
         }
