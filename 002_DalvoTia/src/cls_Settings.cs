@@ -64,6 +64,8 @@ namespace DalvoTia
                 sPath_Bases = "Settings/DataBases/DataBase[@name='" + db_name + "']";
 
               XmlNodeList oDB_s = xdoc.SelectNodes(sPath_Bases);
+              if (oDB_s.Count == 0)
+                return flResult;
 
               foreach (XmlNode node in oDB_s)
               {
