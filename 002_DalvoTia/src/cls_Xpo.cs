@@ -200,10 +200,9 @@ namespace DalvoTia
             PropertyDescriptor a;
             foreach (ViewProperty m in xpView.Properties)
             {
-                // Column types are read from the first record, so the view must hold at least one
-                // record before this runs. Indexing an empty view fails here.
-                a = ((ICustomTypeDescriptor)xpView[0]).GetProperties()[m.Name];
-                dtColumn = new DataColumn(m.Name, a.PropertyType);
+                // Column types are read from the first record; an empty view gives object columns.
+                a = (xpView.Count > 0) ? ((ICustomTypeDescriptor)xpView[0]).GetProperties()[m.Name] : null;
+                dtColumn = new DataColumn(m.Name, (a != null) ? a.PropertyType : typeof(object));
                 dtColumn.AllowDBNull = true;
                 dt.Columns.Add(dtColumn);
                 ColumnsCount++;
@@ -239,12 +238,14 @@ namespace DalvoTia
             if (_SessionStoreLocal != null && _SessionStoreLocal.IsConnected)
                 return _SessionStoreLocal;
             else
-                using (IDataLayer dataLayerStore = new SimpleDataLayer(XpoDefault.GetConnectionProvider((conn_string == string.Empty) ? Connection_stringLocal : conn_string,
-                     DevExpress.Xpo.DB.AutoCreateOption.None)))
+            {
+                IDataLayer dataLayerStore = new SimpleDataLayer(XpoDefault.GetConnectionProvider((conn_string == string.Empty) ? Connection_stringLocal : conn_string,
+                     DevExpress.Xpo.DB.AutoCreateOption.None));
                 {
                     Session sessionStore = new Session(dataLayerStore);
                     return sessionStore;
                 }
+            }
         }
 
         /// <summary>
@@ -259,11 +260,13 @@ namespace DalvoTia
                 return _SessionStoreSQL;
             else
                 if (WebSessionFlag)
-                    using (IDataLayer dataLayerStore = new SimpleDataLayer(new PulsWebDataStore((url_or_connectionstring == string.Empty) ? Service_URL_Xpo : url_or_connectionstring)))
+                {
+                    IDataLayer dataLayerStore = new SimpleDataLayer(new PulsWebDataStore((url_or_connectionstring == string.Empty) ? Service_URL_Xpo : url_or_connectionstring));
                     {
                         Session sessionStore = new Session(dataLayerStore);
                         return sessionStore;
                     }
+                }
                 else
                 {
                     // An empty argument falls back to Connection_stringSQL. Any other value is
@@ -275,9 +278,10 @@ namespace DalvoTia
                         Session sessionStore = new Session(dataLayerStore);
                         return sessionStore;
                     }
-                    finally
+                    catch
                     {
                         dataLayerStore.Dispose();
+                        throw;
                     }
                 }
         }

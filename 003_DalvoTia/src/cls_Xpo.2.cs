@@ -46,10 +46,7 @@ namespace DalvoTia
             IDataStore dataStore = WebSessionFlag
                 ? new AldatixWebDataStore(url_or_connectionstring == string.Empty ? Service_URL_Xpo : url_or_connectionstring)
                 : XpoDefault.GetConnectionProvider(url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring, AutoCreateOption.None);
-            using (IDataLayer dataLayer = new SimpleDataLayer(dataStore))
-            {
-                return new Session(dataLayer);
-            }
+            return new Session(new SimpleDataLayer(dataStore));
         }
     }
 }
