@@ -20,8 +20,8 @@ namespace DalvoTia
         /// </summary>
         private void formEdit_Org_Load(object sender, System.EventArgs e)
         {
-            // This becomes true only when the record is found with fl_busy set. It then skips the
-            // rights checks and closes the form at the end of Load.
+            // This becomes true when the record is found with fl_busy set or loading fails. It then
+            // skips the rights checks and closes the form at the end of Load.
             bool noEditMode = false;
             // Each right flag below is granted only when Rule is non-null. A root user with a null
             // Rule gets none of them, so all three groups of editors are locked.
@@ -116,6 +116,8 @@ namespace DalvoTia
                             if (o.fl_busy)
                             {
                                 noEditMode = true;
+                                // Another user holds the record, so closing must leave its busy flag alone.
+                                _break_closing = true;
                                 XtraMessageBox.Show("Организация кем-то занята." + Environment.NewLine + "Повторите попытку позже.", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             else
@@ -344,11 +346,11 @@ namespace DalvoTia
             }
             catch (System.Exception _e)
             {
-                // A failure is logged and shown, and the form stays open. Editors filled before
-                // the failure keep their values, and the rights locks that follow the failing step
-                // are not applied.
+                // A failure is logged and shown, and the form is closed at the end of Load, since
+                // the rights locks that follow the failing step are not applied.
                 SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", _e.Message, _e.StackTrace));
                 XtraMessageBox.Show(_e.Message);
+                noEditMode = true;
             }
 
             // The starting tab depends on Rule flags only, not on FlRoot. When both flags are set,
@@ -361,9 +363,6 @@ namespace DalvoTia
 
             if (noEditMode)
             {
-                // The flag is set before Close() so that it is already true when the closing
-                // events run for this refused record.
-                _break_closing = true;
                 Close();
             }
         }
