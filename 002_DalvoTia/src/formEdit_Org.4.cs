@@ -325,6 +325,8 @@ namespace DalvoTia
 
            if (e.MenuType == DevExpress.XtraGrid.Views.Grid.GridMenuType.Row)
             {
+                barBtn_formOrg_Edit.Enabled = true;
+                barBtn_formOrg_Delete.Enabled = true;
                 DevExpress.XtraGrid.Views.Grid.GridView grid = ((DevExpress.XtraGrid.Views.Grid.GridView)sender);
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo;
                 hitInfo = grid.CalcHitInfo(e.Point);
@@ -332,7 +334,7 @@ namespace DalvoTia
                 if (hitInfo.InRowCell && hitInfo.Column.FieldName == "Email")
                 {
                     String email = (String)grid.GetRowCellValue(hitInfo.RowHandle, "Email");
-                    if (email != string.Empty) barBtn_formOrg_GoMail.Enabled = true;
+                    if (!String.IsNullOrEmpty(email)) barBtn_formOrg_GoMail.Enabled = true;
                 }
             }
            // The menu opens at the screen cursor position, not at e.Point, which is in grid
@@ -459,7 +461,7 @@ namespace DalvoTia
 
             String email = (String)gridViewContacts.GetRowCellValue(iFocusedRowHandle, "Email");
             // The address is trimmed because a mailto link breaks on stray spaces.
-            if (email != string.Empty)
+            if (!String.IsNullOrEmpty(email))
             {
                 HyperLinkEdit control = new HyperLinkEdit();
                 // ShowBrowser hands the mailto link to the system's default mail handler.
