@@ -22,6 +22,7 @@ namespace DalvoTia
       private set_PrintDocument _PrintDocument;
 
       private string _PathToPrintDocument;
+      private bool _FlTempFile;
 
       private int _PrintDocumentTypeVariant;
 
@@ -33,6 +34,7 @@ namespace DalvoTia
 
          _FlagOK = false;
          _PathToPrintDocument = "";
+         _FlTempFile = false;
          _PrintDocumentTypeVariant = 0;
          _PrintDocument = null;
          _iIdOrg = -1;
@@ -124,16 +126,14 @@ namespace DalvoTia
                   txtSumItogo.EditValue = 5300.00;
 
                   int iNum = 1;
-                  // The next number is the maximum of Number plus one. Number is a string, so the
-                  // maximum is by text: with "9" and "10" stored, "9" is the maximum and the
-                  // result is 10. If nothing is stored, or the value is not numeric, the number
-                  // falls back to 1.
-                  string sNum = new XPQuery<set_PrintDocument>(session).Max(r => r.Number);
-                  try
+                  // The next number is the largest numeric Number plus one. Number is a string, so
+                  // each value is parsed and non-numeric values are skipped. If nothing numeric is
+                  // stored, the number falls back to 1.
+                  foreach (string sNum in new XPQuery<set_PrintDocument>(session).Select(r => r.Number))
                   {
-                     iNum = Convert.ToInt32(sNum.ToString()) + 1;
+                     int iStored;
+                     if (int.TryParse(sNum, out iStored) && iStored >= iNum) iNum = iStored + 1;
                   }
-                  catch { }
                   txtNumber.Text = iNum.ToString();
 
                }
@@ -262,6 +262,7 @@ namespace DalvoTia
          if (rDlg.ShowDialog() == DialogResult.OK)
          {
             _PathToPrintDocument = rDlg.FileName;
+            _FlTempFile = false;
 
             // Right after a file is chosen, it is opened in Word through the same handler. Because
             // _PathToPrintDocument is already set, no temporary file is made and the template is
@@ -290,6 +291,7 @@ namespace DalvoTia
                XtraMessageBox.Show("Не удалось сформировать Имя временного файла.", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                return;
             }
+            _FlTempFile = true;
 
             // An existing record that already has a stored file gets that file written to the
             // temporary path and opened in Word as it stands. Without a stored file, FlSave
@@ -385,9 +387,9 @@ namespace DalvoTia
       }
       private void formEdit_PrintDocument_FormClosing(object sender, FormClosingEventArgs e)
       {
-         // Deletes the temporary or chosen file when the form closes. A file picked with the
-         // browse button is deleted too, since it shares the same field.
-         if (_PathToPrintDocument != string.Empty)
+         // Deletes the temporary file when the form closes. A file picked with the browse
+         // button is left on disk.
+         if (_FlTempFile && (_PathToPrintDocument != string.Empty))
          {
             File.Delete(_PathToPrintDocument);
          }
