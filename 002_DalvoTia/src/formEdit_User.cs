@@ -849,10 +849,10 @@ namespace DalvoTia {
                             groupIndex = SOLRILIAGlobal.oFuncXpo.Get_Index_of_Oid_or_g_id(cmbUserGroup.Properties.Items, user.UserGroup, 7, false);
                         }
                     }
-                    // -1 means a new account or a rule that is not in the list. Either way the
-                    // first entry is selected.
-                    cmbRule.SelectedIndex = ruleIndex == -1 ? 0 : ruleIndex;
-                    cmbUserGroup.SelectedIndex = groupIndex == -1 ? 0 : groupIndex;
+                    // -1 means a new account or a rule that is not in the list. A new account gets
+                    // the first entry; an existing one is left unselected so its stored value is kept.
+                    cmbRule.SelectedIndex = ruleIndex == -1 && _iId == -1 ? 0 : ruleIndex;
+                    cmbUserGroup.SelectedIndex = groupIndex == -1 && _iId == -1 ? 0 : groupIndex;
                     session.Disconnect();
                 }
             } catch (Exception ex) {
