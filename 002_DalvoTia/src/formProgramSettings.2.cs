@@ -41,13 +41,14 @@ namespace DalvoTia
             matcols = 0;
 
             int row = 1; int col = 1;
+            Sheet.Select();
             // Row count of the current region around A1 plus its top offset, so reading starts at
             // A1 even if the region begins lower. A region of rows 1..40 gives 40 + 1 - 1 = 40.
             matrows = ExcelObj.Cells[row, col].CurrentRegion.EntireRow.Resize(Type.Missing, Type.Missing).Count + ExcelObj.Cells[row, col].CurrentRegion.Row - 1;
             matcols = ExcelObj.Cells[row, col].CurrentRegion.EntireColumn.Resize(Type.Missing, Type.Missing).Count + ExcelObj.Cells[row, col].CurrentRegion.Column - 1;
 
             // The range is selected and read through Selection, so the value comes from whatever
-            // sheet Excel has active, which is the one just opened.
+            // sheet Excel has active, which is the first worksheet selected above.
             ExcelObj.Range[ExcelObj.Cells[row, col], ExcelObj.Cells[matrows, matcols]].Select();
             // Excel returns a 1-based array, which is why the loop runs from 2 and columns start
             // at 1. A single-cell region yields a scalar, not an array, and this cast then throws.
@@ -257,6 +258,12 @@ namespace DalvoTia
                 // The session is disconnected only on success; on an exception the finally block
                 // still disposes it.
                 session.Disconnect();
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(String.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
+                BeginInvoke(new System.Windows.Forms.MethodInvoker(() => { SOLRILIAGlobal.oApp.Progress_Stop(); DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message); }));
+                Program._mainForm.SetFormInfo("Информация");
             }
             finally
             {

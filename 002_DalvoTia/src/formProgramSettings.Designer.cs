@@ -46,6 +46,7 @@ namespace DalvoTia
                     System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value));
 
                 Excel._Worksheet oSheet = (Excel._Worksheet)oWb.Worksheets.get_Item(1);
+                oSheet.Select();
 
                 int Start_Row = 0;
                 int Start_Col = 0;

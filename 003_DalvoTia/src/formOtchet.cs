@@ -1224,6 +1224,7 @@ namespace DalvoTia
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
             Microsoft.Office.Interop.Excel._Workbook ExcelWorkbook = app.Workbooks.Open(import_filename);
             Microsoft.Office.Interop.Excel._Worksheet ExcelWorksheet = (Microsoft.Office.Interop.Excel._Worksheet)ExcelWorkbook.Worksheets[1];
+            ExcelWorksheet.Select();
 
             int FirstColumn = 0;
             int FirstRow = 0;
@@ -1231,8 +1232,8 @@ namespace DalvoTia
             int LastRow = 0;
 
             FirstRow = 7; FirstColumn = 1;
-            // Reads from the active sheet through app.Cells, not ExcelWorksheet, so the sheet
-            // opened last must be the active one; data starts at row 7, column 1, and the extent
+            // Reads from the active sheet through app.Cells, not ExcelWorksheet, so the first
+            // sheet is selected above; data starts at row 7, column 1, and the extent
             // is the CurrentRegion around A7, so a blank row or column inside the data ends the
             // import early.
             LastRow = app.Cells[FirstRow, FirstColumn].CurrentRegion.EntireRow.Resize().Count + FirstRow - 1;

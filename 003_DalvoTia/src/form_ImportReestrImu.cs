@@ -169,6 +169,7 @@ namespace DalvoTia
                     Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
                     Microsoft.Office.Interop.Excel._Workbook xlWorkbook = xlApp.Workbooks.Open(l_filename);
                     Microsoft.Office.Interop.Excel._Worksheet xlWorksheet = xlWorkbook.Worksheets[1];
+                    xlWorksheet.Select();
 
                     Int32 iRowStrat = 2;
                     Int32 iColStrat = 1;
