@@ -239,10 +239,10 @@ namespace DalvoTia
 
                     else
                     {
-                        // This lookup matches on Index alone, not on Variant, User or Name.
-                        // FindObject returns the first row with Index 3, whichever layout that is.
-                        set_ShablonView sS = session.FindObject<set_ShablonView>(new BinaryOperator("Index", 3));
-                        // If no layout has Index 3 the step is skipped silently, and the Index 4
+                        // This lookup matches on Index, Variant and Name, not on User.
+                        // FindObject returns the first organization website layout with Index 3.
+                        set_ShablonView sS = session.FindObject<set_ShablonView>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("Index", 3), new BinaryOperator("Variant", "set_Org"), new BinaryOperator("Name", "Сайт")));
+                        // If that layout is missing the step is skipped silently, and the Index 4
                         // step still runs.
                         if (sS != null)
                         {
@@ -257,10 +257,10 @@ namespace DalvoTia
                             }
                         } 
                         
-                        // As with Index 3, only the Index value is matched, so any layout stored
-                        // with Index 4 gets this column.
-                        set_ShablonView sASS = session.FindObject<set_ShablonView>(new BinaryOperator("Index", 4));
-                        // A missing Index 4 layout is likewise skipped without any message.
+                        // As with Index 3, Index, Variant and Name are matched, so only the
+                        // organization "Full" layout gets this column.
+                        set_ShablonView sASS = session.FindObject<set_ShablonView>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("Index", 4), new BinaryOperator("Variant", "set_Org"), new BinaryOperator("Name", "Full")));
+                        // A missing "Full" layout is likewise skipped without any message.
                         if (sASS != null)
                         {
                             // This is the same duplicate check as above, run against the Index 4
