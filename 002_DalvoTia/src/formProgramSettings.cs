@@ -179,6 +179,7 @@ namespace DalvoTia
 
                                 foreach (var item in a_q)
                                 {
+                                    if (item.task == null) continue;
                                     // Only tasks the organisation does not already hold are
                                     // considered. The match is made by Oid or g_id through the
                                     // shared helper.
