@@ -165,6 +165,7 @@ namespace DalvoTia
             matcols = 0;
 
             int row = 1; int col = 1;
+            Sheet.Select();
             // The same region sizing as the organisation import: rows counted from A1 to the
             // bottom of the region around A1.
             matrows = ExcelObj.Cells[row, col].CurrentRegion.EntireRow.Resize(Type.Missing, Type.Missing).Count + ExcelObj.Cells[row, col].CurrentRegion.Row - 1;
@@ -297,6 +298,12 @@ namespace DalvoTia
 
                 Program._mainForm.SetFormInfo("Информация");
                 session.Disconnect();
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(String.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
+                BeginInvoke(new System.Windows.Forms.MethodInvoker(() => { SOLRILIAGlobal.oApp.Progress_Stop(); DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message); }));
+                Program._mainForm.SetFormInfo("Информация");
             }
             finally
             {
