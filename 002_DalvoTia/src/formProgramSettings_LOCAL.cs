@@ -215,12 +215,12 @@ namespace DalvoTia
                 using (Session oSession = SOLRILIAGlobal.oXpo.Get_Session(txtServiceURLXpo.Text.Trim()))
                 {
                     DateTime dt_temp = DateTime.Now;
-                    // The test writes a real set_Test record to the server and reads it back. Each
-                    // run leaves one row behind.
+                    // The test writes a real set_Test record to the server, reads it back and then
+                    // deletes it.
                     set_Test T = new set_Test(oSession);
                     T.date = dt_temp;
                     T.user = SOLRILIAGlobal.oApp.User;
-                    T.password = SOLRILIAGlobal.oApp.Password;
+                    T.password = "";
                     T.comp = "";
                     T.ip = "";
                     oSession.Save(T);
@@ -234,6 +234,8 @@ namespace DalvoTia
                     {
                         resMessage = "тест прошел успешно!";
                     }
+                    if (T != null)
+                        oSession.Delete(T);
                     //-----------------------
                     oSession.Disconnect();
                     //-----------------------
