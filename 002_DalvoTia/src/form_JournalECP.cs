@@ -624,6 +624,8 @@ namespace DalvoTia
 				DevExpress.Data.Filtering.CriteriaOperator critUsers = null;
 				DevExpress.Data.Filtering.CriteriaOperator critCategory = null;
                 DevExpress.Data.Filtering.CriteriaOperator critFlArchive = null;
+				DevExpress.Data.Filtering.CriteriaOperator critDateFrom = null;
+				DevExpress.Data.Filtering.CriteriaOperator critDateTo = null;
 				
 				#region - Пользователь -
 
@@ -639,6 +641,13 @@ namespace DalvoTia
 				#endregion
 
 
+                #region - Период -
+                if (dateDateFrom.EditValue != null)
+                    critDateFrom = new DevExpress.Data.Filtering.BinaryOperator("Date_create", dateDateFrom.DateTime.Date, DevExpress.Data.Filtering.BinaryOperatorType.GreaterOrEqual);
+                if (dateDateTo.EditValue != null)
+                    critDateTo = new DevExpress.Data.Filtering.BinaryOperator("Date_create", dateDateTo.DateTime.Date.AddDays(1), DevExpress.Data.Filtering.BinaryOperatorType.Less);
+                #endregion
+
                 #region - Архив -
                 // When the archive button is unchecked, only rows with FlArchive not equal to true
                 // are shown. When it is checked, only rows with FlArchive equal to true are shown.
@@ -651,7 +660,7 @@ namespace DalvoTia
                 // when all users are selected.
                 DevExpress.Data.Filtering.GroupOperator crit = new DevExpress.Data.Filtering.GroupOperator(
 					DevExpress.Data.Filtering.GroupOperatorType.And,
-					new DevExpress.Data.Filtering.CriteriaOperator[] {	critUsers, critCategory, critFlArchive});
+					new DevExpress.Data.Filtering.CriteriaOperator[] {	critUsers, critCategory, critFlArchive, critDateFrom, critDateTo});
 				#endregion
 
 				#endregion
