@@ -234,8 +234,7 @@ namespace DalvoTia.Arenda.Controller
                                     // In this final stretch the penalty is computed on principal
                                     // plus penalties already accrued, unlike the intervals between
                                     // operations.
-                                    total = totalFull;
-                                    accruelPenalties = total * rate * numberOfDays;
+                                    accruelPenalties = totalFull * rate * numberOfDays;
                                     totalPenalties += accruelPenalties;
                                     totalFull = total + totalPenalties;
                                     dt.Rows.Add(prefix, null, null, total, numberOfDays, accruelPenalties, null, totalPenalties, totalFull);
