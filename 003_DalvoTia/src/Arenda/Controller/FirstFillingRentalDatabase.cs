@@ -250,7 +250,7 @@ namespace DalvoTia.Arenda.Controller {
                 estimatedArea.Save();
 
                 estimatedArea = new DalvoTia.Arenda.Model.EstimatedArea(session) { Name = "Зона №20", Description = null, ZoneNumber = 20 };
-                estimatedArea.InfoEstimatedAreas.Add(new DalvoTia.Arenda.Model.InfoEstimatedArea(session) { DateSince = new DateTime(2000, 1, 1), DateTo = null, Index = 1.076M, Value = 2.75M });
+                estimatedArea.InfoEstimatedAreas.Add(new DalvoTia.Arenda.Model.InfoEstimatedArea(session) { DateSince = new DateTime(2000, 1, 1), DateTo = null, Index = 1.076M, Value = 3.99M });
                 estimatedArea.Save();
 
                 estimatedArea = new DalvoTia.Arenda.Model.EstimatedArea(session) { Name = "Зона №21", Description = null, ZoneNumber = 21 };
