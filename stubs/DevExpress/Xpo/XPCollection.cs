@@ -442,6 +442,14 @@ namespace DevExpress.Xpo
         {
         }
 
+        /// <summary>With loading off, the collection holds only what is added to it.</summary>
+        public XPCollection(Session session, bool loadingEnabled)
+            : this(session, null)
+        {
+            if (!loadingEnabled)
+                items = new List<object>();
+        }
+
         public XPCollection(Session session, CriteriaOperator theCriteria, params SortProperty[] sortProperties)
             : base(session, XPClassInfo.Get(typeof(T)), theCriteria, sortProperties)
         {

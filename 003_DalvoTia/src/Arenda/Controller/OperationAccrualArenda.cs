@@ -79,7 +79,7 @@ namespace DalvoTia.Arenda.Controller
         {
             XPCollection<Renter> xPRenters = GetRenters();
 
-            operations = new XPCollection<Operation>();
+            operations = new XPCollection<Operation>(session, false);
 
 
             TransactionLog transactionLog = new TransactionLog(session)
