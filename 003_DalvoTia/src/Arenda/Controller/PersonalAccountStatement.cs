@@ -82,9 +82,11 @@ namespace DalvoTia.Arenda.Controller {
         /// Получить информацию для построения лицевого счета
         /// </summary>
         public void GetInfo() {
-            // Only the rows are cleared, not the totals; a second call keeps adding to
-            // DebtOrOverpayment and DebtOrOverpaymentFine from the earlier run.
+            // The rows and the totals are cleared, so every call starts from zero.
             PersonalAccountStatementObjects.Clear();
+            DebtOrOverpayment = 0m;
+            DebtOrOverpaymentFine = 0m;
+            FinalAmount = 0m;
 
             // Running totals carry across rows: each row is built from the totals before it, and
             // its own amounts are then added. The order of Operations therefore decides every
@@ -135,8 +137,7 @@ namespace DalvoTia.Arenda.Controller {
             table.Columns.Add(CreateColumnDataTable(nameof(PersonalAccountStatementObject.DebtOrOverpaymentFine), typeof(decimal), "Задолженность(+), переплата(-)," + Environment.NewLine + "(руб.коп.)"));
             table.Columns.Add(CreateColumnDataTable(nameof(PersonalAccountStatementObject.FinalAmount),typeof(decimal), "Задолженность(+), переплата(-)," + Environment.NewLine + "(руб.коп.) по основным платежам с учетом пени"));
 
-            // Rows are rebuilt on every call, and because the totals persist, repeated calls shift
-            // the balances.
+            // Rows and totals are rebuilt on every call.
             GetInfo();
 
             foreach (var item in PersonalAccountStatementObjects) {
