@@ -145,9 +145,9 @@ namespace DalvoTia.Arenda.Controller {
 
         /// <summary>
         /// Counts the days from dateSince to dateTo, both inclusive, that are not in any grace
-        /// period, then subtracts 1 so dateSince is not counted. Example: 1st to 5th with the 3rd
-        /// in grace gives 5 - 1 - 1 = 3. If dateSince itself is in grace, the subtraction still
-        /// removes a day, and the result can be -1 when every day is excluded.
+        /// period, leaving out dateSince itself. Example: 1st to 5th with the 3rd
+        /// in grace gives 5 - 1 - 1 = 3. If dateSince itself is in grace, it is left out only
+        /// once, and the result is 0 when every day is excluded.
         /// </summary>
         private static int GetDaysAccrualInterest(Renter renter, DateTime dateSince, DateTime dateTo) {
             var l1 = new List<DateTime>();
@@ -162,7 +162,7 @@ namespace DalvoTia.Arenda.Controller {
                 l2.Add(day);
             }
             // Except also removes duplicates, but EachDay yields each date only once anyway.
-            var sum = l2.Except(l1).ToList().Count() - 1;
+            var sum = l2.Except(l1).ToList().Count(d => d != dateSince.Date);
             return sum;
         }
 
