@@ -137,7 +137,7 @@ namespace DalvoTia.Arenda.Controller
                     false, true, SortDirection.None);
                 list.AddProperty("Penia", "[Renter.PeriodFee]", true, true, SortDirection.Ascending);
                 gridView.Columns.Clear();
-                // With no rows, the data source is left unchanged, but the columns are still set
+                // With no rows, the data source is cleared, but the columns are still set
                 // up below.
                 if (list.Count > 0)
                 {
@@ -367,6 +367,10 @@ namespace DalvoTia.Arenda.Controller
                         dtbl.Rows[i]["Penia"] = Penia - peniaPaymentAmount;
                     }
                     gridControl.DataSource = dtbl;
+                }
+                else
+                {
+                    gridControl.DataSource = null;
                 }
 
                 // This editor shows contract categories with images. All categories from the
