@@ -33,15 +33,14 @@ namespace DalvoTia.Arenda.Controller {
                 string fileName = "Журнал операций.xlt";
                 string templateDir = SOLRILIAGlobal.oApp.AppParam.TemplatesDir ?? "";
                 string outDir = SOLRILIAGlobal.oApp.AppParam.OutDir;
-                // Each missing folder is created so the next run can succeed, but printing stops
-                // after the message. The user has to put the template in place first.
+                // Each missing folder (unless the setting is empty) is created so the next run can
+                // succeed, but printing stops after the message. The user has to put the template in place first.
                 if (!Directory.Exists(templateDir)) {
-                    Directory.CreateDirectory(templateDir);
+                    if (!string.IsNullOrWhiteSpace(templateDir))
+                        Directory.CreateDirectory(templateDir);
                     XtraMessageBox.Show("Путь к директории с шаблонами не найден." + Environment.NewLine + "Попробуйте его переопределить в настройках.", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                // This checks the raw setting rather than templateDir. A null setting therefore
-                // gives a path of "\" plus the file name.
                 if (!File.Exists(SOLRILIAGlobal.oApp.AppParam.TemplatesDir + @"\" + fileName)) {
                     Directory.CreateDirectory(templateDir);
                     XtraMessageBox.Show("Путь к шаблону не найден." + Environment.NewLine + "Попробуйте его переопределить в настройках.", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Information);
