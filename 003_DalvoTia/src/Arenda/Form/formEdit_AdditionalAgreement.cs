@@ -77,6 +77,8 @@ namespace DalvoTia.Arenda.Form
       this.Renter = additionalAgreement.Renter;
 
       this.Contract = Renter.Contract;
+
+      this.isContractRentersNull = Contract == null;
     }
     #endregion Конструктор
 
@@ -227,7 +229,7 @@ namespace DalvoTia.Arenda.Form
 
         if (btnEdit.EditValue is set_Kontragent counterParty)
         {
-          var renter = Contract.Renters.FirstOrDefault(f => f.CounterParty == counterParty);
+          var renter = Contract?.Renters.FirstOrDefault(f => f.CounterParty == counterParty);
 
           if (renter != null)
           {
