@@ -343,7 +343,7 @@ namespace DalvoTia.Arenda.Form
             // editing never replaces a stored code.
             if (Operation == null)
             {
-                switch (RentalOperations)
+                switch ((cmbOperation.EditValue as OperationsReference)?.RentalOperations ?? RentalOperations)
                 {
                     case RentalOperations.AutomaticRental:
                     case RentalOperations.ManualRental:
