@@ -182,9 +182,9 @@ namespace DalvoTia.Arenda.Controller {
                         .AddMonths(1)
                         .AddDays(-1);//последний день месяца
 
-                    // Throws if the charging day does not exist in the charging month, such as 30
-                    // in February.
-                    dateOfOperation = new DateTime(Year, chargingMonth, chargingDay).Date;
+                    // A charging day absent from the charging month, such as 30 in February, is
+                    // moved to the last day of that month.
+                    dateOfOperation = new DateTime(Year, chargingMonth, Math.Min(chargingDay, DateTime.DaysInMonth(Year, chargingMonth))).Date;
 
                     var daysOfPeriod = lastDayOfThePeriod - firstDayofThePeriod;
                     // Inclusive day count: 1 April to 30 June is 90 days, not 91 days minus one.

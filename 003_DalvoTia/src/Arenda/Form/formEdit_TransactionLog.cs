@@ -19,10 +19,10 @@ namespace DalvoTia.Arenda.Form
         private TransactionLog TransactionLog { get; }
 
         /// <summary>
-        /// This property is static, so it is shared by every instance of the form. It holds the
-        /// operation last chosen in the combo on any open instance.
+        /// This property belongs to this instance of the form. It holds the operation last chosen
+        /// in the combo on this instance.
         /// </summary>
-        private static TransactionLogOperation TransactionLogOperation { get; set; }
+        private TransactionLogOperation TransactionLogOperation { get; set; }
 
         private formEdit_TransactionLog()
         {
@@ -720,10 +720,11 @@ namespace DalvoTia.Arenda.Form
             foreach (var frequencyOfChargesDates in frequencyOfChargesDateses)
             {
                 // Each charging-date row gives the day and month, and the year comes from the
-                // form. A row whose day does not exist in that year's month makes the DateTime
-                // constructor throw.
+                // form. A row whose day does not exist in that year's month is moved to the last
+                // day of that month.
                 var operationDate = new DateTime(Convert.ToInt32(year), frequencyOfChargesDates.ChargingMonth,
-                    frequencyOfChargesDates.ChargingDay);
+                    Math.Min(frequencyOfChargesDates.ChargingDay,
+                        DateTime.DaysInMonth(Convert.ToInt32(year), frequencyOfChargesDates.ChargingMonth)));
 
                 var binaryOperator =
                     new BinaryOperator("FrequencyOfCharges", frequencyOfChargesDates.FrequencyOfCharges);
