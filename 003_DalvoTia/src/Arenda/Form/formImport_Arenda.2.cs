@@ -507,14 +507,18 @@ namespace DalvoTia.Arenda.Form
                                 whereRenter.Operands.Add(whereRenterName);
                             }
 
-                            var counterParty = await Session.FindObjectAsync<set_Kontragent>(whereRenter);
+                            var counterParty = whereRenter.Operands.Count > 0 ? await Session.FindObjectAsync<set_Kontragent>(whereRenter) : null;
                             set_SprEnumeration statusKontragent = null;
                             set_SprEnumeration vidKontragent = null;
                             // The order of these checks matters. "АО" is a substring of both "ОАО"
                             // and "ЗАО", so those two must be tested before the generic "АО"
                             // branch or they would fall into it. A name that matches none of the
                             // branches leaves both references null.
-                            if (renterName.Contains("ИП") || renterName.Contains("Индивидуальный предприниматель") || renterName.Contains("И. П."))
+                            if (renterName == null)
+                            {
+                                // Without a name neither the kind nor the status is set.
+                            }
+                            else if (renterName.Contains("ИП") || renterName.Contains("Индивидуальный предприниматель") || renterName.Contains("И. П."))
                             {
                                 vidKontragent = await Session.GetObjectByKeyAsync<set_SprEnumeration>(8);
                             }
