@@ -166,7 +166,7 @@ namespace DalvoTia.Arenda.Form
                                 {
                                     guid = imunedvij.g_id,
                                     adres = new set_AdresZumo(Session), 
-                                    form = new set_SprZumo(Session),
+                                    form = sp,
                                     katzem = new set_SprZumo(Session),
                                     zemedizm = new set_SprZumo(Session),
                                     ornapr = new set_SprZumo(Session),
@@ -181,7 +181,7 @@ namespace DalvoTia.Arenda.Form
                                 {
                                     guid = uchZumo.guid,
                                     adres = new set_AdresZumo(Session),
-                                    form = new set_SprZumo(Session),
+                                    form = sp,
                                     katzem = new set_SprZumo(Session),
                                     zemedizm = new set_SprZumo(Session),
                                     ornapr = new set_SprZumo(Session),
