@@ -361,7 +361,7 @@ namespace DalvoTia.Arenda.Form
                                 kontragentGroupOperator.Operands.Add(nameOperator);
                             }
 
-                            set_Kontragent counterParty = await Session.FindObjectAsync<set_Kontragent>(kontragentGroupOperator);
+                            set_Kontragent counterParty = kontragentGroupOperator.Operands.Count > 0 ? await Session.FindObjectAsync<set_Kontragent>(kontragentGroupOperator) : null;
 
                             set_SprEnumeration statusKontragent = null;
                             set_SprEnumeration vidKontragent = null;
@@ -448,8 +448,8 @@ namespace DalvoTia.Arenda.Form
                             }
                             contract.Renters.Add(renter);
                             contract.Save();
-                            // AddOperationInContract returns void, so it cannot be awaited here.
-                            // Its body resumes after its first lookup while this loop carries on.
+                            // AddOperationInContract runs synchronously and finishes before this
+                            // loop carries on.
                             AddOperationInContract(date, organization, userCreate, operationsReferenceManualRental, bcc, accrued, contract, renter, "Импортированная операция [Сальдо на 01.04.2020 г.]");
 
                             // If Renters were null, the lifted comparison would yield false and
@@ -510,10 +510,10 @@ namespace DalvoTia.Arenda.Form
         /// <summary>
         /// Добавление операции в договор.
         /// </summary>
-        private async void AddOperationInContract(DateTime date, set_Org organization, set_User userCreate, OperationsReference operationsReference, BudgetClassificationCode budgetClassificationCode, decimal operationValue, Contract contract, Renter renter, string comment)
+        private void AddOperationInContract(DateTime date, set_Org organization, set_User userCreate, OperationsReference operationsReference, BudgetClassificationCode budgetClassificationCode, decimal operationValue, Contract contract, Renter renter, string comment)
         {
             //Установка текущего журнала транзакций в котроый записывается начисление текущей записи
-            TransactionLog transactionLogCurrent = await Session.FindObjectAsync<TransactionLog>(new BinaryOperator(nameof(TransactionLog.Date), date));
+            TransactionLog transactionLogCurrent = Session.FindObject<TransactionLog>(new BinaryOperator(nameof(TransactionLog.Date), date));
             if (transactionLogCurrent == null)
             {
                 transactionLogCurrent = new TransactionLog(Session)
@@ -543,7 +543,7 @@ namespace DalvoTia.Arenda.Form
             BinaryOperator renterOperator = new BinaryOperator(nameof(Operation.Renter), renter);
             searchOperator.Operands.Add(renterOperator);
 
-            Operation operation = await Session.FindObjectAsync<Operation>(searchOperator);
+            Operation operation = Session.FindObject<Operation>(searchOperator);
             if (operation == null)
             {
                 //Добавление операции в журнал транзакций
