@@ -108,6 +108,10 @@ namespace DalvoTia.Arenda.Form
 		private void cmbTypeReestr_SelectedValueChanged(object sender, EventArgs e)
 		{
 			set_RazdelImu _selectObjectRazdelImu = cmbRazdelImu.EditValue as set_RazdelImu;
+			if (_selectObjectRazdelImu == null)
+			{
+				return;
+			}
 			// Refills the subsection list with only the subsections of the chosen section, sorted
 			// by Index.
 			cls_BaseSpr.FillComboBoxBase<set_PodRazdelImu>(Session, cmbPodRazdelImu, -1, -1, new BinaryOperator("RazdelImu.Oid", _selectObjectRazdelImu.Oid), new SortingCollection(new SortProperty("Index", DevExpress.Xpo.DB.SortingDirection.Ascending)));
