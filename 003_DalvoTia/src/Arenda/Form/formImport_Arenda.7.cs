@@ -88,7 +88,7 @@ namespace DalvoTia.Arenda.Form
                                 g_id = Guid.NewGuid().ToString(), Name = reader[4].ToString().Trim(),
                                 FullName = reader[4].ToString().Trim(),
                                 INN = reader[2].ToString().Trim(), AdresP = reader[7].ToString().Trim(),
-                                AdresU = reader[7].ToString().Trim(), Phone = reader[9].ToString().Trim(),
+                                AdresU = reader[7].ToString().Trim(), Phone = reader[8].ToString().Trim(),
                                 RukFIO = reader[5].ToString().Trim(),
                                 FlArendator = true, FlBalans = false,
                                 RSch = reader[6].ToString().Trim(),
@@ -136,19 +136,19 @@ namespace DalvoTia.Arenda.Form
                         // A, B give "№1" and "№3".
                         var name = string.Format("Процентная ставка №{0}", index);
                         // Kf and both period columns come from es_33 through a left join. A rate
-                        // with no es_33 row reads as empty text or DBNull here, and the conversion
-                        // throws.
-                        var coefficient = Convert.ToDecimal(reader[2].ToString().Trim());
-                        var dateSince = Convert.ToDateTime(reader[3].ToString().Trim());
+                        // with no es_33 row reads as DBNull here, and the rate gets no period.
+                        var hasInfo = !Convert.IsDBNull(reader[2]);
+                        var coefficient = hasInfo ? Convert.ToDecimal(reader[2].ToString().Trim()) : default(decimal);
+                        var dateSince = hasInfo ? Convert.ToDateTime(reader[3].ToString().Trim()) : default(DateTime);
                         // An end date at or before tempDate is stored as null, which leaves the
                         // period open.
-                        var dateTo = Convert.ToDateTime(reader[4]) <= this.tempDate
+                        var dateTo = !hasInfo || Convert.ToDateTime(reader[4]) <= this.tempDate
                             ? default(DateTime?)
                             : Convert.ToDateTime(reader[4]);
 
                         // The collection starts with every stored InterestRate, so a description
                         // stored by an earlier run is matched too. Only the first row of a
-                        // description creates the rate and its single period; later rows with the
+                        // description creates the rate and at most one period; later rows with the
                         // same description add nothing.
                         var interestRateModel =
                             interestRates.FirstOrDefault(x => x.Description == description);
@@ -158,7 +158,7 @@ namespace DalvoTia.Arenda.Form
                             var existInfo = interestRateModel.InfoInterestRate
                                 .Where(w => w.DateSince == dateSince && w.DateTo == dateTo &&
                                             w.Coefficient == coefficient).SingleOrDefault();
-                            if (existInfo == null) {
+                            if (existInfo == null && hasInfo) {
                                 interestRateModel.InfoInterestRate.Add(new InfoInterestRate(this.Session) {
                                     DateSince = dateSince, DateTo = dateTo, Coefficient = coefficient
                                 });
@@ -197,9 +197,11 @@ namespace DalvoTia.Arenda.Form
                     while (reader.Read()) {
                         var name = string.Format("Коэффициент №{0}", index);
                         var description = reader[1].ToString().Trim();
-                        var coefficient = Convert.ToDecimal(reader[2].ToString().Trim());
-                        var dateSince = Convert.ToDateTime(reader[3].ToString().Trim());
-                        var dateTo = Convert.ToDateTime(reader[4]) <= this.tempDate
+                        // As for the rates, a ratio with no es_36 row reads as DBNull and gets no period.
+                        var hasInfo = !Convert.IsDBNull(reader[2]);
+                        var coefficient = hasInfo ? Convert.ToDecimal(reader[2].ToString().Trim()) : default(decimal);
+                        var dateSince = hasInfo ? Convert.ToDateTime(reader[3].ToString().Trim()) : default(DateTime);
+                        var dateTo = !hasInfo || Convert.ToDateTime(reader[4]) <= this.tempDate
                             ? default(DateTime?)
                             : Convert.ToDateTime(reader[4]);
 
@@ -214,7 +216,7 @@ namespace DalvoTia.Arenda.Form
                             var existInfo = interestRateRatioModel.InfoInterestRateRatio
                                 .Where(w => w.DateSince == dateSince && w.DateTo == dateTo &&
                                             w.Coefficient == coefficient).SingleOrDefault();
-                            if (existInfo == null) {
+                            if (existInfo == null && hasInfo) {
                                 interestRateRatioModel.InfoInterestRateRatio.Add(new InfoInterestRateRatio(this.Session) {
                                     DateSince = dateSince, DateTo = dateTo, Coefficient = coefficient
                                 });
@@ -522,7 +524,7 @@ namespace DalvoTia.Arenda.Form
                         contracts.Add(contract);
 
                         // K_num (column 19) holds the cadastral number. Spaces are removed before
-                        // the lookup.
+                        // the lookup, and a new plot stores the same form.
                         var imuNeDvij = reader[19].ToString().Replace(" ", "").Trim();
 
                         imuNeDvijFind = (await this.Session
@@ -533,7 +535,7 @@ namespace DalvoTia.Arenda.Form
                                 FullName = rentalObjectName,
                                 Balansoderjatel = ifaceHeadKontragent,
                                 Adres = comment,
-                                KadastrNumber = reader[19].ToString().Trim(),
+                                KadastrNumber = imuNeDvij,
                                 Area = Convert.ToDecimal(reader[21]),
                                 UnitCost = Convert.ToDecimal(reader[25]),
                                 Comment = reader[14].ToString().Trim(),
@@ -754,7 +756,7 @@ namespace DalvoTia.Arenda.Form
                             }
 
                             var operation = new Operation(this.Session) {
-                                TypeOfPaymentDocument = this.SprEnumerationImport(reader[2].ToString().Trim(),
+                                TypeOfPaymentDocument = this.SprEnumerationImport(reader[1].ToString().Trim(),
                                     this.Session),
                                 Value = summaOp,
                                 Renter = renter,
@@ -770,10 +772,10 @@ namespace DalvoTia.Arenda.Form
                                 xppPayment.UserCreate = await this.Session
                                     .GetObjectByKeyAsync<set_User>(BVVGlobal.oXpo.User.Oid);
 
-                                xppPayment.Operations.Add(operation);
-
                                 transactionLogs.Add(xppPayment);
                             }
+
+                            xppPayment.Operations.Add(operation);
                         }
 
                         this.StepProgressBar();
@@ -864,8 +866,11 @@ namespace DalvoTia.Arenda.Form
                                     UserCreate = BVVGlobal.oXpo.GetUserBySession(this.Session)
                                 });
 
-                                if (renter.FrequencyOfCharges == null)
+                                if (renter.FrequencyOfCharges == null) {
+                                    renter.Save();
+                                    this.StepProgressBar();
                                     continue;
+                                }
 
                                 var f = renter.FrequencyOfCharges.FrequencyOfChargesDates.Count == 0
                                     ? 1
