@@ -378,7 +378,8 @@ namespace DalvoTia.Arenda.Form
             // check passes, and the template check below stops the export instead.
             if (!Directory.Exists(TemplatesDir))
             {
-                Directory.CreateDirectory(TemplatesDir);
+                if (!string.IsNullOrWhiteSpace(TemplatesDir))
+                    Directory.CreateDirectory(TemplatesDir);
 
                 XtraMessageBox.Show("Путь к директории с шаблонами не найден." + Environment.NewLine + "Попробуйте его переопределить в настройках.", " Сообщение",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -628,7 +629,7 @@ namespace DalvoTia.Arenda.Form
                                     {
                                         if (enumPrintOption.Extended == enumPrint)
                                         {
-                                            dtOut.Rows.Add(new object[] { renter_Name, contract_Number, contract_Date, Summa_on, Summa_d, Summa_k, Summa_ok, contract_DateImprisonment, contract_DateSince, contract_DateTo, contract_DateTermination, renter_MonthlyFee, renter_CounterPartyVidKontragentName });
+                                            dtOut.Rows.Add(new object[] { renter_Name, contract_Name, contract_Number, contract_Date, Summa_on, Summa_d, Summa_k, contract_DateImprisonment, contract_DateSince, contract_DateTo, contract_DateTermination, renter_MonthlyFee, renter_CounterPartyVidKontragentName, Summa_ok });
                                         }
                                         else
                                         {
@@ -656,7 +657,7 @@ namespace DalvoTia.Arenda.Form
                                 renter_MonthlyFee = 0;
                                 if (enumPrintOption.Extended == enumPrint)
                                 {
-                                    dtOut.Rows.Add(new object[] { renter_Name, contract_Number, contract_Name, Summa_on, Summa_d, Summa_k, Summa_ok, contract_DateImprisonment, contract_DateSince, contract_DateTo, contract_DateTermination, renter_MonthlyFee, renter_CounterPartyVidKontragentName });
+                                    dtOut.Rows.Add(new object[] { renter_Name, contract_Name, contract_Number, contract_Date, Summa_on, Summa_d, Summa_k, contract_DateImprisonment, contract_DateSince, contract_DateTo, contract_DateTermination, renter_MonthlyFee, renter_CounterPartyVidKontragentName, Summa_ok });
                                 }
                                 else
                                 {
@@ -873,10 +874,10 @@ namespace DalvoTia.Arenda.Form
                                     KadastrNumber = dt.Rows[i]["KadastrNumber"].ToString();
                                     CenaKadastr = dt.Rows[i]["CenaKadastr"] is DBNull ? 0 : Convert.ToDecimal(dt.Rows[i]["CenaKadastr"]);
 
-                                    // The values go in by position. contract_DateTo appears twice,
-                                    // once in the second column and again after
+                                    // The values go in by position. The second column holds the
+                                    // conclusion date; contract_DateTo follows
                                     // contract_DateSince.
-                                    dtOut.Rows.Add(new object[] { numberPP, contract_DateTo, contract_number, renter_CounterPartyFullName, summa_on, summa_d, summa_k, summa_ok, contract_DateSince, contract_DateTo, renter_AnnualFee, renter_DailyFee, numberOfContractDays, balanceOfContractDays, expectedIncome, changeExpectedIncome, KadastrNumber, CenaKadastr });
+                                    dtOut.Rows.Add(new object[] { numberPP, Contract_DateImprisonment is DBNull ? (string)null : ((DateTime)Contract_DateImprisonment).ToShortDateString(), contract_number, renter_CounterPartyFullName, summa_on, summa_d, summa_k, summa_ok, contract_DateSince, contract_DateTo, renter_AnnualFee, renter_DailyFee, numberOfContractDays, balanceOfContractDays, expectedIncome, changeExpectedIncome, KadastrNumber, CenaKadastr });
                                 }
 
                                 numberPP = string.Empty;
