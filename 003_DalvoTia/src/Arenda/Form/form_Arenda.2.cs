@@ -347,7 +347,7 @@ namespace DalvoTia.Arenda.Form
                         // A contract created from the renter view may carry several renters; all
                         // are added and the first one is focused.
                         Renters.AddRange(edit2.Contract.Renters);
-                        gridViewMain.FocusedRowHandle = gridViewMain.LocateByValue("Oid", edit2.Contract.Renters.FirstOrDefault().Oid);
+                        gridViewMain.FocusedRowHandle = gridViewMain.LocateByValue("Oid", edit2.Contract.Renters.FirstOrDefault()?.Oid);
                     }
                     break;
                 case WorkingOption.Counterparty:
