@@ -62,9 +62,9 @@ namespace DalvoTia.Arenda.Form
                         }
                         // This check runs after the expiry check and overwrites its colour. A
                         // contract that is already past due but ends inside the current month
-                        // shows the month colour. Both bounds are strict, so the first and last
-                        // day of the month fall outside this window.
-                        if (dateTo > dateStart && dateTo < dateEnd)
+                        // shows the month colour. The window covers every day of the month,
+                        // the first and last day included.
+                        if (dateTo >= dateStart && dateTo < dateEnd.AddDays(1))
                         {
                             e.Appearance.BackColor = colorExpiresMonth;
                             e.Appearance.BackColor2 = Color.White;
@@ -91,7 +91,7 @@ namespace DalvoTia.Arenda.Form
                             e.Appearance.BackColor = colorExpires;
                             e.Appearance.BackColor2 = Color.White;
                         }
-                        if (dateToRenter > dateStart && dateToRenter < dateEnd)
+                        if (dateToRenter >= dateStart && dateToRenter < dateEnd.AddDays(1))
                         {
                             e.Appearance.BackColor = colorExpiresMonth;
                             e.Appearance.BackColor2 = Color.White;
