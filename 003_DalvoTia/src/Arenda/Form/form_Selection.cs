@@ -404,17 +404,19 @@ namespace DalvoTia.Arenda.Form
             {
                 CriteriaOperator criteriaOperator = null;
                 var from = Convert.ToDateTime(cmbDateIntervalStartContract.EditValue);
-                var to = Convert.ToDateTime(cmbDateIntervalEndContract.EditValue);
+                var to = cmbDateIntervalEndContract.EditValue != null
+                    ? Convert.ToDateTime(cmbDateIntervalEndContract.EditValue)
+                    : DateTime.MaxValue;
 
                 if (typeof(T) == typeof(Contract))
                 {
-                    criteriaOperator = CriteriaOperator.Parse("[DateTo] >= ? AND [DateTo] >= ? AND [DateTo] >= ?",
-                        from, to, to);
+                    criteriaOperator = CriteriaOperator.Parse("[DateSince] <= ? AND [DateTo] >= ?",
+                        to, from);
                 }
                 else if (typeof(T) == typeof(Renter))
                 {
                     criteriaOperator = CriteriaOperator.Parse(
-                        "[Contract.DateTo] >= ? AND [Contract.DateTo] >= ? AND [Contract.DateTo] >= ?", from, to, to);
+                        "[Contract.DateSince] <= ? AND [Contract.DateTo] >= ?", to, from);
                 }
 
                 groupOperator.Operands.Add(criteriaOperator);
