@@ -147,17 +147,26 @@ namespace DalvoTia.Arenda.Model
             }
         }
 
+        Renter fRenter;
         [MemberDesignTimeVisibility(false)]
         [Association]
-        public Renter Renter { get; set; }
+        public Renter Renter
+        {
+            get { return fRenter; }
+            set { SetPropertyValue(nameof(Renter), ref fRenter, value); }
+        }
 
         /// <summary>
-        /// This getter-only auto-property can be assigned only in a constructor, so the flag is
-        /// fixed when the fee is created in code.
+        /// The setter is private, so the flag is fixed when the fee is created in code.
         /// </summary>
+        bool fIsAdditionalAgreement;
         [MemberDesignTimeVisibility(false)]
         [Persistent]
-        public bool IsAdditionalAgreement { get; }
+        public bool IsAdditionalAgreement
+        {
+            get { return fIsAdditionalAgreement; }
+            private set { SetPropertyValue(nameof(IsAdditionalAgreement), ref fIsAdditionalAgreement, value); }
+        }
 
         /// <summary>
         /// Aggregated means the chronicle entries belong to this fee and are deleted with it.
