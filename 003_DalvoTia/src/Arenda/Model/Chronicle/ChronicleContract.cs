@@ -199,7 +199,7 @@ namespace DalvoTia.Arenda.Model.Chronicle
         /// The int ContractOid and the Contract reference are separate fields, and nothing here
         /// keeps them in agreement; set both when writing a record.
         /// </summary>
-        [Association, MemberDesignTimeVisibility(false)]
+        [MemberDesignTimeVisibility(false)]
         public int ContractOid
         {
             get => fContractOid;
