@@ -136,7 +136,11 @@ namespace DalvoTia.Arenda.Model.Chronicle
             set { SetPropertyValue(nameof(FrequencyOfChargesInfo), ref fFrequencyOfChargesInfo, value); }
         }
         [DisplayName("Использование годовой платы")]
-        public bool IsUseAnnualFee { get; set; }
+        public bool IsUseAnnualFee
+        {
+            get { return fIsUseAnnualFee; }
+            set { SetPropertyValue(nameof(IsUseAnnualFee), ref fIsUseAnnualFee, value); }
+        }
         /// <summary>
         /// This id is independent of the Contract reference, just as CounterPartyOid is of
         /// CounterParty. Assign both when recording a change.
@@ -221,6 +225,7 @@ namespace DalvoTia.Arenda.Model.Chronicle
         private set_Kontragent fCounterParty;
         private FrequencyOfCharges fFrequencyOfCharges;
         private string fFrequencyOfChargesInfo;
+        private bool fIsUseAnnualFee;
         private int fContractOid;
         private string fContractName;
         private Contract fContract;
