@@ -55,7 +55,7 @@ namespace DalvoTia.Arenda.Model
         public string RegistrationNumber
         {
             get { return fRegistrationNumber; }
-            set { SetPropertyValue(nameof(fRegistrationNumber), ref fRegistrationNumber, value); }
+            set { SetPropertyValue(nameof(RegistrationNumber), ref fRegistrationNumber, value); }
         }
 
 
