@@ -336,8 +336,7 @@ namespace DalvoTia
             return dt;
         }
         /// <summary>
-        /// Column types come from the first record, so the view must hold at least one record; an
-        /// empty view fails here before any column is added.
+        /// Column types come from the first record; an empty view gives object columns.
         /// </summary>
         public DataTable XPViewToDataTable(XPView xpView)
         {
@@ -348,8 +347,8 @@ namespace DalvoTia
 
             foreach (ViewProperty m in xpView.Properties)
             {
-                System.ComponentModel.PropertyDescriptor pd_a = ((System.ComponentModel.ICustomTypeDescriptor)xpView[0]).GetProperties()[m.Name];
-                dc = new DataColumn(m.Name, pd_a.PropertyType);
+                System.ComponentModel.PropertyDescriptor pd_a = (xpView.Count > 0) ? ((System.ComponentModel.ICustomTypeDescriptor)xpView[0]).GetProperties()[m.Name] : null;
+                dc = new DataColumn(m.Name, (pd_a != null) ? pd_a.PropertyType : typeof(object));
                 dc.AllowDBNull = true;
                 dt.Columns.Add(dc);
                 i++;
@@ -382,11 +381,11 @@ namespace DalvoTia
             if (_SessionStoreLocal != null && _SessionStoreLocal.IsConnected)
                 return _SessionStoreLocal;
             else
-            using (IDataLayer dataLayer = new SimpleDataLayer(
+            {
+                IDataLayer dataLayer = new SimpleDataLayer(
                                           XpoDefault.GetConnectionProvider(
                                           conn_string == string.Empty ? Connection_stringLocal : conn_string,
-                                          AutoCreateOption.None)))
-            {
+                                          AutoCreateOption.None));
                 var uow = new Session(dataLayer);
 
                 return uow;
@@ -405,7 +404,7 @@ namespace DalvoTia
             // The thread-safe layer takes the full dictionary of application types up front, so
             // every persistent class must be registered before this call.
             XPDictionary dictionary = (XPDictionary)XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary;
-            IDataStore dataStore = XpoDefault.GetConnectionProvider((url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring), AutoCreateOption.None);
+            IDataStore dataStore = WebSessionFlag ? null : XpoDefault.GetConnectionProvider((url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring), AutoCreateOption.None);
             // With WebSessionFlag set, the argument is read as a service URL (default
             // Service_URL_Xpo); otherwise it is read as a connection string (default
             // Connection_stringSQL).
@@ -430,7 +429,7 @@ namespace DalvoTia
                 return _SessionStoreSQL;
 
             XPDictionary dictionary = (XPDictionary)XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary;
-            IDataStore dataStore = XpoDefault.GetConnectionProvider((url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring), AutoCreateOption.None);
+            IDataStore dataStore = WebSessionFlag ? null : XpoDefault.GetConnectionProvider((url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring), AutoCreateOption.None);
             if (WebSessionFlag)
                 dataStore = new AldatixWebDataStore((url_or_connectionstring == string.Empty ? Service_URL_Xpo : url_or_connectionstring));
 
@@ -447,14 +446,12 @@ namespace DalvoTia
             
             if (WebSessionFlag)
             {
-                using (IDataLayer dataLayer = new SimpleDataLayer(new AldatixWebDataStore(url_or_connectionstring == string.Empty ? Service_URL_Xpo : url_or_connectionstring)))
-                {
-                    Session uow = new Session(dataLayer);
-                    return uow;
-                }
+                IDataLayer dataLayer = new SimpleDataLayer(new AldatixWebDataStore(url_or_connectionstring == string.Empty ? Service_URL_Xpo : url_or_connectionstring));
+                Session uow = new Session(dataLayer);
+                return uow;
             }
             else {
-                string connection_str = MSSqlConnectionProvider.GetConnectionString(@"db-server.example\sqlexpress", "sa", "<password>", "ReestrImu");
+                string connection_str = url_or_connectionstring == string.Empty ? MSSqlConnectionProvider.GetConnectionString(@"db-server.example\sqlexpress", "sa", "<password>", "ReestrImu") : url_or_connectionstring;
                 // The global data layer must be set before the parameterless Session below is
                 // built, because that constructor binds to XpoDefault.DataLayer. This changes the
                 // default for every other parameterless session in the process too.
