@@ -106,7 +106,8 @@ namespace DalvoTia.OutProject
             if (mVal.IndexOf(old_val) >= 0)
             {
                 mVal = mVal.Replace(old_val, new_val);
-                mVal = ReplacesInString(mVal);
+                if (new_val.IndexOf(old_val) < 0)
+                    mVal = ReplacesInString(mVal, old_val, new_val);
             }
             return mVal;
         }
@@ -192,11 +193,11 @@ namespace DalvoTia.OutProject
 
             for (int l_i = 0; l_i < s_string.Length; l_i++)
             {
-                // The string is compared one character at a time, so a match happens only when
-                // s_what is exactly one character long.
+                // Each position is compared with the whole of s_what, so substrings of any
+                // non-empty length are matched.
                 l_simb = s_string.Substring(l_i, 1);
 
-                if (l_simb == s_what)
+                if (s_what != string.Empty && string.CompareOrdinal(s_string, l_i, s_what, 0, s_what.Length) == 0)
                 {
                     // Occurrences are counted from 1, so nStartOccurrence 0 or 1 starts replacing
                     // at the first one. For "a,b,c,d" with ",", ";", start 2, count 1 the result
@@ -204,17 +205,18 @@ namespace DalvoTia.OutProject
                     if (++l_etr >= nStartOccurrence)
                         mVal += s_replacement;
                     else
-                        mVal += l_simb;
+                        mVal += s_what;
 
                     if (nNumberOfOccurrences > 0 &&
-                        l_etr >= (nNumberOfOccurrences + nStartOccurrence - 1))
+                        l_etr >= (nNumberOfOccurrences + Math.Max(nStartOccurrence, 1) - 1))
                     {
                         // Once the requested count has been replaced, the rest of the string is
                         // copied unchanged and the scan stops.
                         if (l_i < s_string.Length)
-                            mVal += s_string.Substring(l_i + 1);
+                            mVal += s_string.Substring(l_i + s_what.Length);
                         break;
                     }
+                    l_i += s_what.Length - 1;
                 }
                 else
                     mVal += l_simb;
@@ -250,13 +252,13 @@ namespace DalvoTia.OutProject
             if (extension != string.Empty && extension.Substring(0, 1) != ".")
                 extension = "." + extension;
 
-            // Next(1, 999) excludes the upper bound, so the name is tmp_1 to tmp_998. With the
-            // default folder this joins GetTempPath, which already ends in a backslash, with
-            // another backslash; Windows accepts the doubled separator.
-            string full_numeric_name = tmp_dir + @"\tmp_" + new System.Random().Next(1, 999);  //Полное случайное имя
+            // The name is tmp_ plus a new GUID, so each call gets its own path. With the default
+            // folder this joins GetTempPath, which already ends in a backslash, with another
+            // backslash; Windows accepts the doubled separator.
+            string full_numeric_name = tmp_dir + @"\tmp_" + Guid.NewGuid().ToString("N");  //Полное случайное имя
             string numeric_name = full_numeric_name + extension;                                //Случайно-заданное имя с путем из того, что задает пользователь                        
 
-            // An existing file with the chosen random name is deleted, so the caller always gets a
+            // An existing file with the chosen name is deleted, so the caller always gets a
             // path that is free to create.
             if (File.Exists(numeric_name))
                 File.Delete(numeric_name);
