@@ -362,9 +362,9 @@ namespace DalvoTia.OutProject
             {
                 return false;
             }
-            int nColumnFormatLine = 0;
+            int nColumnFormatLine = -1;
             // The column name is compared case-insensitively. If no column matches, the index
-            // stays 0.
+            // stays -1.
             if (_iNumColumnFormat == -1)
             {
                 for (int i = 0; i < _dt.Columns.Count; i++)
