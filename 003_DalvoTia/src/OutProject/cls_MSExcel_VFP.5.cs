@@ -65,7 +65,7 @@ namespace DalvoTia.OutProject
                 // Close the workbook before quitting Excel, even after a failure, so the Excel
                 // process is not left running.
                 if (oWB != null)
-                    oWB.Close(Missing.Value, Missing.Value, Missing.Value);
+                    oWB.Close(false, Missing.Value, Missing.Value);
                 if (oXL != null)
                     oXL.Quit();
                 oRange = null;
