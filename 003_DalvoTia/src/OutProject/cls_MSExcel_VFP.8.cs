@@ -87,8 +87,11 @@ namespace DalvoTia.OutProject
 
                             // If no copy was made, l_Worksheet is still the sheet from an earlier
                             // pass, or null on the very first pass.
-                            l_Worksheet.Select();
-                            l_Worksheet.Cells[1, 1].Select();
+                            if (l_Worksheet != null)
+                            {
+                                l_Worksheet.Select();
+                                l_Worksheet.Cells[1, 1].Select();
+                            }
                         }
                     }
                 }
