@@ -141,7 +141,7 @@ namespace DalvoTia.OutProject
                     nStr = cStrExp.IndexOf(">");
                     if (nStr >= 0)
                     {
-                        cStrExp = cStrExp.Substring(_cStr.Length + 1, (nStr - _cStr.Length) - 1);
+                        cStrExp = cStrExp.Substring(_cStr.Length, nStr - _cStr.Length);
                         cStrBeginTeg = string.Concat(_cStr, cStrExp, ">");
                         // The closing tag is made by putting '/' after the first character, so
                         // "<Ж>" becomes "</Ж>".
