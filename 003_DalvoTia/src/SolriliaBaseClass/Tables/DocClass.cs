@@ -71,8 +71,8 @@ namespace DalvoTia.SolriliaBaseClass.Tables
 
         public override string ToString()
         {
-            // Throws if Name or Number is null, because Trim is called on both.
-            return Name.Trim() + " № " + Number.Trim() + " от " + Date.ToShortDateString();
+            // A null Name or Number is shown as an empty string.
+            return (Name ?? String.Empty).Trim() + " № " + (Number ?? String.Empty).Trim() + " от " + Date.ToShortDateString();
         }
     }
 
