@@ -38,6 +38,8 @@ namespace DalvoTia
                 tran.Commit();
             tran.Dispose();
             command.Dispose();
+            tran = null;
+            command = null;
             return fl_error;
         }
     

@@ -48,6 +48,8 @@ namespace DalvoTia
 
             tran.Dispose();
             command.Dispose();
+            tran = null;
+            command = null;
 
             return fl_error;
         }

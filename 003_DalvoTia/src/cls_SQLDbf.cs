@@ -31,6 +31,8 @@ namespace DalvoTia {
             if (fl_error) tran.Rollback(); else tran.Commit();
             tran.Dispose();
             command.Dispose();
+            tran = null;
+            command = null;
             return fl_error;
         }
 

@@ -45,6 +45,8 @@ namespace DalvoTia.OutProject
 
             tran.Dispose();
             command.Dispose();
+            tran = null;
+            command = null;
             return fl_error;
         }
 
