@@ -77,7 +77,8 @@ namespace DalvoTia
             if (res.IndexOf(old_val) >= 0)
             {
                 res = res.Replace(old_val, new_val);
-                res = ReplacesInString(res);
+                if (new_val.IndexOf(old_val) < 0)
+                    res = ReplacesInString(res, old_val, new_val);
             }
             return res;
         }
@@ -129,8 +130,8 @@ namespace DalvoTia
             return res;
         }
         /// <summary>
-        /// Characters are compared one at a time, so only a one-character s_what can match.
-        /// Occurrences count from 1; ("a-b-c-d", "-", "+", 2, 2) gives "a-b+c+d".
+        /// Each position is compared with the whole of s_what, so substrings of any non-empty
+        /// length are matched. Occurrences count from 1; ("a-b-c-d", "-", "+", 2, 2) gives "a-b+c+d".
         /// </summary>
         public string func_strtran(string s_string, string s_what, string s_replacement = "", int nStartOccurrence = 0, int nNumberOfOccurrences = 0)
         {
@@ -141,22 +142,23 @@ namespace DalvoTia
             for (int i = 0; i < s_string.Length; i++)
             {
                 s_curr = s_string.Substring(i, 1);
-                if (s_curr == s_what)
+                if (s_what != string.Empty && string.CompareOrdinal(s_string, i, s_what, 0, s_what.Length) == 0)
                 {
                     if (++counter >= nStartOccurrence)
                         res = res + s_replacement;
                     else
-                        res = res + s_curr;
+                        res = res + s_what;
 
                     // After the last occurrence to replace, the rest of the string is copied
                     // unchanged.
                     if (nNumberOfOccurrences > 0)
-                        if (counter >= nNumberOfOccurrences + nStartOccurrence - 1)
+                        if (counter >= nNumberOfOccurrences + Math.Max(nStartOccurrence, 1) - 1)
                         {
                             if (i < s_string.Length)
-                                res = res + s_string.Substring(i + 1);
+                                res = res + s_string.Substring(i + s_what.Length);
                             break;
                         }
+                    i += s_what.Length - 1;
                 }
                 else
                     res = res + s_curr;
@@ -181,8 +183,7 @@ namespace DalvoTia
             if ((extension != string.Empty) && (extension.Substring(0, 1) != "."))
                 extension = "." + extension;
 
-            // Random.Next(1, 999) yields 1 to 998, so two calls can return the same name.
-            string ret_file = tmp_dir + "\\tmp_" + new Random().Next(1, 999).ToString();
+            string ret_file = tmp_dir + "\\tmp_" + Guid.NewGuid().ToString("N");
             string ret_val = ret_file + extension;
 
             // Any existing file with the chosen name is deleted, so the caller gets a name that is
