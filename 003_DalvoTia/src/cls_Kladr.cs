@@ -195,8 +195,8 @@ namespace DalvoTia {
 
 		public void GetRegionTable() {
 			string TableName = "Regions";
-			if (!GetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), TableName + ".DBF")).Equals((byte)38)) {
-				bool res2 = SetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), TableName + ".DBF"), 38);
+			if (!GetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), "FIAS\\" + TableName + ".DBF")).Equals((byte)38)) {
+				bool res2 = SetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), "FIAS\\" + TableName + ".DBF"), 38);
 				if (!res2) return;
 			}
 			OleDbConnection myConnection = OleDbConn(Path.Combine(Directory.GetCurrentDirectory(), "FIAS"));
@@ -258,6 +258,11 @@ namespace DalvoTia {
 			}
 			string TableName = string.Empty + code;
 			File.Delete(FIAS_FOLDER + code + ".dbf.7z");
+			if (ExitCode > 1) {
+				this.ErrorMessage = string.Format("7z exit code: {0}", ExitCode);
+				DevExpress.XtraEditors.XtraMessageBox.Show(this.ErrorMessage);
+				return;
+			}
 			if (!GetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), "FIAS\\" + TableName + ".DBF")).Equals((byte)38)) {
 				bool res2 = SetDbfCodepage(Path.Combine(Directory.GetCurrentDirectory(), "FIAS\\" + TableName + ".DBF"), 38);
 				if (!res2) return;
@@ -269,6 +274,8 @@ namespace DalvoTia {
 				mDT = GetDataTable(myConnection, string.Format("SELECT * FROM {0} ORDER BY formalname", TableName));
 			} catch (Exception ex) {
 				this.ErrorMessage = ex.Message;
+				DevExpress.XtraEditors.XtraMessageBox.Show(this.ErrorMessage);
+				return;
 			} finally {
 				myConnection.Close();
 			}
