@@ -476,7 +476,7 @@ namespace DalvoTia
         // FillDataTableOnTablePrintSettings writes into these same names, so the two must stay in
         // step. Two fields with the same NumPosition would make Columns.Add throw on the duplicate
         // name.
-        dt.Columns.Add("Field" + f.NumPosition.ToString(), GetTagType(f.Tag.TagName, f.Tag.FieldType));
+        dt.Columns.Add("Field" + f.NumPosition.ToString(), string.IsNullOrEmpty(f.FormatName) || string.IsNullOrEmpty(f.FormatValue) ? GetTagType(f.Tag.TagName, f.Tag.FieldType) : typeof(object));
       }
       return dt;
     }
@@ -634,9 +634,9 @@ namespace DalvoTia
         if(_DataTable1 == null) _DataTable1 = new System.Data.DataTable();
         if(_DataTable2 == null) _DataTable2 = new System.Data.DataTable();
         if(_DataTable3 == null) _DataTable3 = new System.Data.DataTable();
-        return_result.Tables.Add(_DataTable1);
-        return_result.Tables.Add(_DataTable2);
-        return_result.Tables.Add(_DataTable3);
+        return_result.Tables.Add(_DataTable1.DataSet == null ? _DataTable1 : _DataTable1.Copy());
+        return_result.Tables.Add(_DataTable2.DataSet == null ? _DataTable2 : _DataTable2.Copy());
+        return_result.Tables.Add(_DataTable3.DataSet == null ? _DataTable3 : _DataTable3.Copy());
       }
       return return_result;
 		}
@@ -672,7 +672,7 @@ namespace DalvoTia
               switch (tag_name)
               {
                 case "<FieldImuNeDvijPravoIspolz>":       // -- Право использования НеДвижимого
-                  return_value = _ImuNeDvij.PravoIspolz.ToString();
+                  return_value = (_ImuNeDvij.PravoIspolz == null) ? null : _ImuNeDvij.PravoIspolz.ToString();
                   break;
                 default:
                   break;
@@ -683,7 +683,7 @@ namespace DalvoTia
               switch (tag_name)
               {
                     case "<FieldImuOrgDocOsnovanie>":       // -- Документ-основание создания юридического лица Имущества (Организации)
-                      return_value = _ImuOrg.DocOsnovanie.ToString();
+                      return_value = (_ImuOrg.DocOsnovanie == null) ? null : _ImuOrg.DocOsnovanie.ToString();
                       break;
                     default:
                       break;
