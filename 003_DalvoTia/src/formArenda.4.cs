@@ -346,6 +346,7 @@ namespace DalvoTia {
                                         eAo = enum_Arenda_ViewOper.RekChange;
                                         tblMain = typeof(set_OperationsJournal);
                                         boAVar = new BinaryOperator("ArendaVariant", (int)_enum_ArendaVariant);
+                                        boCatDog = new BinaryOperator("Operation.Oper", spo.Oper);
                                         addFields = ";Date;DopNumber;DopDate;Dogovor.Arendator.Oid;Dogovor.Arendator.Name;Dogovor.Oid;Dogovor.Date;Dogovor.Number;DogovorArhive.DateNachislBegin;Dogovor.DateNachislBegin;" +
                                                                  "DogovorArhive.DateDeistviaEnd;Dogovor.DateDeistviaEnd;Comment;User_create.Name;User_update.Name;Date_create;Date_update";
                                     }
