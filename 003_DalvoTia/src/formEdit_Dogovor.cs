@@ -546,7 +546,7 @@ namespace DalvoTia
                                         set_OperationsList oplOldSumma = new set_OperationsList(sess);
                                         oplOldSumma.OperationsJournal = operationOld;
 
-                                        decimal d = 0;
+                                        decimal d = Convert.ToDecimal(txtMonthPlate.EditValue);
                                         // The day-proration arithmetic here runs only when
                                         // operations of this contract exist from the new charge
                                         // start onwards. It adds a single correcting line to a
