@@ -160,7 +160,7 @@ namespace DalvoTia
                     // the year it ends in.
                     _YearPlata.Year = dateDateTo.DateTime.Year;
 
-                    set_User us_create = new set_User() { g_id = SOLRILIAGlobal.oXpo.User.g_id };
+                    var us_create = SOLRILIAGlobal.oXpo.User;
 
                     if (_fl_new_rec)
                     {
