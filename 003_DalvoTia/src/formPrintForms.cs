@@ -390,7 +390,7 @@ namespace DalvoTia
                                     // The row is added with empty document fields. The blocks
                                     // below fill them on the same row through newRow, so the order
                                     // of values here must match the Columns.Add order above.
-                                    ttReestrNed.Rows.Add(_rc++, set_I.FullName, set_I.Adres, set_I.KadastrNumber, set_I.Area, set_I.CenaBalans, set_I.Amort(), set_I.CenaKadastr, null, string.Empty, null, string.Empty, set_I.Balansoderjatel.Name, set_I.Obremenenie);
+                                    ttReestrNed.Rows.Add(_rc++, set_I.FullName, set_I.Adres, set_I.KadastrNumber, set_I.Area, set_I.CenaBalans, set_I.Amort(), set_I.CenaKadastr, null, string.Empty, null, string.Empty, set_I.Balansoderjatel != null ? set_I.Balansoderjatel.Name : null, set_I.Obremenenie);
 
                                     //вставляем в последнюю запись документы основания
                                     newRow = ttReestrNed.Rows.Count - 1;
@@ -478,7 +478,7 @@ namespace DalvoTia
                                 _rc = 1;
                                 foreach (set_ImuDvij set_D in _set_ImuDvijs)
                                 {
-                                    ttReestrDvij.Rows.Add(_rc++, set_D.FullName, set_D.CenaBalans, set_D.Amort(), null, string.Empty, null, string.Empty, set_D.Balansoderjatel.Name, set_D.Obremenenie);
+                                    ttReestrDvij.Rows.Add(_rc++, set_D.FullName, set_D.CenaBalans, set_D.Amort(), null, string.Empty, null, string.Empty, set_D.Balansoderjatel != null ? set_D.Balansoderjatel.Name : null, set_D.Obremenenie);
 
                                     //вставляем в последнюю запись документы основания
                                     newRow = ttReestrDvij.Rows.Count - 1;
@@ -650,7 +650,7 @@ namespace DalvoTia
                                     // in the outer catch. The three trailing values are
                                     // placeholders for Obrem, DocumentImu and OKOF (the first two
                                     // are replaced or filled below) and FormatLine 0.
-                                    ttReestrNed.Rows.Add(Convert.ToInt32(set_I.PodRazdelImu.RazdelImu.Kod), Convert.ToInt32(set_I.PodRazdelImu.Kod), 1, _rc, _rc.ToString(), set_I.NumReestr, set_I.FullName, set_I.CenaBalans, set_I.Amort(), set_I.CenaOstat, set_I.Iznos(), set_I.CenaKadastr, set_I.Balansoderjatel.Name, set_I.Obremenenie, string.Empty, string.Empty, 0);
+                                    ttReestrNed.Rows.Add(Convert.ToInt32(set_I.PodRazdelImu.RazdelImu.Kod), Convert.ToInt32(set_I.PodRazdelImu.Kod), 1, _rc, _rc.ToString(), set_I.NumReestr, set_I.FullName, set_I.CenaBalans, set_I.Amort(), set_I.CenaOstat, set_I.Iznos(), set_I.CenaKadastr, set_I.Balansoderjatel != null ? set_I.Balansoderjatel.Name : null, set_I.Obremenenie, string.Empty, string.Empty, 0);
 
                                     //вставляем в последнюю запись номер и наименование
                                     newRow = ttReestrNed.Rows.Count - 1;
@@ -691,21 +691,24 @@ namespace DalvoTia
                                         _S = set_I.DateVvoda.Year + " / ";
                                     }
 
-                                    _S = _S + set_I.Balansoderjatel.Name.Trim();
-
-                                    if (set_I.Balansoderjatel.INN != string.Empty)
+                                    if (set_I.Balansoderjatel != null)
                                     {
-                                        _S = _S + ", ИНН: " + set_I.Balansoderjatel.INN;
-                                    }
+                                        _S = _S + set_I.Balansoderjatel.Name.Trim();
 
-                                    if (set_I.Balansoderjatel.KPP != string.Empty)
-                                    {
-                                        _S = _S + ", КПП: " + set_I.Balansoderjatel.KPP;
-                                    }
+                                        if (set_I.Balansoderjatel.INN != string.Empty)
+                                        {
+                                            _S = _S + ", ИНН: " + set_I.Balansoderjatel.INN;
+                                        }
 
-                                    if (set_I.Balansoderjatel.AdresU != string.Empty)
-                                    {
-                                        _S = _S + ", Адрес: " + set_I.Balansoderjatel.AdresU;
+                                        if (set_I.Balansoderjatel.KPP != string.Empty)
+                                        {
+                                            _S = _S + ", КПП: " + set_I.Balansoderjatel.KPP;
+                                        }
+
+                                        if (set_I.Balansoderjatel.AdresU != string.Empty)
+                                        {
+                                            _S = _S + ", Адрес: " + set_I.Balansoderjatel.AdresU;
+                                        }
                                     }
 
                                     if (set_I.TypeReestr.Name != string.Empty)
@@ -767,7 +770,7 @@ namespace DalvoTia
                                 foreach (set_ImuDvij set_D in _set_ImuDvijs)
                                 {
                                     _rc++;
-                                    ttReestrDvij.Rows.Add(0, Convert.ToInt32(set_D.PodRazdelImu.RazdelImu.Kod), Convert.ToInt32(set_D.PodRazdelImu.Kod), 1, _rc, _rc.ToString(), set_D.NumReestr, set_D.FullName, set_D.Kolvo, set_D.CenaBalans, set_D.Amort(), set_D.CenaOstat, set_D.Iznos(), set_D.Balansoderjatel.Name, set_D.Obremenenie, string.Empty, string.Empty);
+                                    ttReestrDvij.Rows.Add(0, Convert.ToInt32(set_D.PodRazdelImu.RazdelImu.Kod), Convert.ToInt32(set_D.PodRazdelImu.Kod), 1, _rc, _rc.ToString(), set_D.NumReestr, set_D.FullName, set_D.Kolvo, set_D.CenaBalans, set_D.Amort(), set_D.CenaOstat, set_D.Iznos(), set_D.Balansoderjatel != null ? set_D.Balansoderjatel.Name : null, set_D.Obremenenie, string.Empty, string.Empty);
 
                                     //вставляем в последнюю запись номер и наименование
                                     newRow = ttReestrDvij.Rows.Count - 1;
@@ -790,21 +793,24 @@ namespace DalvoTia
                                         _S = set_D.DateVvoda.Year + " / ";
                                     }
 
-                                    _S = _S + set_D.Balansoderjatel.Name.Trim();
-
-                                    if (set_D.Balansoderjatel.INN != string.Empty)
+                                    if (set_D.Balansoderjatel != null)
                                     {
-                                        _S = _S + ", ИНН: " + set_D.Balansoderjatel.INN;
-                                    }
+                                        _S = _S + set_D.Balansoderjatel.Name.Trim();
 
-                                    if (set_D.Balansoderjatel.KPP != string.Empty)
-                                    {
-                                        _S = _S + ", КПП: " + set_D.Balansoderjatel.KPP;
-                                    }
+                                        if (set_D.Balansoderjatel.INN != string.Empty)
+                                        {
+                                            _S = _S + ", ИНН: " + set_D.Balansoderjatel.INN;
+                                        }
 
-                                    if (set_D.Balansoderjatel.AdresU != string.Empty)
-                                    {
-                                        _S = _S + ", Адрес: " + set_D.Balansoderjatel.AdresU;
+                                        if (set_D.Balansoderjatel.KPP != string.Empty)
+                                        {
+                                            _S = _S + ", КПП: " + set_D.Balansoderjatel.KPP;
+                                        }
+
+                                        if (set_D.Balansoderjatel.AdresU != string.Empty)
+                                        {
+                                            _S = _S + ", Адрес: " + set_D.Balansoderjatel.AdresU;
+                                        }
                                     }
 
                                     if (set_D.TypeReestr.Name != string.Empty)
@@ -1521,7 +1527,7 @@ namespace DalvoTia
                                 }
 
                                 //ВЕРНУТЬ СОРТИРОВКУ ТАБЛИЦЫ
-                                ttReestrNed = SOLRILIAGlobal.oFunc.ReSortDataTable(ttReestrNed, string.Empty, "[PodRazdelImu.RazdelImu.Kod] ASC, [PodRazdelImu.Kod] ASC, [GrSort1] ASC, [Name] ASC");
+                                ttReestrNed = SOLRILIAGlobal.oFunc.ReSortDataTable(ttReestrNed, string.Empty, "[RazdelImu] ASC, [PodRazdelImu] ASC, [GrSort1] ASC, [Name] ASC");
 
                                 // The code, amount and sort columns are removed after sorting.
                                 // Name, FormatLine and the twelve period columns are what reach
