@@ -271,7 +271,7 @@ namespace DalvoTia
                                             nd.DocumentsImuIn.Count > 0 ? nd.DocumentsImuIn[0].Date.ToString() : null,
                                             nd.DocumentsImuOut.Count > 0 ? nd.DocumentsImuOut[0] : null,
                                             nd.DocumentsImuOut.Count > 0 ? nd.DocumentsImuOut[0].Date.ToString() : null,
-                                            nd.Balansoderjatel.Name,
+                                            nd.Balansoderjatel != null ? nd.Balansoderjatel.Name : null,
                                             nd.Obremenenie
                                           });
                }
@@ -286,7 +286,7 @@ namespace DalvoTia
                                             nd.DocumentsImuIn.Count > 0 ? nd.DocumentsImuIn[0].Date.ToString() : null,
                                             nd.DocumentsImuOut.Count > 0 ? nd.DocumentsImuOut[0] : null,
                                             nd.DocumentsImuOut.Count > 0 ? nd.DocumentsImuOut[0].Date.ToString() : null,
-                                            nd.Balansoderjatel.Name,
+                                            nd.Balansoderjatel != null ? nd.Balansoderjatel.Name : null,
                                             nd.Obremenenie
                                           });
                }
