@@ -220,8 +220,8 @@ namespace DalvoTia
                         // same name first when the current records are kept.
                         sKontragent = (set_Kontragent)sess.FindObject(typeof(set_Kontragent), new BinaryOperator("Name", ((string)dt.Rows[i]["Imxr"]).Trim()));
                         // Blank Svedpost and Sved_out values were never turned into documents, so
-                        // for such rows these lookups come back empty and that empty result is
-                        // added to the document lists.
+                        // for such rows these lookups come back empty, and an empty result is
+                        // not added to the document lists.
                         document = (set_DocumentImuIn)sess.FindObject(typeof(set_DocumentImuIn), new BinaryOperator("Name", ((string)dt.Rows[i]["Svedpost"]).Trim()));
                         document2 = (set_DocumentImuOut)sess.FindObject(typeof(set_DocumentImuOut), new BinaryOperator("Name", ((string)dt.Rows[i]["Sved_out"]).Trim()));
                         // A sub-section whose section Kod is "1" sends the row to the real estate
@@ -231,25 +231,26 @@ namespace DalvoTia
                         if (spodrazdelInMu.RazdelImu.Kod == "1")
                         {
                             oneDvij = new set_ImuNeDvij(sess) { Name = ((string)dt.Rows[i]["Immat_a"]).Trim(), FullName = ((string)dt.Rows[i]["Immat_a"]).Trim(), Comment = ((string)dt.Rows[i]["Ogranich"]).Trim(), CenaKadastr = Convert.ToDecimal(dt.Rows[i]["kadastrcen"]), CenaBalans = Convert.ToDecimal(dt.Rows[i]["Cena_ok"]), CenaOstat = Convert.ToDecimal(dt.Rows[i]["Summ_ok"]), Adres = ((string)dt.Rows[i]["mesto"]).Trim(), KadastrNumber = ((string)dt.Rows[i]["Zav_num"]).Trim(), DateVvoda = Convert.ToDateTime(dt.Rows[i]["Datvvod_a"]), DateIspolz = Convert.ToDateTime(dt.Rows[i]["Date_out_a"]), PodRazdelImu = spodrazdelInMu, TypeReestr = stypereestr, Balansoderjatel = sKontragent };
-                            oneDvij.DocumentsImuIn.Add(document);
-                            oneDvij.DocumentsImuOut.Add(document2);
+                            if (document != null) oneDvij.DocumentsImuIn.Add(document);
+                            if (document2 != null) oneDvij.DocumentsImuOut.Add(document2);
                             sonedvijimus.Add(oneDvij);
                         }
                         else
                         {
                             oDvij = new set_ImuDvij(sess) { Name = ((string)dt.Rows[i]["Immat_a"]).Trim(), FullName = ((string)dt.Rows[i]["Immat_a"]).Trim(), Comment = ((string)dt.Rows[i]["Ogranich"]).Trim(), CenaKadastr = Convert.ToDecimal(dt.Rows[i]["kadastrcen"]), CenaBalans = Convert.ToDecimal(dt.Rows[i]["Cena_ok"]), CenaOstat = Convert.ToDecimal(dt.Rows[i]["Summ_ok"]), Kolvo = Convert.ToInt32(dt.Rows[i]["Kolm_ok"]), DateVvoda = Convert.ToDateTime(dt.Rows[i]["Datvvod_a"]), DateIspolz = Convert.ToDateTime(dt.Rows[i]["Date_out_a"]), PodRazdelImu = spodrazdelInMu, TypeReestr = stypereestr, Balansoderjatel = sKontragent };
-                            oDvij.DocumentsImuIn.Add(document);
-                            oDvij.DocumentsImuOut.Add(document2);
+                            if (document != null) oDvij.DocumentsImuIn.Add(document);
+                            if (document2 != null) oDvij.DocumentsImuOut.Add(document2);
                             sodvijimus.Add(oDvij);
                         }
                     }
+                    sess.Save(sonedvijimus);
                 }
 
 
                 if (source == 1)
                 {
                     FolderBrowserDialog ofd = new FolderBrowserDialog();
-                    ofd.ShowDialog();
+                    if (ofd.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
                     Microsoft.Office.Interop.Excel.Application ApplExl = new Microsoft.Office.Interop.Excel.ApplicationClass();
                     if (del)
@@ -276,6 +277,7 @@ namespace DalvoTia
 //Недвижимое имущество
                     _Workbook oEx_Book = ApplExl.Workbooks.Open(ofd.SelectedPath + "\\NeDvij", Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     _Worksheet oEx_Sheet = (_Worksheet)oEx_Book.Worksheets.get_Item(1);
+                    oEx_Sheet.Select();
 
                     object[,] outputArray;
                     int firstRow = 0;
@@ -296,7 +298,7 @@ namespace DalvoTia
                     lastColumn = ((Range)ApplExl.Cells[firstRow, firstColumn]).CurrentRegion.EntireColumn.get_Resize(Missing.Value, Missing.Value).Count + ((Range)ApplExl.Cells[firstRow, firstColumn]).CurrentRegion.Column - 1;
 
                     // These lookups and the read go through the application's active sheet, that
-                    // is the workbook just opened, not through oEx_Sheet.
+                    // is oEx_Sheet, selected above.
                     ApplExl.get_Range(ApplExl.Cells[firstRow, firstColumn], ApplExl.Cells[lastRow, lastColumn]).Select();
                     // Excel returns the block as a one-based two-dimensional array. That is why
                     // the loops below run from 1 to cnt and read columns 1 to 9.
@@ -342,8 +344,10 @@ namespace DalvoTia
                     sess.Save(sonedvijimus);
 
 //Движимое имущество
+                    ApplExl = new Microsoft.Office.Interop.Excel.ApplicationClass();
                     oEx_Book = ApplExl.Workbooks.Open(ofd.SelectedPath + "\\Dvij", Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     oEx_Sheet = (_Worksheet)oEx_Book.Worksheets.get_Item(1);
+                    oEx_Sheet.Select();
 
                     firstRow = 0;
                     firstColumn = 0;
@@ -383,7 +387,7 @@ namespace DalvoTia
                     }
                 }
                 // Runs for both sources. After a DBF import this saves the movable assets built in
-                // its loop; real estate from that source is never saved by a Save call of its own.
+                // its loop; real estate from that source was saved at the end of its own branch.
                 sess.Save(sodvijimus);
                 sess.Disconnect();
                 GC.Collect();       
