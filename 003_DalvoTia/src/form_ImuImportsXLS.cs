@@ -408,9 +408,10 @@ namespace DalvoTia
                                     imuNedv.DocumentsImuOut.Add(docoutnenv);
                                 }
 
-                                // The created asset is only added to the collection here. It
-                                // belongs to mSession, which commits it with the rest.
+                                // The created asset is added to the collection and saved in
+                                // mSession.
                                 coll_set_imuNedv.Add(imuNedv);
+                                mSession.Save(imuNedv);
                             }
 
                             if (oPodRazdelImu.RazdelImu.Kod == "2" && n2 != 2)
@@ -469,6 +470,7 @@ namespace DalvoTia
                                 }
 
                                 coll_set_imuDv.Add(imuDv);
+                                mSession.Save(imuDv);
                             }
 
                             // Synchronisation finds the real-estate asset by its old DBF id. If
@@ -584,12 +586,12 @@ namespace DalvoTia
                                     imuNedv.Podrazdelenie = oPodrazdelenie;
                                 }
 
-                                // When the document switch is on, the asset's documents with
-                                // FlMain set are deleted and purged, and then this row's document
-                                // is attached.
-                                if (str1.Substring(17, 1) == "1")
+                                // When the document switch is on and this row created a receipt
+                                // document, the asset's documents with FlMain set are deleted and
+                                // purged, and then this row's document is attached.
+                                if (str1.Substring(17, 1) == "1" && docinnenv != null)
                                 {
-                                    foreach (set_DocumentImuIn doc1 in imuNedv.DocumentsImuIn)
+                                    foreach (set_DocumentImuIn doc1 in imuNedv.DocumentsImuIn.Cast<set_DocumentImuIn>().ToList())
                                     {
                                         if (!doc1.FlMain)
                                         {
@@ -603,9 +605,9 @@ namespace DalvoTia
                                     imuNedv.DocumentsImuIn.Add(docinnenv);
                                 }
 
-                                if (str1.Substring(18, 1) == "1")
+                                if (str1.Substring(18, 1) == "1" && docoutnenv != null)
                                 {
-                                    foreach (set_DocumentImuOut doc2 in imuNedv.DocumentsImuOut)
+                                    foreach (set_DocumentImuOut doc2 in imuNedv.DocumentsImuOut.Cast<set_DocumentImuOut>().ToList())
                                     {
                                         if (!doc2.FlMain)
                                         {
@@ -735,9 +737,9 @@ namespace DalvoTia
                                     imuDv.Podrazdelenie = oPodrazdelenie;
                                 }
 
-                                if (str2.Substring(16, 1) == "1")
+                                if (str2.Substring(16, 1) == "1" && docinnenv != null)
                                 {
-                                    foreach (set_DocumentImuIn doc1 in imuDv.DocumentsImuIn)
+                                    foreach (set_DocumentImuIn doc1 in imuDv.DocumentsImuIn.Cast<set_DocumentImuIn>().ToList())
                                     {
                                         if (!doc1.FlMain)
                                         {
@@ -751,9 +753,9 @@ namespace DalvoTia
                                     imuDv.DocumentsImuIn.Add(docinnenv);
                                 }
 
-                                if (str2.Substring(17, 1) == "1")
+                                if (str2.Substring(17, 1) == "1" && docoutnenv != null)
                                 {
-                                    foreach (set_DocumentImuOut doc3 in imuDv.DocumentsImuOut)
+                                    foreach (set_DocumentImuOut doc3 in imuDv.DocumentsImuOut.Cast<set_DocumentImuOut>().ToList())
                                     {
                                         if (!doc3.FlMain)
                                         {
@@ -811,7 +813,10 @@ namespace DalvoTia
                     if (n3 == 1)
                     {
                         var openFileDialog = new FolderBrowserDialog();
-                        openFileDialog.ShowDialog();
+                        if (openFileDialog.ShowDialog() != DialogResult.OK)
+                        {
+                            return;
+                        }
                         var xlApp = new Excel.Application();
                         // In replace mode every balance holder, document and asset held in the
                         // collections is deleted. Departments and responsible persons are kept.
@@ -836,6 +841,7 @@ namespace DalvoTia
                         mSession.Save(coll_set_Kontragents);
                         var xlWorkbook = xlApp.Workbooks.Open(openFileDialog.SelectedPath + @"\NeDvij");
                         Excel._Worksheet xlWorksheet = xlWorkbook.Worksheets[1];
+                        xlWorksheet.Select();
                         object[,] valueArray;
                         var row = 0;
                         int k;
