@@ -43,7 +43,7 @@ namespace DalvoTia
                 fl_close_sess = true;
                 sess = SOLRILIAGlobal.oXpo.Get_SessionLocal(string.Empty);
             }
-            using (sess)
+            using (fl_close_sess ? sess : null)
             {
                 // Looked up by guid, not by the id field.
                 set_Kladr K = (set_Kladr)sess.FindObject(typeof(set_Kladr), new BinaryOperator("guid", id), false);
