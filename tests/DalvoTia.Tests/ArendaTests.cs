@@ -339,6 +339,34 @@ namespace DalvoTia.Tests
                 var sheet = new HSSFWorkbook(File.OpenRead(Directory.GetFiles(SOLRILIAGlobal.oApp.AppParam.OutDir, "*Расширенная*.xls").Single())).GetSheetAt(0);
                 var row = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(0)?.ToString() == "ООО Ромашка");
                 Assert.Equal(1200d, row.GetCell(11).NumericCellValue);
+                // the contract's number and date under their headings, after its name
+                Assert.Equal("12", row.GetCell(2).ToString());
+                Assert.Equal(new DateTime(2023, 12, 25).ToShortDateString(), row.GetCell(3).ToString());
+            }
+        }
+
+        [Fact]
+        public void MonthlyChargeOfTheJournalDialogMovesALeapDayToTheLastDayOfFebruary()
+        {
+            using (var db = new TempDb())
+            {
+                Contract contract = NewContract(db, Setup(db), "29", 1000m, new DateTime(2024, 1, 1));
+                contract.DateTo = new DateTime(2025, 12, 31);
+                contract.Save();
+                // the schedule charges on 29 February, as it may in a leap year; the charge is for 2025
+                FrequencyOfChargesDates february = Monthly(db.Session).FrequencyOfChargesDates.Single(d => d.ChargingMonth == 2);
+                february.ChargingDay = 29;
+                february.Save();
+
+                var dialog = Open(new formEdit_TransactionLog(db.Session));
+                Get<ComboBoxEdit>(dialog, "cmbMonth").SelectedIndex = 1;
+                Get<TextEdit>(dialog, "txtYear").Text = "2025";
+                using (new UiScript().Answer(DialogResult.OK))
+                {
+                    Click(dialog, "btn_Save");
+                    Application.DoEvents();
+                }
+                Assert.Equal(new DateTime(2025, 2, 28), contract.Renters.Single().RenterOperations.Single().Date);
             }
         }
 
@@ -380,11 +408,21 @@ namespace DalvoTia.Tests
                 {
                     Assert.Equal("2", selection.Data.Cast<Contract>().Single().Number);
                     Assert.Equal((object)new DateTime(2024, 3, 1), (object)Selection.DateSinceStartContract);
+                    Selection.DateSinceStartContract = null;
+
+                    // in force during February and March: only the contract that had begun by then
+                    selection = Open(new form_Selection<Contract>(db.Session, contracts));
+                    Get<DateEdit>(selection, "cmbDateIntervalStartContract").EditValue = new DateTime(2024, 2, 1);
+                    Get<DateEdit>(selection, "cmbDateIntervalEndContract").EditValue = new DateTime(2024, 3, 31);
+                    Click(selection, "btnOk");
+                    Assert.Equal("1", selection.Data.Cast<Contract>().Single().Number);
                 }
                 finally
                 {
                     Selection.XpCollectionFilterContract = null;
                     Selection.DateSinceStartContract = null;
+                    Selection.DateIntervalStartContract = null;
+                    Selection.DateIntervalEndContract = null;
                 }
             }
         }

@@ -33,10 +33,11 @@ namespace DalvoTia.Tests
         static void Ui(Action body)
         {
             Exception error = null;
-            var t = new Thread(() => { try { body(); } catch (Exception e) { error = e; } error = failed ?? error; });
+            var t = new Thread(() => { try { body(); } catch (Exception e) { error = e; } error = failed ?? error; }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
-            t.Join();
+            if (!t.Join(TimeSpan.FromMinutes(2)))
+                throw new TimeoutException("UI: the screen did not finish");
             if (error != null)
                 throw new Exception("UI: " + error.Message, error);
         }
@@ -607,6 +608,85 @@ namespace DalvoTia.Tests
                     form.Close();
                 });
                 Assert.Contains(Rows(Sheet(outDir, 0)), r => r == "Старый дом |  | 100 | 60 | 40 |  |  |  |  |  |  | 100 | 60 | 40");
+            }
+        }
+
+        static void PrintMovement(int year)
+        {
+            Ui(() =>
+            {
+                var form = new formPrintForms();
+                form.Show();
+                Get<DropDownButton>(form, "dropDownBtnPrint").Tag = "2";
+                Get<DateEdit>(form, "dateDateFrom").DateTime = new DateTime(year, 1, 1);
+                Get<DateEdit>(form, "dateDateTo").DateTime = new DateTime(year, 12, 31);
+                Get<CheckEdit>(form, "checkDateCriteria").Checked = false;
+                Click(form, "dropDownBtnPrint_Click");
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void MovementPrintOutOrdersSubsectionsByNumberAndPrintsAnEmptyRegister()
+        {
+            using (var db = new TempDb())
+            {
+                Data d = Seed(db);
+                string outDir = UseFolders(db);
+                // an empty register gives the report's headings with no rows
+                PrintMovement(2024);
+                File.Delete(Directory.GetFiles(outDir, "*.xls").Single());
+
+                var garages = new set_PodRazdelImu(db.Session) { Kod = "10", Name = "Гаражи", Index = 3, RazdelImu = d.Ned };
+                garages.Save();
+                AddNed(d, d.Ned1, "1", "Дом", 100m, 40m, new DateTime(2020, 5, 1));
+                AddNed(d, d.Ned2, "2", "Склад", 50m, 10m, new DateTime(2020, 5, 1));
+                AddNed(d, garages, "3", "Гараж", 70m, 70m, new DateTime(2020, 5, 1));
+                PrintMovement(2024);
+                List<string> rows = Rows(Sheet(outDir, 0));
+                int Row(string start) => rows.FindIndex(r => r.StartsWith(start));
+                // 1.1, 1.2, then 1.10: each subsection's objects under its own heading, its total after them
+                Assert.True(Row("Итого 1 поз. по подразделу: 1.2.") < Row("1.10. Гаражи"));
+                Assert.True(Row("1.10. Гаражи") < Row("Гараж |"));
+                Assert.True(Row("Гараж |") < Row("Итого 1 поз. по подразделу: 1.10."));
+            }
+        }
+
+        [Fact]
+        public void RegisterPrintOutWorksTheTemplatesFormattingTagsAndAnObjectWithoutBalanceHolder()
+        {
+            using (var db = new TempDb())
+            {
+                Data d = Seed(db);
+                string outDir = UseFolders(db);
+                // the template's title made bold and larger by the tags the report writer works out
+                string templates = Path.Combine(db.Dir, "templates");
+                Directory.CreateDirectory(templates);
+                string name = "Реестр объектов муниципального имущества v2.xlt";
+                HSSFWorkbook book;
+                using (var stream = File.OpenRead(Path.Combine(SOLRILIAGlobal.oApp.AppParam.TemplatesDir, name)))
+                    book = new HSSFWorkbook(stream);
+                book.GetSheetAt(0).GetRow(0).GetCell(0).SetCellValue("<ШрРазмер=14><Ж>Реестр</Ж> объектов</ШрРазмер=14>");
+                using (var stream = File.Create(Path.Combine(templates, name)))
+                    book.Write(stream);
+                SOLRILIAGlobal.oApp.AppParam.TemplatesDir = templates;
+                var shed = AddNed(d, d.Ned2, "5", "Сарай", 1000m, 500m);
+                shed.Balansoderjatel = null;
+                shed.Save();
+
+                Ui(() =>
+                {
+                    var form = new formPrintForms();
+                    form.Show();
+                    Get<DropDownButton>(form, "dropDownBtnPrint").Tag = "1";
+                    Get<DateEdit>(form, "dateDateFrom").DateTime = DateTime.Today;
+                    Click(form, "dropDownBtnPrint_Click");
+                    form.Close();
+                });
+
+                List<string> ned = Rows(Sheet(outDir, 0));
+                Assert.Equal("Реестр объектов", ned[0]);
+                Assert.Contains(ned, r => r.StartsWith("1 | 1.2.5 | Сарай / ул. Мира, 5"));
             }
         }
     }
