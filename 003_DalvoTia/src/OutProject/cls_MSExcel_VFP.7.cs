@@ -140,8 +140,8 @@ namespace DalvoTia.OutProject
                 for (int i = 0; i < m_aSheetsCountMax; i++)
                 {
                     // A sheet inserted before other sheets pushes their indexes up by one, so
-                    // stored template and insert positions at or after the new sheet are shifted
-                    // to stay valid.
+                    // stored template positions at or after the new sheet, and insert positions
+                    // after it, are shifted to stay valid.
                     if (m_aSheetsCountNumShablon[i] >= _nNumInsert)
                         m_aSheetsCountNumShablon[i]++;
 
