@@ -113,6 +113,7 @@ namespace DalvoTia
                 {
                     if (command.Connection == null) command.Connection = connector;
                     command.CommandText = query;
+                    command.Parameters.Clear();
                 }
             }
             catch (SQLiteException e)
@@ -164,6 +165,7 @@ namespace DalvoTia
                 else
                 {
                     if (command.Connection == null) command.Connection = connector;
+                    command.Parameters.Clear();
                 }
 
                 //parameters
@@ -223,6 +225,7 @@ namespace DalvoTia
                 else
                 {
                     if (command.Connection == null) command.Connection = connector;
+                    command.Parameters.Clear();
                 }
 
                 // where_parameters
@@ -307,6 +310,7 @@ namespace DalvoTia
                 else
                 {
                     if (command.Connection == null) command.Connection = connector;
+                    command.Parameters.Clear();
                 }
 
                 // where_parameters
@@ -368,6 +372,7 @@ namespace DalvoTia
                 else
                 {
                     if (command.Connection == null) command.Connection = connector;
+                    command.Parameters.Clear();
                 }
 
                 // where_parameters
@@ -433,8 +438,8 @@ namespace DalvoTia
         {
             bool resp = false;
             DbDataReader dr = Select_datareader(table_name, fields, where_parameters, where_string, order_string);
-            // HasRows answers without reading any rows, and the reader is left open.
-            if (dr != null) resp = dr.HasRows;
+            // HasRows answers without reading any rows; the reader is then closed.
+            if (dr != null) { resp = dr.HasRows; dr.Close(); }
             return resp;
         }
 

@@ -117,6 +117,7 @@ namespace DalvoTia {
                 } else {
                     if (command.Connection == null) { command.Connection = connector; }
                     command.CommandText = query;
+                    command.Parameters.Clear();
                 }
             } catch (SqlException e) {
                 do_error_log(e, query);

@@ -202,9 +202,9 @@ namespace DalvoTia
 
                   rPrintDocument.Date = dateEditDate.DateTime;
                   rPrintDocument.Number = txtNumber.Text;
-                  // These casts expect non-null editor values of these exact types. An empty sum
-                  // or checkbox throws here, and the exception is shown in the message box.
-                  rPrintDocument.SumItogo = (double)txtSumItogo.EditValue;
+                  // The sum is converted, as the numeric editor holds a decimal once edited. An
+                  // empty checkbox throws here, and the exception is shown in the message box.
+                  rPrintDocument.SumItogo = Convert.ToDouble(txtSumItogo.EditValue);
                   rPrintDocument.FlNoUpdate = (bool)chkFlNoUpdate.EditValue;
                   // The type and status are reloaded by Oid in this session. The objects in the
                   // editors belong to the Load session, which has already been disconnected.
@@ -313,8 +313,8 @@ namespace DalvoTia
                {
                   _MSWord.AddParameter("[номер договора]", txtNumber.Text);
                   _MSWord.AddParameter("[дата договора]", dateEditDate.DateTime.ToString("dd MMMM yyyy"));
-                  _MSWord.AddParameter("[сумма итого]", ((double)txtSumItogo.EditValue).ToString("N"));
-                  _MSWord.AddParameter("[сумма прописью]", Telvetra.Russian.СуммаПрописью.Сумма.Пропись((double)txtSumItogo.EditValue, Telvetra.Russian.СуммаПрописью.Валюта.Рубли, Telvetra.Russian.СуммаПрописью.Заглавные.Первая));
+                  _MSWord.AddParameter("[сумма итого]", Convert.ToDouble(txtSumItogo.EditValue).ToString("N"));
+                  _MSWord.AddParameter("[сумма прописью]", Telvetra.Russian.СуммаПрописью.Сумма.Пропись(Convert.ToDouble(txtSumItogo.EditValue), Telvetra.Russian.СуммаПрописью.Валюта.Рубли, Telvetra.Russian.СуммаПрописью.Заглавные.Первая));
                   // The VAT amount in words is always zero.
                   _MSWord.AddParameter("[сумма НДС прописью]", Telvetra.Russian.СуммаПрописью.Сумма.Пропись(0.00, Telvetra.Russian.СуммаПрописью.Валюта.Рубли, Telvetra.Russian.СуммаПрописью.Заглавные.Первая));
 

@@ -195,6 +195,7 @@ namespace DalvoTia
                         command.Connection = connector;
 
                     command.CommandText = query;
+                    command.Parameters.Clear();
                 }
             }
             catch (DbException e)

@@ -87,6 +87,7 @@ namespace DalvoTia {
                 else { // есть команда, которая может быть создана как с транзакцией, так и без неё =/
                     if (command.Connection == null) command.Connection = connector;
                     command.CommandText = query;
+                    command.Parameters.Clear();
                 }
             } catch (OleDbException e) {
                 do_error_log(e, query);

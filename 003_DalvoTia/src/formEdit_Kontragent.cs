@@ -418,6 +418,21 @@ namespace DalvoTia
                         oLocal.Save();
                         _iId = oLocal.Oid;
 
+                        // The register row shown on the form takes the balance holder and register
+                        // entry chosen there, fetched again in this session.
+                        if (panelControlReestr.Visible)
+                        {
+                            set_ImuOrg oImu = sess.FindObject<set_ImuOrg>(new DevExpress.Data.Filtering.BinaryOperator("Kontragent.Oid", _iId));
+                            if (oImu != null)
+                            {
+                                if (cmbBalansoderjatel.EditValue != null)
+                                    oImu.Balansoderjatel = sess.GetObjectByKey<set_Kontragent>(((set_Kontragent)cmbBalansoderjatel.EditValue).Oid);
+                                if (cmbIdReestr.EditValue != null)
+                                    oImu.PodRazdelImu = sess.GetObjectByKey<set_PodRazdelImu>(((set_PodRazdelImu)cmbIdReestr.EditValue).Oid);
+                                oImu.Save();
+                            }
+                        }
+
                         _FlagOK = true;
                     }
                 }

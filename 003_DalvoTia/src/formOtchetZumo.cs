@@ -353,9 +353,10 @@ namespace DalvoTia {
             try {
                 using (Session ses = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer("", false)) {
 
-                    // Mode 1 has no "check" column, so reading it there would fail. _Check keeps
-                    // its last contents instead.
-                    if (_Mode != 1) {
+                    // Mode 1 has no "check" column and mode 2 no grid of its own (it may still show
+                    // mode 1's owners), so reading it there would fail. _Check keeps its last
+                    // contents instead.
+                    if (_Mode != 1 && _Mode != 2) {
                         _Check.Clear();
                         for (int i = 0; i < gridView1.RowCount; i++) {
                             // The cast needs the check cell to hold a bool, which the computed
@@ -527,15 +528,13 @@ namespace DalvoTia {
                             Lsearch.Add(new List<string[]>());
                             _Org = SOLRILIAGlobal.oXpo.GetOrgBySession(ses);
                             for (int j = 0; j < 10; j++) {
-                                // Unlike modes 2, 5 and 6, there is no null test here. A null INN,
-                                // KPP or OKTMO throws.
-                                Lsearch[i].Add(new[] { "[" + (j + 1).ToString() + "]", _Org.INN == string.Empty ? string.Empty : _Org.INN.Substring(j, 1) });
+                                Lsearch[i].Add(new[] { "[" + (j + 1).ToString() + "]", _Org.INN == null || _Org.INN == string.Empty ? string.Empty : _Org.INN.Substring(j, 1) });
                             }
                             for (int j = 0; j < 9; j++) {
-                                Lsearch[i].Add(new[] { "[" + (j + 11).ToString() + "]", _Org.KPP == string.Empty ? string.Empty : _Org.KPP.Substring(j, 1) });
+                                Lsearch[i].Add(new[] { "[" + (j + 11).ToString() + "]", _Org.KPP == null || _Org.KPP == string.Empty ? string.Empty : _Org.KPP.Substring(j, 1) });
                             }
                             for (int j = 0; j < 8; j++) {
-                                Lsearch[i].Add(new[] { "[" + (j + 31).ToString() + "]", _Org.OKTMO == string.Empty ? string.Empty : _Org.OKTMO.Substring(j, 1) });
+                                Lsearch[i].Add(new[] { "[" + (j + 31).ToString() + "]", _Org.OKTMO == null || _Org.OKTMO == string.Empty ? string.Empty : _Org.OKTMO.Substring(j, 1) });
                             }
 
                             Lsearch[i].Add(new[] { "[y1]", DateTime.Now.Year.ToString() });
@@ -556,9 +555,9 @@ namespace DalvoTia {
                             _Uch = ses.GetObjectByKey<set_UchZumo>(_Check[i]);
 
                             // The address name is split at commas. Part 1 is the district or city,
-                            // part 2 the settlement and part 3 the street. An address with fewer
-                            // than four parts throws on the index.
-                            var sPrav = _Uch.adres == null ? ",,,,".Split(_Sep) : _Uch.adres.name.Split(_Sep);
+                            // part 2 the settlement and part 3 the street. Parts an address lacks
+                            // are empty.
+                            var sPrav = _Uch.adres == null ? ",,,,".Split(_Sep) : (_Uch.adres.name + ",,,").Split(_Sep);
                             // When part 1 starts with " г " it is a city. The street then sits in
                             // part 2, so it moves to part 3 and the settlement is cleared. The
                             // [rayon] and [gorod] fields below choose between district and city by
@@ -611,13 +610,13 @@ namespace DalvoTia {
                             Lsearch.Add(new List<string[]>());
                             _Org = SOLRILIAGlobal.oXpo.GetOrgBySession(ses);
                             for (int j = 0; j < 10; j++) {
-                                Lsearch[i].Add(new[] { "[" + (j + 1).ToString() + "]", _Org.INN == string.Empty ? string.Empty : _Org.INN.Substring(j, 1) });
+                                Lsearch[i].Add(new[] { "[" + (j + 1).ToString() + "]", _Org.INN == null || _Org.INN == string.Empty ? string.Empty : _Org.INN.Substring(j, 1) });
                             }
                             for (int j = 0; j < 9; j++) {
-                                Lsearch[i].Add(new[] { "[" + (j + 11).ToString() + "]", _Org.KPP == string.Empty ? string.Empty : _Org.KPP.Substring(j, 1) });
+                                Lsearch[i].Add(new[] { "[" + (j + 11).ToString() + "]", _Org.KPP == null || _Org.KPP == string.Empty ? string.Empty : _Org.KPP.Substring(j, 1) });
                             }
                             for (int j = 0; j < 8; j++) {
-                                Lsearch[i].Add(new[] { "[" + (j + 31).ToString() + "]", _Org.OKTMO == string.Empty ? string.Empty : _Org.OKTMO.Substring(j, 1) });
+                                Lsearch[i].Add(new[] { "[" + (j + 31).ToString() + "]", _Org.OKTMO == null || _Org.OKTMO == string.Empty ? string.Empty : _Org.OKTMO.Substring(j, 1) });
                             }
 
                             Lsearch[i].Add(new[] { "[y1]", DateTime.Now.Year.ToString() });
@@ -698,8 +697,8 @@ namespace DalvoTia {
                                 Lsearch[ii].Add(new[] { "[docnum]", oPe.pasnum }); ///Номер документа
                                 Lsearch[ii].Add(new[] { "[dockem]", oPe.paskem }); ///Кем выдан документ
                                 // Owner INN in twelve boxes [41] to [52]. It is blank when
-                                // missing, and a ten-character INN throws.
-                                sZ = oPe.inn == null || oPe.inn == string.Empty ? "            " : oPe.inn; ///ИНН
+                                // missing, and a ten-digit INN leaves the last two boxes blank.
+                                sZ = oPe.inn == null || oPe.inn == string.Empty ? "            " : oPe.inn.PadRight(12); ///ИНН
                                 for (int j = 0; j < 12; j++) {
                                     Lsearch[ii].Add(new[] { "[" + (j + 41).ToString() + "]", sZ.Substring(j, 1) });
                                 }
@@ -747,7 +746,7 @@ namespace DalvoTia {
                                 }
                                 // Same address split and city rule as in mode 3, applied to the
                                 // owner's address.
-                                var sMas = oPe.adres == null ? ",,,,".Split(_Sep) : (oPe.adres.name).Split(_Sep);
+                                var sMas = oPe.adres == null ? ",,,,".Split(_Sep) : (oPe.adres.name + ",,,").Split(_Sep);
                                 if (sMas[1].StartsWith(" г ")) {
                                     sMas[3] = sMas[2];
                                     sMas[2] = string.Empty;

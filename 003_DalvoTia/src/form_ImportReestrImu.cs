@@ -977,7 +977,7 @@ namespace DalvoTia
                 // value differs from the imported one. Comment is compared after trimming.
                 if (status_record == 2)
                 {
-                    if (e.Column.FieldName == "Comment" && ((string)e.CellValue).Trim() != ((string)gridView.GetRowCellValue(e.RowHandle, "prim1")).Trim())
+                    if (e.Column.FieldName == "Comment" && Convert.ToString(e.CellValue).Trim() != Convert.ToString(gridView.GetRowCellValue(e.RowHandle, "prim1")).Trim())
                     {
                         e.Appearance.BackColor = Color.FromArgb(255, 240, 240);
                     }
@@ -1015,7 +1015,7 @@ namespace DalvoTia
             SOLRILIAGlobal.oApp.AppWorkThread.Start();        
         }
 
-        private async void Save_Data()
+        private void Save_Data()
         {
             try
             {
@@ -1030,7 +1030,7 @@ namespace DalvoTia
                 // New records are numbered on from the largest NumReestr in set_Imu, taken as an
                 // integer. With a maximum of 120, the first new record gets 121 and the next 122.
                 // If the table is empty or the value is null, numbering starts at 1.
-                Object oMax = await session.ExecuteScalarAsync("select max(cast(NumReestr as int)) from set_Imu");
+                Object oMax = session.ExecuteScalar("select max(cast(NumReestr as int)) from set_Imu");
                 int i_max_val = 0;
                 if (oMax != null)
                 {
@@ -1042,8 +1042,8 @@ namespace DalvoTia
                 XPObject xpo_imu = null;
                 Type type_imu = null;
 
-                set_TypeReestr type_dd = await session.GetObjectByKeyAsync<set_TypeReestr>(((set_TypeReestr)this.cmbTypeReestr.SelectedItem).Oid);
-                set_Kontragent type_akt = await session.GetObjectByKeyAsync<set_Kontragent>(((set_Kontragent)this.cmbBalansoderjatel.SelectedItem).Oid);
+                set_TypeReestr type_dd = session.GetObjectByKey<set_TypeReestr>(((set_TypeReestr)this.cmbTypeReestr.SelectedItem).Oid);
+                set_Kontragent type_akt = session.GetObjectByKey<set_Kontragent>(((set_Kontragent)this.cmbBalansoderjatel.SelectedItem).Oid);
 
                 set_DocumentImuIn l_documentsimuin = null;
                 set_DocumentImuOut l_documentsimuout = null;
@@ -1407,7 +1407,7 @@ namespace DalvoTia
                         List<string> list_param = new List<string>
                         {
                             "Адрес",
-                            "Год ввода в эксплуатацию",
+                            "Дата ввода в эксплуатацию",
                             "Инвентарный номер",
                             "Кадастровая стоимость",
                             "Наименование",

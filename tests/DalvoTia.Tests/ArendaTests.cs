@@ -189,6 +189,16 @@ namespace DalvoTia.Tests
                 Click(again, "btnCalculate");
                 Assert.Equal(new[] { 900m, 900m }, again.Operations.Select(o => o.Value));
                 again.Close();
+
+                // A first accrual from November 2023 charged in March 2024 takes the months of
+                // both years: November to February, then March.
+                Contract older = NewContract(db, romashka, "2", 1000m, new DateTime(2023, 11, 1));
+                var first = Open(new formEdit_OperationAccrualRent(older));
+                Get<ComboBoxEdit>(first, "cmbMonth").SelectedIndex = 2;
+                Get<TextEdit>(first, "txtYear").EditValue = "2024";
+                Click(first, "btnCalculate");
+                Assert.Equal(5000m, first.Operations.Sum(o => o.Value));
+                first.Close();
             }
         }
 
@@ -317,6 +327,10 @@ namespace DalvoTia.Tests
                 // charged 1000 in January, paid 600 in February: the total keeps the last balance
                 var total = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(1)?.ToString().StartsWith("ИТОГО") == true);
                 Assert.Equal(new[] { 1000d, 600d, 400d }, Enumerable.Range(2, 3).Select(i => total.GetCell(i).NumericCellValue));
+                // the account statement carries the same running balance from row to row
+                var statement = new PersonalAccountStatement(renter);
+                statement.GetInfo();
+                Assert.Equal(400m, statement.FinalAmount);
             }
         }
 
@@ -478,6 +492,15 @@ namespace DalvoTia.Tests
                     Assert.Equal(1, main.RowCount);
                     Assert.Equal(1, records.RowCount);
                 }
+                // "my contracts" of another user shows none; taking the filter off shows them again
+                workspace.BootstrapForm((int)WorkVar.Dogovor);
+                SOLRILIAGlobal.oXpo.User = new set_User(db.Session) { Name = "Другой" };
+                SOLRILIAGlobal.oXpo.User.Save();
+                var mine = Get<CheckButton>(workspace, "chkbtnMyDogovors");
+                mine.Checked = true;
+                Assert.Equal(0, main.RowCount);
+                mine.Checked = false;
+                Assert.Equal(1, main.RowCount);
                 Assert.Same(main, cls_App.ViewDogovor);
                 workspace.Close();
                 Assert.Null(cls_App.ViewDogovor);

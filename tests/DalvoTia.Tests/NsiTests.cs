@@ -38,7 +38,7 @@ namespace DalvoTia.Tests
         }
 
         /// <summary>Runs act, answering every message box it shows with OK; returns their captions.</summary>
-        static List<string> AnswerBoxes(Action act)
+        internal static List<string> AnswerBoxes(Action act)
         {
             var captions = new List<string>();
             using (var timer = new Timer { Interval = 50 })
@@ -125,6 +125,20 @@ namespace DalvoTia.Tests
                 Assert.Equal("Бюджетное", Ctl<ImageComboBoxEdit>(again, "imgComboTypeKontragent").EditValue?.ToString());
                 Assert.Equal("Поставщики", Ctl<ImageComboBoxEdit>(again, "imgComboCategoryKontragent").EditValue?.ToString());
                 again.Close();
+
+                // A counterparty in the register: the balance holder changed on its card is saved
+                // with its register row.
+                var holder = new set_Kontragent(s) { Name = "МКУ Хозслужба", FlBalans = true };
+                holder.Save();
+                var other = new set_Kontragent(s) { Name = "МКУ Управление", FlBalans = true };
+                other.Save();
+                new set_ImuOrg(s) { Kontragent = s.GetObjectByKey<set_Kontragent>(form.Id), Balansoderjatel = holder }.Save();
+                var inRegister = (formEdit_Kontragent)FormEdit(s, cls_App.SprVariants.Spr_Kontragent, form.Id);
+                Quiet(() => inRegister.Show());
+                Ctl<ComboBoxEdit>(inRegister, "cmbBalansoderjatel").EditValue = other;
+                Quiet(() => Click(inRegister, "btnSave"));
+                using (Session read = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer())
+                    Assert.Equal("МКУ Управление", read.FindObject<set_ImuOrg>(new DevExpress.Data.Filtering.BinaryOperator("Kontragent.Oid", form.Id)).Balansoderjatel.Name);
             }
         }
 

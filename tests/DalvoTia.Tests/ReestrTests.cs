@@ -435,11 +435,21 @@ namespace DalvoTia.Tests
                 var book = new HSSFWorkbook();
                 ISheet sheet = book.CreateSheet();
                 string[][] cells = { new[] { "Наименование", "Адрес" }, new[] { "Гараж", "ул. Мира, 1" }, new[] { "Склад", "ул. Мира, 2" } };
+                ICellStyle date = book.CreateCellStyle();
+                date.DataFormat = book.CreateDataFormat().GetFormat("dd.mm.yyyy");
                 for (int r = 0; r < cells.Length; r++)
                 {
                     IRow row = sheet.CreateRow(r);
                     for (int c = 0; c < 2; c++)
                         row.CreateCell(c).SetCellValue(cells[r][c]);
+                    ICell put = row.CreateCell(2);
+                    if (r == 0)
+                        put.SetCellValue("Дата ввода в эксплуатацию");
+                    else
+                    {
+                        put.SetCellValue(new DateTime(2000 + r, 3, 1));
+                        put.CellStyle = date;
+                    }
                 }
                 using (var stream = File.Create(file))
                     book.Write(stream);
@@ -458,6 +468,7 @@ namespace DalvoTia.Tests
                         Click(import, "btnExcelSettings_Click");
                         Get<ComboBoxEdit>(import, "cmbPropertyList").SelectedIndex = 4;
                         Get<ComboBoxEdit>(import, "cmbPropertyList").SelectedIndex = 0;
+                        Get<ComboBoxEdit>(import, "cmbPropertyList").SelectedIndex = 1;
                         Poll(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible), dialog =>
                         {
                             dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
@@ -470,7 +481,7 @@ namespace DalvoTia.Tests
                 mainForm.SetValue(null, null);
                 Assert.Empty(said);
                 using (Session s = SOLRILIAGlobal.oXpo.GetSessionThreadSafeDataLayer("", true))
-                    Assert.Equal(new[] { "Гараж / ул. Мира, 1", "Склад / ул. Мира, 2" }, new XPCollection<set_ImuNeDvij>(s).Select(o => o.FullName + " / " + o.Adres).OrderBy(n => n));
+                    Assert.Equal(new[] { "Гараж / ул. Мира, 1 / 2001", "Склад / ул. Мира, 2 / 2002" }, new XPCollection<set_ImuNeDvij>(s).Select(o => o.FullName + " / " + o.Adres + " / " + o.DateVvoda.Year).OrderBy(n => n));
             }
         }
 

@@ -202,6 +202,50 @@ namespace DalvoTia.Tests
         }
 
         [Fact]
+        public void MunicipalParcelAndOwnerSheetsAreWrittenAfterTheOwnerListAndFromShortDetails()
+        {
+            using (var db = new TempDb())
+            {
+                Templates(db);
+                Session s = db.Session;
+                LogIn(s);
+                // no KPP for the organisation, an address of region and city only, an owner
+                // organisation with a ten-digit INN
+                SOLRILIAGlobal.oXpo.Org.KPP = null;
+                SOLRILIAGlobal.oXpo.Org.Save();
+                var adres = new set_AdresZumo(s) { name = "Республика Башкортостан, г Уфа", house = "7" };
+                adres.Save();
+                var uch = new set_UchZumo(s) { guid = Guid.NewGuid().ToString(), kadnum = "02:55:010101:17", adres = adres, zempl = 800 };
+                uch.Save();
+                var owner = new set_PeopleZumo(s) { guid = Guid.NewGuid().ToString(), name = "ООО Ромашка", inn = "0274000001" };
+                owner.Save();
+                new set_VladZumo(s) { guid = Guid.NewGuid().ToString(), p = owner, uch = uch, dolch = 1, dolzn = 1 }.Save();
+
+                // Информация по МО chosen while the owner list is shown, then Сведения о земельном
+                // участке and Сведения о правообладателе for the checked parcel
+                foreach (int mode in new[] { 2, 3, 5 })
+                {
+                    using (var f = new formOtchetZumo(mode == 2 ? 1 : mode))
+                    {
+                        f.Show();
+                        if (mode == 2)
+                            Get<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 2;
+                        else
+                            Get<GridView>(f, "gridView1").SetRowCellValue(0, "check", true);
+                        Assert.Empty(NsiTests.AnswerBoxes(() => Click(f, "btnSave")));
+                    }
+                    string doc = Directory.GetFiles(Path.Combine(db.Dir, "out"), "Zem *.doc").Single();
+                    string text;
+                    using (var stream = File.OpenRead(doc))
+                        text = string.Join("\n", new XWPFDocument(stream).Tables.SelectMany(t => t.Rows).Select(r => string.Join("|", r.GetTableCells().Select(c => c.GetText()))));
+                    File.Delete(doc);
+                    Assert.DoesNotContain("[", text);
+                    Assert.Contains(mode == 2 ? "Администрация сельского поселения" : mode == 3 ? "02:55:010101:17" : "ООО Ромашка", text);
+                }
+            }
+        }
+
+        [Fact]
         public void RegisterIsRefusedWhileTheLicenceIsExpiredAndOpensBehindTheGate()
         {
             using (var db = new TempDb())

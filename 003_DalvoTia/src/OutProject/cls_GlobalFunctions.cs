@@ -347,8 +347,8 @@ namespace DalvoTia.OutProject
                 foreach (byte bytByte in bytDigest) { mVal += string.Format("{0:x5}", bytByte); }
             }
             // Only the last s.Length characters are kept. Empty input gives an empty result, and
-            // input longer than 80 characters makes the start index negative, which throws.
-            mVal = mVal.Substring(mVal.Length - s.Length);
+            // input longer than 80 characters gives the whole 80-character string.
+            mVal = mVal.Substring(Math.Max(0, mVal.Length - s.Length));
             return mVal;
         }
         #endregion // Функции работы с текстом

@@ -129,6 +129,7 @@ namespace DalvoTia.OutProject
                         command.Connection = connector;
 
                     command.CommandText = query;
+                    command.Parameters.Clear();
                 }
             }
             catch (OleDbException ex)

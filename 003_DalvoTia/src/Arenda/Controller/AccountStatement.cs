@@ -85,8 +85,8 @@ namespace DalvoTia.Arenda.Controller
                 if (view.Count > 0)
                 {
                     // PenaltyRate is stored as a percentage, so it is divided by 100 here. It is
-                    // read from the renter, so this line needs a renter to have been found.
-                    decimal rate = this.renter.AccrualOfInterest.PenaltyRate / 100;
+                    // read from the renter; without a renter no penalty is charged.
+                    decimal rate = this.renter == null ? 0 : this.renter.AccrualOfInterest.PenaltyRate / 100;
                     string prefix = string.Empty;
                     decimal accruel = 0;
                     decimal paid = 0;

@@ -160,7 +160,7 @@ namespace DalvoTia.Arenda.Controller {
             // The automatic rent operation type is looked up once and stamped on every operation
             // created below; it is null when no such reference exists.
             var operationsReference = await Session
-                .FindObjectAsync<OperationsReference>(new BinaryOperator("RentalOperations", RentalOperations.AutomaticRental));
+                .FindObjectAsync<OperationsReference>(new BinaryOperator("RentalOperations", RentalOperations.AutomaticRental)).ConfigureAwait(false);
             OperationsReference = operationsReference;
 
             int chargingDay = default;
@@ -271,9 +271,10 @@ namespace DalvoTia.Arenda.Controller {
                                 foreach (var item in renter.FrequencyOfCharges.FrequencyOfChargesDates) {
 
                                     // Walks year by year from the accrual start up to the
-                                    // operation date and tries each schedule period in each year.
+                                    // operation date's year and tries each schedule period in each
+                                    // year.
                                     for (DateTime date = Convert.ToDateTime(renter.AccrualsDateSince);
-                                            date <= dateOfOperation;
+                                            date.Year <= dateOfOperation.Year;
                                             date = date.AddYears(1)) {
 
                                         DateTime dateFStart = new DateTime(date.Year, item.StartOfMonthPeriod, 1);

@@ -96,9 +96,10 @@ namespace DalvoTia.Arenda.Controller {
                 if (operation != null) {
                     var personalAccountStatementObject = new PersonalAccountStatementObject(operation, DebtOrOverpayment, DebtOrOverpaymentFine, FinalAmount);
                     if (personalAccountStatementObject != null) {
+                        // The row already holds the running balances, so they are taken over.
                         // Amounts that are not boxed decimals count as zero instead of throwing.
-                        DebtOrOverpayment += CheckForType<decimal>(personalAccountStatementObject.DebtOrOverpayment);
-                        DebtOrOverpaymentFine += CheckForType<decimal>(personalAccountStatementObject.DebtOrOverpaymentFine);
+                        DebtOrOverpayment = CheckForType<decimal>(personalAccountStatementObject.DebtOrOverpayment);
+                        DebtOrOverpaymentFine = CheckForType<decimal>(personalAccountStatementObject.DebtOrOverpaymentFine);
                         FinalAmount = DebtOrOverpayment + DebtOrOverpaymentFine;
                         PersonalAccountStatementObjects.Add(personalAccountStatementObject);
                         if (i + 1 >= Operations.Count) continue;

@@ -433,9 +433,9 @@ namespace DalvoTia.Arenda.Form
 
         private void chkbtnMyDogovors_CheckedChanged(object sender, EventArgs e)
         {
-            // Filter changes are ignored while the main grid is empty, so toggling them with no
-            // rows shown does not reload.
-            if (gridViewMain.IsEmpty)
+            // Narrowing to the user's own contracts is ignored while the main grid is empty, as
+            // it can show no rows; widening again always reloads.
+            if (gridViewMain.IsEmpty && chkbtnMyDogovors.Checked)
             {
                 return;
             }
